@@ -1,0 +1,10 @@
+namespace Galvilix.Common.OptReturn
+{
+    /// <summary>
+    /// Return codes of OperateReturnInfo.
+    /// </summary>
+    public enum ExecuteResult
+    {
+        Success = 9998
+    }
+}

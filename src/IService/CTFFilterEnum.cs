@@ -1,0 +1,10 @@
+namespace LANVELIN.IService
+{
+    /// <summary>
+    /// Certificate filter of LoadBills.
+    /// </summary>
+    public enum CTFFilterEnum
+    {
+        FilterAllCTF = 0
+    }
+}

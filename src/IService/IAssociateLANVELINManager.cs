@@ -1,0 +1,9 @@
+namespace LANVELIN.IService
+{
+    /// <summary>
+    /// The lookup (联想) service the lookup controls query.
+    /// </summary>
+    public interface IAssociateLANVELINManager
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System.Collections;
+
+namespace LANVELIN.IService
+{
+    /// <summary>
+    /// The certificate types.
+    /// </summary>
+    public interface ICTFTypeLANVELINManager
+    {
+        /// <summary>All CTFTypeInfo.</summary>
+        IList LoadAllCTFs();
+    }
+}
