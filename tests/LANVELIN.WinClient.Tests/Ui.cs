@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LANVELIN.WinClient.Tests
+{
+    /// <summary>Drives the screens as a user does: their controls, and the modal windows they open.</summary>
+    public static class Ui
+    {
+        /// <summary>A private field of a screen (its controls and binding sources).</summary>
+        public static T Get<T>(object owner, string name)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (field != null)
+                {
+                    return (T)field.GetValue(owner);
+                }
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        /// <summary>Calls a private method of a screen (an event handler the designer wires).</summary>
+        public static object Call(object owner, string name, params object[] args)
+        {
+            MethodInfo method = owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            try
+            {
+                return method.Invoke(owner, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        public static T Show<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>
+        /// Runs an action that opens modal windows (message boxes, dialogs) and hands each one to
+        /// answer; returns the texts each window showed (its caption and labels).
+        /// </summary>
+        public static List<string> Modal(Action action, Action<Form> answer)
+        {
+            List<string> texts = new List<string>();
+            HashSet<Form> seen = new HashSet<Form>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (form.Modal && form.Visible && seen.Add(form))
+                    {
+                        texts.Add(string.Join(" ", new[] { form.Text }.Concat(Labels(form))));
+                        answer(form);
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return texts;
+        }
+
+        /// <summary>Runs an action and closes every modal window it opens with OK; returns their texts.</summary>
+        public static List<string> Messages(Action action)
+        {
+            return Modal(action, form => form.DialogResult = DialogResult.OK);
+        }
+
+        private static IEnumerable<string> Labels(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                if (child is Label || child is DevExpress.XtraEditors.LabelControl)
+                {
+                    yield return child.Text;
+                }
+                foreach (string text in Labels(child))
+                {
+                    yield return text;
+                }
+            }
+        }
+    }
+}
