@@ -137,19 +137,27 @@ namespace DevExpress.XtraGrid.Views.Base
                 return;
             }
             int index = 0;
-            foreach (PropertyDescriptor property in properties)
+            rebuilding = true;
+            try
             {
-                if (property.PropertyType != typeof(string) && property.PropertyType != typeof(byte[])
-                    && typeof(IEnumerable).IsAssignableFrom(property.PropertyType))
+                foreach (PropertyDescriptor property in properties)
                 {
-                    continue;
+                    if (property.PropertyType != typeof(string) && property.PropertyType != typeof(byte[])
+                        && typeof(IEnumerable).IsAssignableFrom(property.PropertyType))
+                    {
+                        continue;
+                    }
+                    GridColumn column = new GridColumn();
+                    column.FieldName = property.Name;
+                    column.Caption = property.DisplayName;
+                    column.Name = "col" + property.Name;
+                    column.VisibleIndexValue = index++;
+                    columns.Add(column);
                 }
-                GridColumn column = new GridColumn();
-                column.FieldName = property.Name;
-                column.Caption = property.DisplayName;
-                column.Name = "col" + property.Name;
-                column.VisibleIndexValue = index++;
-                columns.Add(column);
+            }
+            finally
+            {
+                rebuilding = false;
             }
         }
 
