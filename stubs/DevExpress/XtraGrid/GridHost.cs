@@ -34,6 +34,9 @@ namespace DevExpress.XtraGrid
         /// <summary>Enter (without modifiers) pressed in the grid.</summary>
         public event KeyEventHandler EnterKeyDown;
 
+        /// <summary>Enter or Escape pressed in a control placed over a cell (a cell editor); Handled stops it there.</summary>
+        public event KeyEventHandler EditorKeyDown;
+
         /// <summary>Raised before each paint, so that per-paint caches can be cleared.</summary>
         public event EventHandler BeforePaint;
 
@@ -42,6 +45,15 @@ namespace DevExpress.XtraGrid
 
         protected override bool ProcessDialogKey(Keys keyData)
         {
+            if ((keyData == Keys.Enter || keyData == Keys.Escape) && ContainsFocus && !Focused)
+            {
+                KeyEventArgs e = new KeyEventArgs(keyData);
+                EditorKeyDown?.Invoke(this, e);
+                if (e.Handled)
+                {
+                    return true;
+                }
+            }
             if (keyData == Keys.Enter)
             {
                 EnterKeyDown?.Invoke(this, new KeyEventArgs(keyData));

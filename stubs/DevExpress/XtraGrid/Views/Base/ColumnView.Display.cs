@@ -56,6 +56,8 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.KeyDown += OnGridKeyDown;
             grid.KeyPress += OnGridKeyPress;
             grid.EnterKeyDown += OnGridEnterKeyDown;
+            grid.EditorKeyDown += OnGridEditorKeyDown;
+            grid.CurrentCellChanged += OnGridCurrentCellChanged;
             grid.RowLeaving = OnGridRowLeaving;
             grid.Scroll += OnGridScroll;
             grid.ColumnWidthChanged += OnGridColumnWidthChanged;
@@ -77,6 +79,8 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.KeyDown -= OnGridKeyDown;
             grid.KeyPress -= OnGridKeyPress;
             grid.EnterKeyDown -= OnGridEnterKeyDown;
+            grid.EditorKeyDown -= OnGridEditorKeyDown;
+            grid.CurrentCellChanged -= OnGridCurrentCellChanged;
             grid.RowLeaving = null;
             grid.Scroll -= OnGridScroll;
             grid.ColumnWidthChanged -= OnGridColumnWidthChanged;

@@ -255,6 +255,28 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
+        private void OnGridEditorKeyDown(object sender, KeyEventArgs e)
+        {
+            if (activeEditor != null)
+            {
+                HandleEditorKey(e);
+            }
+        }
+
+        /// <summary>The current cell moved (Tab, arrows, a click): an editor of another cell is closed and its value written.</summary>
+        private void OnGridCurrentCellChanged(object sender, EventArgs e)
+        {
+            if (activeEditor == null || attached == null)
+            {
+                return;
+            }
+            DataGridViewCell cell = attached.Grid.CurrentCell;
+            if (cell == null || GridColumnAt(cell.ColumnIndex) != editColumn || DisplayToHandle(cell.RowIndex) != editHandle)
+            {
+                CloseActiveEditor(true);
+            }
+        }
+
         private void OnCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.Button != MouseButtons.Left || e.RowIndex < 0 || e.ColumnIndex < 0)
