@@ -28,12 +28,6 @@ namespace DevExpress.XtraGrid.Views.Base
         private BindingSource groupSource;
         private int[] groupHandles = new int[0];
 
-        /// <summary>The GridControl this view is shown in (null when it is not the MainView of one).</summary>
-        internal GridControl Attached { get { return attached; } }
-
-        /// <summary>The BindingSource the view shows (the grid's own, or one made over a DataTable or list).</summary>
-        internal BindingSource Source { get { return source; } }
-
         private bool IsReady
         {
             get { return attached != null && !IsInitializing && !attached.IsInitializing; }
@@ -59,7 +53,6 @@ namespace DevExpress.XtraGrid.Views.Base
             CloseActiveEditor(false);
             UnhookGrid();
             UnbindSource();
-            attached.Grid.DataSource = null;
             attached.Grid.Columns.Clear();
             attached.Footer.Visible = false;
             RemoveEditorsFrom(attached.Grid);
@@ -92,6 +85,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private void UnbindSource()
         {
+            if (attached != null)
+            {
+                attached.Grid.DataSource = null;
+            }
             if (source != null)
             {
                 source.ListChanged -= OnSourceListChanged;
@@ -137,6 +134,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 return;
             }
             int index = 0;
+            bool wasRebuilding = rebuilding;
             rebuilding = true;
             try
             {
@@ -157,7 +155,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             finally
             {
-                rebuilding = false;
+                rebuilding = wasRebuilding;
             }
         }
 

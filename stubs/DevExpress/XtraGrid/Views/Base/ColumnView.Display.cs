@@ -98,42 +98,43 @@ namespace DevExpress.XtraGrid.Views.Base
             CloseActiveEditor(true);
             GridHost grid = attached.Grid;
             GridColumn current = FocusedColumn;
-            gridColumns = GetShownColumns();
-            int rowHeight = GetRowHeight();
-            grid.DataSource = null;
-            grid.Columns.Clear();
-            grid.RowTemplate.Height = rowHeight;
-            foreach (GridColumn column in gridColumns)
+            BindingSource shown = groupSource ?? source;
+            int position = shown != null ? shown.Position : -1;
+            bool wasRebuilding = rebuilding;
+            rebuilding = true;
+            try
             {
-                DataGridViewTextBoxColumn gridColumn = new DataGridViewTextBoxColumn();
-                gridColumn.HeaderText = column.OptionsColumn.ShowCaption ? column.HeaderText : string.Empty;
-                gridColumn.Width = Math.Max(5, GetColumnWidth(column));
-                gridColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
-                gridColumn.ReadOnly = true;
-                gridColumn.Tag = column;
-                grid.Columns.Add(gridColumn);
-            }
-            if (gridColumns.Count > 0)
-            {
-                int position = groupSource != null ? groupSource.Position : source != null ? source.Position : -1;
-                rebuilding = true;
-                try
+                gridColumns = GetShownColumns();
+                int rowHeight = GetRowHeight();
+                grid.DataSource = null;
+                grid.Columns.Clear();
+                grid.RowTemplate.Height = rowHeight;
+                foreach (GridColumn column in gridColumns)
                 {
-                    grid.DataSource = (object)groupSource ?? source;
-                    BindingSource shown = groupSource ?? source;
-                    if (shown != null && position >= 0 && position < shown.Count && shown.Position != position)
+                    DataGridViewTextBoxColumn gridColumn = new DataGridViewTextBoxColumn();
+                    gridColumn.HeaderText = column.OptionsColumn.ShowCaption ? column.HeaderText : string.Empty;
+                    gridColumn.Width = Math.Max(5, GetColumnWidth(column));
+                    gridColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
+                    gridColumn.ReadOnly = true;
+                    gridColumn.Tag = column;
+                    grid.Columns.Add(gridColumn);
+                }
+                if (gridColumns.Count > 0 && shown != null)
+                {
+                    grid.DataSource = shown;
+                    if (position >= 0 && position < shown.Count && shown.Position != position)
                     {
                         shown.Position = position;
                     }
+                    foreach (DataGridViewRow row in grid.Rows)
+                    {
+                        row.Height = rowHeight;
+                    }
                 }
-                finally
-                {
-                    rebuilding = false;
-                }
-                foreach (DataGridViewRow row in grid.Rows)
-                {
-                    row.Height = rowHeight;
-                }
+            }
+            finally
+            {
+                rebuilding = wasRebuilding;
             }
             if (current != null && gridColumns.Contains(current))
             {
