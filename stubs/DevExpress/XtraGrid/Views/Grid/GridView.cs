@@ -54,7 +54,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             int handle;
             GridColumn column;
             HitTest(pt, out handle, out column);
-            return new GridHitInfo(handle, column);
+            return new GridHitInfo(handle);
         }
 
         /// <summary>Sets each shown column's width to fit its caption and cell texts.</summary>

@@ -1,21 +1,18 @@
 // Stand-in for the DevExpress WinForms controls, built on System.Windows.Forms.
-using DevExpress.XtraGrid.Columns;
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
     /// <summary>
-    /// What lies under a point of a GridView: the row (a negative handle when the point is on no
-    /// data row: int.MinValue on a column header) and the column.
+    /// What lies under a point of a GridView: the row handle, negative when the point is on no
+    /// data row (int.MinValue on a column header, a group row's negative handle on a group row).
     /// </summary>
     public class GridHitInfo
     {
-        internal GridHitInfo(int rowHandle, GridColumn column)
+        internal GridHitInfo(int rowHandle)
         {
             RowHandle = rowHandle;
-            Column = column;
         }
 
         public int RowHandle { get; private set; }
-        public GridColumn Column { get; private set; }
     }
 }
