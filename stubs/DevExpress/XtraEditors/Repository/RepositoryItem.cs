@@ -17,9 +17,19 @@ namespace DevExpress.XtraEditors.Repository
         private readonly AppearanceObject appearanceDisabled = new AppearanceObject();
         private readonly AppearanceObject appearanceFocused = new AppearanceObject();
         private readonly AppearanceObject appearanceReadOnly = new AppearanceObject();
+        private bool readOnly;
 
         public string Name { get; set; }
-        public bool ReadOnly { get; set; }
+        public bool ReadOnly
+        {
+            get { return readOnly; }
+            set
+            {
+                if (readOnly == value) return;
+                readOnly = value;
+                OnPropertiesChanged();
+            }
+        }
         public bool AutoHeight { get; set; }
         public AppearanceObject Appearance { get { return appearance; } }
         public AppearanceObject AppearanceDisabled { get { return appearanceDisabled; } }
