@@ -1,0 +1,6 @@
+// Stand-in for the DevExpress WinForms controls, built on System.Windows.Forms.
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum BorderStyles { Default, NoBorder }
+}
