@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraBars;
 using Galvilix.Model.QSM;
-using Galvilix.WinClient.Common;
 using LANVELIN.IService;
 using DevExpress.Utils;
 using DevExpress.XtraBars.Docking;

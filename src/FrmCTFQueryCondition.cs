@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using LANVELIN.WinClient.Common;
-using Galvilix.Model.QSM.Result;
 using Galvilix.IManager.QSM;
 
 namespace LANVELIN.WinClient
