@@ -10,7 +10,7 @@ namespace LANVELIN.WinClient
     /// <summary>
     /// Base of the module's screens: the shared tool bar image collection and the helpers the screens call.
     /// </summary>
-    public class BaseForm : Form
+    public partial class BaseForm : Form
     {
         /// <summary>The tool bar images; made here so that each screen's InitializeComponent can fill and use it.</summary>
         protected ImageCollection imageCollection = new ImageCollection();

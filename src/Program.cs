@@ -34,7 +34,7 @@ namespace LANVELIN.WinClient
                 object supplierName = command.ExecuteScalar();
                 if (supplierName == null)
                 {
-                    MessageBox.Show("供应商 " + supplierCode + " 不存在，请在设置 SupplierCode 中填写 tbSupplier 中的供应商编码。", "登录");
+                    XtraMessageBox.Show("供应商 " + supplierCode + " 不存在，请在设置 SupplierCode 中填写 tbSupplier 中的供应商编码。", "登录");
                     return false;
                 }
                 Global.Supplier = new SupplierInfo { SupplierCode = supplierCode, SupplierName = (string)supplierName };

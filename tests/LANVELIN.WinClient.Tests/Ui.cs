@@ -39,6 +39,12 @@ namespace LANVELIN.WinClient.Tests
             }
         }
 
+        /// <summary>A user's click on a control: raises its Click as the mouse does.</summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
         public static T Show<T>(T form) where T : Form
         {
             form.Show();

@@ -128,6 +128,12 @@ namespace DevExpress.XtraGrid.Columns
         public AppearanceObject AppearanceCell { get { return appearanceCell; } }
         public GridColumnSummaryItem SummaryItem { get { return summaryItem; } }
 
+        /// <summary>The text the footer shows for this column's summary (empty when it has none).</summary>
+        public string SummaryText
+        {
+            get { return View?.GetSummaryText(this) ?? string.Empty; }
+        }
+
         /// <summary>The text of the column header: the Caption, or the FieldName when there is none.</summary>
         internal string HeaderText
         {
