@@ -63,6 +63,9 @@ namespace LANVELIN.IService
         /// <summary>Saves the bill; pictures is InsideID → (PicSequence → bytes) of the new pictures.</summary>
         OperateReturnInfo SaveCTFBill(CTFBillInfo bill, Hashtable pictures);
 
+        /// <summary>Deletes the bill with its details, their extra-field values and pictures.</summary>
+        OperateReturnInfo DeleteCTFBill(CTFBillInfo bill);
+
         /// <summary>The stored extra-field values of a bill card.</summary>
         IList LoadCTFBillSubDetail(CTFBillDetailInfo detail);
 

@@ -191,5 +191,10 @@ namespace LANVELIN.Service
         {
             throw new NotImplementedException();
         }
+
+        public OperateReturnInfo DeleteCTFBill(CTFBillInfo bill)
+        {
+            throw new NotImplementedException();
+        }
     }
 }
