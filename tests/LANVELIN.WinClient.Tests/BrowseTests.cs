@@ -25,7 +25,7 @@ namespace LANVELIN.WinClient.Tests
             {
                 Assert.Equal(0, Ui.Get<ComboBoxEdit>(form, "cbedCond").SelectedIndex);
                 Assert.True(new[] { "ceSupplier", "cePinlei", "ceGood", "ceNormal" }.All(name => Ui.Get<CheckEdit>(form, name).Checked));
-                Assert.False(new[] { "ceYearWaring", "ceCurrentWaring", "cePassdate" }.Any(name => Ui.Get<CheckEdit>(form, name).Checked));
+                Assert.DoesNotContain(new[] { "ceYearWaring", "ceCurrentWaring", "cePassdate" }, name => Ui.Get<CheckEdit>(form, name).Checked);
                 Assert.True(Ui.Get<CheckEdit>(form, "ceplgl").Visible);
             }
         }
