@@ -689,14 +689,14 @@ namespace LANVELIN.WinClient
         private void ValidataField()
         {
             if (lueField.EditValue.ToString() == "SupplierCode" ||
-                lueField.EditValue.ToString() == "GoodsCode" || lueField.EditValue.ToString() == "GoodsNo")
+                lueField.EditValue.ToString() == "GoodsCode" || lueField.EditValue.ToString() == "GoodsNo" || lueField.EditValue.ToString() == "BaseBarCode")
             {
                 dateEdit.Visible = false;
                 txtFieldValue.Visible = true;
                 txtFieldValue.EditValue = "";
                 txtFieldValue.Properties.MaxLength = 15;
             }
-            if (lueField.EditValue.ToString() == "GoodsName")
+            if (lueField.EditValue.ToString() == "GoodsName" || lueField.EditValue.ToString() == "CategoryName")
             {
                 dateEdit.Visible = false;
                 txtFieldValue.Visible = true;

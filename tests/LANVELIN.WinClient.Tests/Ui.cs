@@ -45,6 +45,17 @@ namespace LANVELIN.WinClient.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
 
+        public static void DoubleClick(Control control)
+        {
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>The table a grid control shows its rows in, for clicks on the grid.</summary>
+        public static DataGridView Cells(Control grid)
+        {
+            return grid.Controls.OfType<DataGridView>().Single();
+        }
+
         public static T Show<T>(T form) where T : Form
         {
             form.Show();
@@ -68,7 +79,9 @@ namespace LANVELIN.WinClient.Tests
                     if (form.Modal && form.Visible && seen.Add(form))
                     {
                         texts.Add(string.Join(" ", new[] { form.Text }.Concat(Labels(form))));
-                        answer(form);
+                        // Answered from the window's own message loop, not from this tick, so that
+                        // windows the answer opens in turn are answered too.
+                        form.BeginInvoke((Action)(() => answer(form)));
                     }
                 }
             };
@@ -88,6 +101,16 @@ namespace LANVELIN.WinClient.Tests
         public static List<string> Messages(Action action)
         {
             return Modal(action, form => form.DialogResult = DialogResult.OK);
+        }
+
+        /// <summary>Answers a save dialog: picks the file type (1-based, as FilterIndex) and the file name, then Save.</summary>
+        public static void SaveAs(Form dialog, string path, int filterIndex = 1)
+        {
+            List<ComboBox> boxes = dialog.Controls.OfType<ComboBox>().ToList();
+            ComboBox types = boxes.First(box => box.Items.Count > 0);
+            types.SelectedIndex = filterIndex - 1;
+            boxes.First(box => box != types).Text = path;
+            dialog.Controls.OfType<Button>().First(button => button.Text == "Save").PerformClick();
         }
 
         private static IEnumerable<string> Labels(Control control)
