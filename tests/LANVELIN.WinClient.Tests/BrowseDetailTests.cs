@@ -156,7 +156,7 @@ namespace LANVELIN.WinClient.Tests
                 Query(form, "");
                 for (int choice = 1; choice <= 3; choice++)
                 {
-                    string path = Path.Combine(store.Directory, "export" + choice + new[] { "", ".txt", ".xls", ".xml" }[choice]);
+                    string path = Path.Combine(store.Directory, "export" + new[] { "", ".txt", ".xls", ".xml" }[choice]);
                     List<string> texts = Ui.Modal(() => Ui.Get<BarButtonItem>(form, "btnExportSzResult").PerformClick(), dialog =>
                     {
                         if (dialog.Text == "导出")

@@ -8,7 +8,8 @@ namespace LANVELIN.WinClient.Tests
 {
     /// <summary>
     /// A fresh database and picture folder for one test: the settings name them relative to the current
-    /// directory, so the test runs in a new temporary directory.
+    /// directory, so the test runs in an emptied temporary directory. The directory itself stays, as the
+    /// file dialogs open next time in the folder last used.
     /// </summary>
     public sealed class TestStore : IDisposable
     {
@@ -16,7 +17,11 @@ namespace LANVELIN.WinClient.Tests
 
         public TestStore()
         {
-            Directory = Path.Combine(Path.GetTempPath(), "qsm-test-" + Guid.NewGuid().ToString("N"));
+            Directory = Path.Combine(Path.GetTempPath(), "qsm-tests");
+            if (System.IO.Directory.Exists(Directory))
+            {
+                System.IO.Directory.Delete(Directory, true);
+            }
             System.IO.Directory.CreateDirectory(Path.Combine(Directory, "pictures"));
             Environment.CurrentDirectory = Directory;
         }
@@ -95,13 +100,6 @@ namespace LANVELIN.WinClient.Tests
         public void Dispose()
         {
             Environment.CurrentDirectory = previousDirectory;
-            try
-            {
-                System.IO.Directory.Delete(Directory, true);
-            }
-            catch (IOException)
-            {
-            }
         }
     }
 }

@@ -71,6 +71,7 @@ namespace LANVELIN.WinClient.Tests
         {
             List<string> texts = new List<string>();
             HashSet<Form> seen = new HashSet<Form>();
+            Exception failure = null;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
@@ -81,7 +82,18 @@ namespace LANVELIN.WinClient.Tests
                         texts.Add(string.Join(" ", new[] { form.Text }.Concat(Labels(form))));
                         // Answered from the window's own message loop, not from this tick, so that
                         // windows the answer opens in turn are answered too.
-                        form.BeginInvoke((Action)(() => answer(form)));
+                        form.BeginInvoke((Action)(() =>
+                        {
+                            try
+                            {
+                                answer(form);
+                            }
+                            catch (Exception e2)
+                            {
+                                failure = failure ?? e2;
+                                form.Close();
+                            }
+                        }));
                     }
                 }
             };
@@ -93,6 +105,10 @@ namespace LANVELIN.WinClient.Tests
             finally
             {
                 timer.Dispose();
+            }
+            if (failure != null)
+            {
+                throw new InvalidOperationException("Answering a window failed", failure);
             }
             return texts;
         }
@@ -106,7 +122,7 @@ namespace LANVELIN.WinClient.Tests
         /// <summary>Answers a save dialog: picks the file type (1-based, as FilterIndex) and the file name, then Save.</summary>
         public static void SaveAs(Form dialog, string path, int filterIndex = 1)
         {
-            List<ComboBox> boxes = dialog.Controls.OfType<ComboBox>().ToList();
+            List<ComboBox> boxes = dialog.Controls.OfType<ComboBox>().Where(box => box.GetType() == typeof(ComboBox)).ToList();
             ComboBox types = boxes.First(box => box.Items.Count > 0);
             types.SelectedIndex = filterIndex - 1;
             boxes.First(box => box != types).Text = path;
