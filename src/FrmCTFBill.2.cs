@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Galvilix.Common.OptReturn;
 using Galvilix.Model.Common;
 using Galvilix.Model.QSM;
-using Galvilix.Util;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -156,7 +155,7 @@ namespace LANVELIN.WinClient
             IDictionary dic = null;
             // Any failure reading the system parameter stops the whole load. The exception message
             // carries only the numeric return code.
-            if (operateResult.ReturnCode != (int)OptReturnCode.Successful)
+            if (operateResult.ReturnCode != (int)ExecuteResult.Success)
             {
                 throw new Exception(operateResult.ReturnCode.ToString());
             }
@@ -418,7 +417,7 @@ namespace LANVELIN.WinClient
                 ISystemParametersLANVELINManager managerSys =
                     ObjectFactory.GetInstance<ISystemParametersLANVELINManager>();
                 OperateReturnInfo operateResult = managerSys.GetSystemParameters("QSM", sysList);
-                if (operateResult.ReturnCode == (int)OptReturnCode.Successful)
+                if (operateResult.ReturnCode == (int)ExecuteResult.Success)
                 {
                     var dic = operateResult.ReturnInfo as IDictionary;
 

@@ -12,15 +12,10 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraBars;
-using DevExpress.XtraTab;
-using Galvilix.Client.BizFileComponent;
 using LANVELIN.IService;
 using Galvilix.Model.QSM;
 using Galvilix.Model.Common;
-using LANVELIN.WinClient.Controls.Common;
 using Galvilix.Common.OptReturn;
-using Galvilix.BaseClient;
-using Galvilix.Utility;
 namespace LANVELIN.WinClient
 {
     public partial class FrmCTFBill : BaseForm
@@ -750,12 +745,12 @@ namespace LANVELIN.WinClient
                     if (subDetailInfo != null)
                     {
                         //控件类型Edit
-                        if (subDetailInfo.ControlType == CTFControlTypeEnum.Edit)
+                        if (subDetailInfo.ControlType == CTFControlTypeEnum.文本)
                         {
                             RepositoryItemTextEdit riteEdit = new RepositoryItemTextEdit();
                             colInfoData.ColumnEdit = riteEdit;
                         }
-                        if (subDetailInfo.ControlType == CTFControlTypeEnum.DateTime)
+                        if (subDetailInfo.ControlType == CTFControlTypeEnum.日期)
                         {
                             RepositoryItemDateEdit rdteEdit = new RepositoryItemDateEdit();
                             colInfoData.ColumnEdit = rdteEdit;
@@ -764,7 +759,7 @@ namespace LANVELIN.WinClient
                             rdteEdit.EditFormat.FormatString = "yyyyMMdd";
                             rdteEdit.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
                         }
-                        if (subDetailInfo.ControlType == CTFControlTypeEnum.ComboBox)
+                        if (subDetailInfo.ControlType == CTFControlTypeEnum.下拉列表)
                         {
                             CTFBillDetailInfo cks = bsCTFBillDetail.Current as CTFBillDetailInfo;
                             CTFTypeSubJionInfo ctfs = cTFBillManager.LoadCTFTypeInfo(cks.CTFTypeCode, subDetailInfo.InfoID);

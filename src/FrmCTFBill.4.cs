@@ -5,17 +5,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using Galvilix.Common.BaseComponent;
 using Galvilix.Common.OptReturn;
-using Galvilix.Common.SystemVarible;
-using Galvilix.Common.CommonFun;
-using LANVELIN.IFileComponent.FileServer;
-using Galvilix.Common.SystemVarible.SYSConfigDataSet;
-using LANVELIN.IService.Service;
 using LANVELIN.WinClient.Common;
 using LANVELIN.WinClient.Common.AssociateControl;
 
-using IManager.Common;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -25,9 +18,6 @@ using DevExpress.XtraEditors;
 using Galvilix.Model.Common;
 
 using Galvilix.Model.QSM;
-using LANVELIN.WinClient.Common.FormConfig;
-using IManager.QSM;
-using LANVELIN.WinClient.Common.File;
 using System.Reflection.Emit;
 
 namespace LANVELIN.WinClient
@@ -264,13 +254,13 @@ namespace LANVELIN.WinClient
                     // The value read here is always replaced by the CURRENTYM system parameter, or
                     // the load is aborted with its message. The period must come from the server
                     // before any bill is opened.
-                    string CURRENTYM = managerSys.GetCurrentDate("QSM");    //再从服务器SYSConfigInfo表中读取当前年月
+                    string CURRENTYM = managerSys.GetCurrentDate("QSM").ToString("yyyyMM");    //再从服务器SYSConfigInfo表中读取当前年月
                     IList paralist = new ArrayList();
                     paralist.Add("CURRENTYM");
                     OperateReturnInfo result = managerSys.GetSystemParameters("QSM", paralist);
-                    if (result.ReturnCode == Result.SUCCESS)
+                    if (result.ReturnCode == (int)ExecuteResult.Success)
                     {
-                        CURRENTYM = result.ReturnInfo;
+                        CURRENTYM = ((SystemParameterInfo)(result.ReturnInfo as IDictionary)["CURRENTYM"]).SystemParameterValue;
                     }
                     else
                     {

@@ -9,18 +9,13 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
 
 using LANVELIN.WinClient.Common;
-using LANVELIN.WinClient.Common.PrintControl;
-using LANVELIN.WinClient.Common.DBControl.Report;
 
 using Galvilix.Model.Common;
 using Galvilix.Model.QSM;
 using Galvilix.IManager.Common;
 using Galvilix.IManager.QSM;
 
-using Galvilix.Controls;
-using Galvilix.Controls.Helper;
 using LANVELIN.WinClient.Common.AssociateControl;
-using LANVELIN.WinClient.Common.DBControl;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;

@@ -7,8 +7,6 @@ using Galvilix.Model.QSM;
 using LANVELIN.WinClient.Common.AssociateControl;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using IFileComponent;
-using DevExpress.Utils.Menu;
 
 namespace LANVELIN.WinClient
 {

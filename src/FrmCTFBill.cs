@@ -11,11 +11,7 @@ using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraGrid.Views.Base;
-using LANVELIN.Model.MDM;
 using LANVELIN.IService;
-using LANVELIN.Model.Common;
-using LANVELIN.Model.QSM;
-using LANVELIN.Model.TAM;
 using LANVELIN.WinClient.Common;
 using LANVELIN.WinClient.Common.AssociateControl;
 
@@ -57,11 +53,6 @@ namespace LANVELIN.WinClient
 		/// </summary>
 		private EditAssociate associateGoods;
 
-        /// <summary>
-        /// This is the designer's component container. Components added to it share its lifetime,
-        /// so anything created outside the designer must be tracked and released separately.
-        /// </summary>
-        private System.ComponentModel.IContainer components;
         private BarManager barmManager;
         private Bar barMainMenu;
         private BarDockControl barDockControlTop;

@@ -40,7 +40,7 @@ namespace LANVELIN.WinClient
                     // finished. It only becomes "修改" later, if a previous certificate is found.
                     Detail.OptTypets = "新增";
                     DataRow drCurrrent = e.CurrentDataRow;
-                    if (e.CurrentState == Common.AssociateControl.AssociateStateEnum.SelectEnd && !String.IsNullOrEmpty(drCurrrent["Code"].ToString()))
+                    if (e.CurrentState == Common.AssociateControl.AssociateStateEnum.OK && !String.IsNullOrEmpty(drCurrrent["Code"].ToString()))
                     {
 
                         this.gvDetail.FocusedColumn = this.colCTFCode;
@@ -150,13 +150,13 @@ namespace LANVELIN.WinClient
                                 temp.SubJionSequence = sub.SequenceNumber;
                                 temp.InfoData = sub.ControlDefaultData;
                                 Detail.SJdetail.Add(temp);
-                                if (temp.ControlType == CTFControlTypeEnum.TEXT)
+                                if (temp.ControlType == CTFControlTypeEnum.文本)
                                 {
                                     colInfoData.FieldName = "InfoData";
                                     RepositoryItemTextEdit ree = new RepositoryItemTextEdit();
                                     colInfoData.ColumnEdit = ree;
                                 }
-                                if (temp.ControlType == CTFControlTypeEnum.DATE)
+                                if (temp.ControlType == CTFControlTypeEnum.日期)
                                 {
                                     colInfoData.FieldName = "Dated";
                                     RepositoryItemDateEdit reDate = new RepositoryItemDateEdit();
@@ -170,7 +170,7 @@ namespace LANVELIN.WinClient
                                     DateTime dtNowDate = managerSys.GetCurrentDate("QSM");
                                     temp.InfoData = dtNowDate.ToString("yyyy-MM-dd");
                                 }
-                                if (temp.ControlType == CTFControlTypeEnum.LIST)
+                                if (temp.ControlType == CTFControlTypeEnum.下拉列表)
                                 {
                                     colInfoData.FieldName = "InfoData";
                                     CTFBillDetailInfo selCeritifyInfo = bsCTFBillDetail.Current as CTFBillDetailInfo;

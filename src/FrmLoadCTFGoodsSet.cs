@@ -334,7 +334,7 @@ namespace LANVELIN.WinClient
                 parameterCenterCode.Add("CTFWARNINGDAY");
                 ISystemParametersLANVELINManager manager = ObjectFactory.GetInstance<ISystemParametersLANVELINManager>();
                 var returnResult = manager.GetSystemParameters("QSM", parameterCenterCode);
-                if (returnResult.ReturnCode == OperateReturnEnum.Sucess)
+                if (returnResult.ReturnCode == (int)ExecuteResult.Success)
                 {
                     IDictionary parameters = returnResult.ReturnInfo as IDictionary;
                     typeConditions = (parameters["CTFWARNINGDAY"] as SystemParameterInfo).SystemParameterValue;

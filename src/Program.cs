@@ -50,6 +50,8 @@ namespace LANVELIN.WinClient
             {
                 case "FrmCTFBrowse":
                     return new FrmCTFBrowse();
+                case "FrmCTFBill":
+                    return new FrmCTFBill("");
                 default:
                     throw new ArgumentException("没有名为 " + name + " 的界面。");
             }

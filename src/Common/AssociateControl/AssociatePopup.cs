@@ -1,0 +1,92 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace LANVELIN.WinClient.Common.AssociateControl
+{
+    /// <summary>
+    /// The list of a lookup: a borderless window under the editor that shows the matching rows
+    /// without taking the focus from the editor; a click on a row picks it.
+    /// </summary>
+    internal class AssociatePopup : Form
+    {
+        private readonly DataGridView list = new DataGridView();
+
+        public AssociatePopup()
+        {
+            FormBorderStyle = FormBorderStyle.None;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.Manual;
+            Size = new Size(360, 180);
+            list.Dock = DockStyle.Fill;
+            list.ReadOnly = true;
+            list.AllowUserToAddRows = false;
+            list.AllowUserToDeleteRows = false;
+            list.AllowUserToResizeRows = false;
+            list.RowHeadersVisible = false;
+            list.MultiSelect = false;
+            list.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            list.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            list.CellMouseClick += (sender, e) =>
+            {
+                if (e.RowIndex >= 0 && e.Button == MouseButtons.Left)
+                {
+                    Highlight(e.RowIndex);
+                    Picked?.Invoke(this, EventArgs.Empty);
+                }
+            };
+            Controls.Add(list);
+        }
+
+        /// <summary>Raised when the user clicks a row.</summary>
+        public event EventHandler Picked;
+
+        public DataTable Rows { get; private set; }
+
+        /// <summary>The highlighted row, or null.</summary>
+        public DataRow SelectedRow
+        {
+            get
+            {
+                DataGridViewRow row = list.CurrentRow;
+                return row == null ? null : ((DataRowView)row.DataBoundItem).Row;
+            }
+        }
+
+        protected override bool ShowWithoutActivation
+        {
+            get { return true; }
+        }
+
+        /// <summary>Shows the rows under the editor with the first one highlighted.</summary>
+        public void ShowRows(Control editor, DataTable rows)
+        {
+            Rows = rows;
+            list.DataSource = rows;
+            Location = editor.PointToScreen(new Point(0, editor.Height));
+            if (!Visible)
+            {
+                Show(editor.FindForm());
+            }
+            Highlight(0);
+        }
+
+        /// <summary>Moves the highlight by the given number of rows.</summary>
+        public void MoveHighlight(int by)
+        {
+            if (list.CurrentRow != null)
+            {
+                Highlight(Math.Max(0, Math.Min(list.Rows.Count - 1, list.CurrentRow.Index + by)));
+            }
+        }
+
+        private void Highlight(int index)
+        {
+            if (index < list.Rows.Count && list.Columns.Count > 0)
+            {
+                list.CurrentCell = list.Rows[index].Cells[0];
+            }
+        }
+    }
+}
