@@ -538,7 +538,7 @@ namespace LANVELIN.WinClient {
 			// dpRemark
 			// 
 			this.dpRemark.Controls.Add(this.dockPanel2_Container);
-			this.dpRemark.DataBindings.Add(new System.Windows.Forms.Binding("Tag", this.bsCurrentCTFBill, "Remark", true));
+			this.reRemark.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsCurrentCTFBill, "Remark", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.dpRemark.Dock = DevExpress.XtraBars.Docking.DockingStyle.Fill;
 			this.dpRemark.ID = new System.Guid("22be8a6a-996a-4309-afe5-69bee443b8dd");
 			this.dpRemark.Location = new System.Drawing.Point(3, 25);

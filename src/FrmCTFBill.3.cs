@@ -132,7 +132,6 @@ namespace LANVELIN.WinClient
                                 }
                             }
                             
-                            bok = true;
 
                             // If any expected pair has no matching detail, the required
                             // certificate is missing.

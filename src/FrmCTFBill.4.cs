@@ -392,6 +392,13 @@ namespace LANVELIN.WinClient
 
         private void bbiIn_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            using (FrmLoadCTFGoodsSet frm = new FrmLoadCTFGoodsSet(AssociateManager, frmType))
+            {
+                if (frm.ShowDialog(this) == DialogResult.OK && frm.Dt != null)
+                {
+                    AddLoadedCards(frm.Dt);
+                }
+            }
         }
 
         /// <summary>

@@ -249,7 +249,7 @@ namespace LANVELIN.WinClient
 
                                         }
                                         //获取预览图
-                                        cTFBillManager.PicMinDetail(cBillDetailInfo);
+                                        Hashtable pictureBytes = cTFBillManager.PicMinDetail(cBillDetailInfo);
                                         //更新图
 
                                         for (int z = 0; z < cBillDetailInfo.PicDetail.Count; z++)
@@ -257,10 +257,7 @@ namespace LANVELIN.WinClient
                                             CTFBillPicDetailInfo billPic = cBillDetailInfo.PicDetail[z] as CTFBillPicDetailInfo;
                                             if (billPic.IsNewPic)
                                             {
-                                                // hs is looked up by picture sequence, so the full
-                                                // image bytes must already be stored there under
-                                                // that sequence before this runs.
-                                                byte[] b = (byte[])hs[billPic.PicSequence];
+                                                byte[] b = (byte[])pictureBytes[billPic.PicSequence];
                                                 //整体数据
                                                 billPic.Bt = b;
                                                 //整体图片
@@ -283,7 +280,7 @@ namespace LANVELIN.WinClient
                                         {
                                             //预览图
                                             CTFBillPicDetailInfo billPic = bsCTFBillPicDetail.List[0] as CTFBillPicDetailInfo;
-                                            byte[] by = (byte[])hs[billPic.PicSequence];
+                                            byte[] by = (byte[])pictureBytes[billPic.PicSequence];
                                             //整体数据
                                             billPic.Bt = by;
                                             //整体图片

@@ -131,7 +131,7 @@ namespace LANVELIN.WinClient
                                 if (CTFCode.Count != 0)
                                 {
                                     CTFBillDetailInfo CTF = CTFCode[0] as CTFBillDetailInfo;
-                                    associateGoodsCTFTypeCode.CurrentConditions[AssociateConditionEnum.Input1.ToString()] = ctfDetailInfo.GoodsCode;									
+                                    associateGoodsCTFTypeCode.CurrentConditions[AssociateConditionEnum.GoodsCode.ToString()] = ctfDetailInfo.GoodsCode;									
                                     Ctfs = cTFBillManager.LoadCTFTypeMaps(0, 0, CTF.CategoryCode,ctfDetailInfo.GoodsCode, ctfInfo.SupplierCode, cbAgentmadestring.Text);
                                     // deletes is loaded with the same query as Ctfs but kept as a
                                     // separate list, so adding to Ctfs below does not change it.
@@ -144,7 +144,7 @@ namespace LANVELIN.WinClient
 								// The condition is only set when the associate control exists.
 								if(associateGoodsCTFTypeCode != null)
 					            {
- 									associateGoodsCTFTypeCode.CurrentConditions[AssociateConditionEnum.Input1.ToString()] = ctfDetailInfo.GoodsCode;
+ 									associateGoodsCTFTypeCode.CurrentConditions[AssociateConditionEnum.GoodsCode.ToString()] = ctfDetailInfo.GoodsCode;
 								}
                                 Ctfs = cTFBillManager.LoadCTFTypeMaps(0, 1, ctfDetailInfo.GoodsCode, ctfDetailInfo.GoodsCode, ctfInfo.SupplierCode, cbAgentmadestring.Text);
                                 deletes = cTFBillManager.LoadCTFTypeMaps(0, 1, ctfDetailInfo.GoodsCode, ctfDetailInfo.GoodsCode, ctfInfo.SupplierCode, cbAgentmadestring.Text);
@@ -584,7 +584,7 @@ namespace LANVELIN.WinClient
         public void CTFPicCallBack(CTFBillDetailInfo ctfDetail)
         {
             CTFBillDetailInfo ctfBillDetail = bsCTFBillDetail.Current as CTFBillDetailInfo;
-            this.bsCTFBillPicDetail.DataSource = ctfDetail;
+            this.bsCTFBillPicDetail.DataSource = ctfDetail.PicDetail;
             if (ctfDetail.PicDetail.Count == 1)
             {
                 CTFBillPicDetailInfo b = ctfDetail.PicDetail[0] as CTFBillPicDetailInfo;
@@ -673,7 +673,7 @@ namespace LANVELIN.WinClient
 				associateGoods.CurrentValue = string.Empty;
 				GoodsAssociate(dates);
                 SetGoodsAssociateConditions(peSuppCode.Text);
-                associateGoods.CurrentConditions[AssociateConditionEnum.Input15.ToString()] = peSuppCode.Text;		
+                associateGoods.CurrentConditions[AssociateConditionEnum.SupplierCode.ToString()] = peSuppCode.Text;		
             }
         }
 

@@ -1,4 +1,8 @@
 using System;
+using System.Collections;
+using System.Data;
+using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using Galvilix.Common.OptReturn;
@@ -7,8 +11,8 @@ using Galvilix.Model.QSM;
 namespace LANVELIN.WinClient
 {
     /// <summary>
-    /// The two handlers the designer wires that the other parts lack: 删除 and Enter on the
-    /// manufacturer name.
+    /// The two handlers the designer wires that the other parts lack (删除 and Enter on the
+    /// manufacturer name), and the cards 调入 adds.
     /// </summary>
     public partial class FrmCTFBill : BaseForm
     {
@@ -76,6 +80,122 @@ namespace LANVELIN.WinClient
             {
                 cedlzj.CheckedChanged += cedlzj_CheckedChanged;
                 cedlsc.CheckedChanged += cedlsc_CheckedChanged;
+            }
+        }
+
+        /// <summary>
+        /// 调入: adds one card per certificate type of the rows FrmLoadCTFGoodsSet returns (stored
+        /// query 5001) that the bill has not got yet for the same goods, as the auto-fills add them:
+        /// the type with its mapping's 证照性质 and yearly audit, its extra fields, and the stored
+        /// certificate's code, dates, remark, field values and pictures.
+        /// </summary>
+        private void AddLoadedCards(DataTable rows)
+        {
+            try
+            {
+                CTFBillInfo bill = bsCurrentCTFBill.Current as CTFBillInfo;
+                foreach (DataRow row in rows.Rows)
+                {
+                    string type = Convert.ToString(row["CTFTypeCode"]);
+                    string goods = rows.Columns.Contains("GoodsCode") ? Convert.ToString(row["GoodsCode"]) : string.Empty;
+                    bool onBill = false;
+                    foreach (CTFBillDetailInfo other in bsCTFBillDetail.List)
+                    {
+                        onBill |= other.CTFTypeCode == type && other.GoodsCode == goods;
+                    }
+                    if (type == string.Empty || onBill)
+                    {
+                        continue;
+                    }
+                    CTFBillDetailInfo card = bsCTFBillDetail[bsCTFBillDetail.Count - 1] as CTFBillDetailInfo;
+                    if (card.CTFTypeCode != string.Empty)
+                    {
+                        bsCTFBillDetail.Position = bsCTFBillDetail.Count - 1;
+                        card = NewARowInCTFBillDetail();
+                        bsCTFBillDetail.Add(card);
+                    }
+                    card.OptTypets = "修改";
+                    card.CTFTypeCode = type;
+                    card.CTFTypeName = Convert.ToString(row["CTFTypeName"]);
+                    card.IsNeedAudit = Convert.ToInt32(row["IsNeedAudit"]);
+                    card.GoodsCode = goods;
+                    card.GoodsName = rows.Columns.Contains("GoodsName") ? Convert.ToString(row["GoodsName"]) : string.Empty;
+                    card.SupplierCode = peSuppCode.Text;
+                    card.EnterpriseNature = cedl.Checked ? 1 : 0;
+                    CTFTypeMappingInfo mapping = frmType == "1"
+                        ? cTFBillManager.LoadCTFTypeMappingInfo(type, 1, 1)
+                        : cTFBillManager.LoadCTFTypeMappingInfo(type, 0, meGoods.Text == "商品" ? 1 : 0);
+                    if (mapping != null)
+                    {
+                        card.Quality = mapping.Quality;
+                        card.IsNeedAudit = mapping.IsNeedAudit;
+                    }
+                    card.SJdetail = new ArrayList();
+                    foreach (CTFTypeSubJionInfo field in cTFBillManager.FindInfoIDByCTFTypeCode(type))
+                    {
+                        CTFBillSubDetailInfo value = new CTFBillSubDetailInfo();
+                        value.InfoID = field.InfoID;
+                        value.InfoName = field.InfoName;
+                        value.ControlType = field.ControlType;
+                        value.SubJionSequence = field.SequenceNumber;
+                        value.InfoData = field.ControlDefaultData;
+                        card.SJdetail.Add(value);
+                    }
+                    foreach (CTFInfo stored in cTFBillManager.LoadCTFInfos(peSuppCode.Text, goods, type, cbAgentmadestring.Text, bill.IsGood))
+                    {
+                        card.YAuditDate = stored.YAuditDate;
+                        card.CTFEndDate = stored.CTFEndDate;
+                        card.CTFRemark = stored.CTFRemark;
+                        card.CTFCode = stored.CTFCode;
+                        foreach (CTFBillSubDetailInfo value in card.SJdetail)
+                        {
+                            foreach (CTFSubInfo storedValue in stored.SJDetail)
+                            {
+                                if (storedValue.InfoID == value.InfoID)
+                                {
+                                    value.InfoData = storedValue.InfoData;
+                                }
+                            }
+                        }
+                        card.PicDetail.Clear();
+                        foreach (CTFPicInfo storedPicture in stored.PicDetail)
+                        {
+                            CTFBillPicDetailInfo picture = new CTFBillPicDetailInfo();
+                            picture.PicPath = storedPicture.PicPath;
+                            picture.PicRemark = storedPicture.PicRemark;
+                            picture.PicSequence = storedPicture.PicSequence;
+                            card.PicDetail.Add(picture);
+                        }
+                    }
+                    Hashtable bytes = cTFBillManager.PicMinDetail(card);
+                    foreach (CTFBillPicDetailInfo picture in card.PicDetail)
+                    {
+                        picture.Bt = (byte[])bytes[picture.PicSequence];
+                        if (picture.Bt != null)
+                        {
+                            picture.Pic = new Bitmap(new Bitmap(new MemoryStream(picture.Bt)), 170, 156);
+                            picture.IsNewPic = false;
+                        }
+                    }
+                    if (card.PicDetail.Count == 1 && ((CTFBillPicDetailInfo)card.PicDetail[0]).Pic != null)
+                    {
+                        card.Pic = new Bitmap(((CTFBillPicDetailInfo)card.PicDetail[0]).Pic, 100, 60);
+                    }
+                    else if (card.PicDetail.Count > 1)
+                    {
+                        card.Pic = new Bitmap(peVisible.Image, 100, 60);
+                    }
+                }
+                bsCTFBillDetail.ResetBindings(false);
+                gvDetail_FocusedRowChanged(null, new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs(int.MinValue, bsCTFBillDetail.Position));
+                if (!gInsertSign)
+                {
+                    gChangeSign = true;
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex);
             }
         }
     }

@@ -714,6 +714,7 @@ namespace LANVELIN.WinClient
             new DevExpress.XtraBars.LinkPersistInfo(this.bbiAdd, true),
             new DevExpress.XtraBars.LinkPersistInfo(this.bbidelete),
             new DevExpress.XtraBars.LinkPersistInfo(this.bbiSave),
+            new DevExpress.XtraBars.LinkPersistInfo(this.bbiIn),
             new DevExpress.XtraBars.LinkPersistInfo(this.bbiWindows, true),
             new DevExpress.XtraBars.LinkPersistInfo(this.bbiHelp1, true),
             new DevExpress.XtraBars.LinkPersistInfo(this.bbiEixt)});

@@ -652,12 +652,17 @@ namespace LANVELIN.WinClient
             }
         }
         /// <summary>
-        /// This does nothing. Callers invoke it directly after changing rows, which keeps those
-        /// calls harmless.
+        /// Shows the focused card's extra fields (索证附加信息) and pictures (图片信息). Callers also
+        /// invoke it directly after changing rows.
         /// </summary>
         private void gvDetail_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
-
+            CTFBillDetailInfo detail = bsCTFBillDetail.Current as CTFBillDetailInfo;
+            if (detail != null)
+            {
+                bsCTFBillSubJionInfoDetail.DataSource = detail.SJdetail;
+                bsCTFBillPicDetail.DataSource = detail.PicDetail;
+            }
         }
         /// <summary>
         /// 单据明细行验证

@@ -152,10 +152,6 @@ namespace LANVELIN.WinClient
                     this.bscurrentCTF.ResetBindings(true);
                     cbeGoodsPropCode.Select();
                 }
-                else
-                {
-                    myItem.GoodsCode = string.Empty;
-                }
             }
             catch (Exception ex)
             {
@@ -184,6 +180,7 @@ namespace LANVELIN.WinClient
                 strWhere += "c.SupplierCode='" + txtSupplierCode.Text.Replace("'", "''") + "')";
                 //获取索证预警天数
                 string TypeConditions = WaringDay();
+                string ends = currentDate.AddDays(Convert.ToDouble(TypeConditions)).ToString("yyyyMMdd");
                 //过期天数
                 string strPastdue = string.Empty;
                 if (cePass.Checked)
@@ -197,12 +194,12 @@ namespace LANVELIN.WinClient
                 {
                     if (cePass.Checked)
                     {
-                        strPastdue = strPastdue + "or ('" + date + "' < CTFEndDate- " + TypeConditions + ")";
+                        strPastdue = strPastdue + "or ('" + ends + "' < CTFEndDate)";
 
                     }
                     else
                     {
-                        strPastdue = strPastdue + "('" + date + "' < CTFEndDate- " + TypeConditions + ")";
+                        strPastdue = strPastdue + "('" + ends + "' < CTFEndDate)";
                     }
                 }
                 //预警
@@ -210,11 +207,11 @@ namespace LANVELIN.WinClient
                 {
                     if (ceNormon.Checked || cePass.Checked)
                     {
-                        strPastdue = strPastdue + "or('" + date + "' >= CTFEndDate- " + TypeConditions + ")";
+                        strPastdue = strPastdue + "or('" + ends + "' >= CTFEndDate)";
                     }
                     else
                     {
-                        strPastdue = strPastdue + "('" + date + "' >= CTFEndDate- " + TypeConditions + ")";
+                        strPastdue = strPastdue + "('" + ends + "' >= CTFEndDate)";
                     }
 
                 }
@@ -290,7 +287,7 @@ namespace LANVELIN.WinClient
                 CTFBillDetailInfo myItem = new CTFBillDetailInfo();
 
                 myItem.SupplierCode = Global.Supplier.SupplierCode;
-                myItem.SupplierName = Global.Supplier.SupplierCode;
+                myItem.SupplierName = Global.Supplier.SupplierName;
 
                 if (frmType == "0")
                 {
