@@ -51,16 +51,16 @@ CREATE TABLE IF NOT EXISTS tbCTFTypeSubJion (
     ControlDefaultData TEXT NOT NULL DEFAULT ''
 );
 
--- Where a certificate type applies: IsSupplier 1 for suppliers; otherwise IsGoods 1 for goods and
--- 0 for categories, CategoryCode '' for all categories.
+-- Where a certificate type applies to goods (IsGoods 1) or to categories (IsGoods 0): CategoryCode
+-- is the category (of the goods, or the category itself), '' for all categories; Quality 0 makes
+-- the type required (必备) there. The types of suppliers are those of tbCTFType with Type not 0.
 CREATE TABLE IF NOT EXISTS tbCTFTypeMapping (
-    MappingID INTEGER PRIMARY KEY AUTOINCREMENT,
     CTFTypeCode TEXT NOT NULL,
-    IsSupplier INTEGER NOT NULL DEFAULT 0,
     IsGoods INTEGER NOT NULL DEFAULT 0,
     CategoryCode TEXT NOT NULL DEFAULT '',
     Quality INTEGER NOT NULL DEFAULT 1,
-    IsNeedAudit INTEGER NOT NULL DEFAULT 1
+    IsNeedAudit INTEGER NOT NULL DEFAULT 1,
+    PRIMARY KEY (CTFTypeCode, IsGoods, CategoryCode)
 );
 
 -- Stored certificates. GoodsCode: '' for a supplier certificate, otherwise the goods code
@@ -102,6 +102,91 @@ CREATE TABLE IF NOT EXISTS tbCTFPic (
     PicPath TEXT NOT NULL DEFAULT '',
     PicRemark TEXT NOT NULL DEFAULT '',
     PRIMARY KEY (CTFID, PicSequence)
+);
+
+-- Certificate bills. BillNumber: yyyyMM and a 4-digit number of the month; BillType: 1 supplier bill,
+-- 0 goods or category bill; IsGood: 1 goods bill; EnterpriseNature: 0 manufacturer, 1 agent;
+-- AuditeComplete: the audit's completion text (the audit is done outside this module).
+CREATE TABLE IF NOT EXISTS tbCTFBill (
+    BillNumber TEXT NOT NULL PRIMARY KEY,
+    BillYM TEXT NOT NULL DEFAULT '',
+    BillType INTEGER NOT NULL DEFAULT 0,
+    IsGood INTEGER NOT NULL DEFAULT 0,
+    EnterpriseNature INTEGER NOT NULL DEFAULT 0,
+    SupplierCode TEXT NOT NULL DEFAULT '',
+    SupplierName TEXT NOT NULL DEFAULT '',
+    BuildDate TEXT NOT NULL DEFAULT '',
+    BuildDeptCode TEXT NOT NULL DEFAULT '',
+    BuildDeptName TEXT NOT NULL DEFAULT '',
+    BuildManCode TEXT NOT NULL DEFAULT '',
+    BuildManName TEXT NOT NULL DEFAULT '',
+    Remark TEXT NOT NULL DEFAULT '',
+    AuditeComplete TEXT NOT NULL DEFAULT ''
+);
+
+-- The cards of a bill, InsideID the card's position. GoodsCode: '' on a supplier bill, the goods code
+-- on a goods bill (IsGood 1), the category code on a category bill. SupplierCode is the bill's.
+-- AuditeSign: 0 not audited, 1 audit redo, 2 passed (then the audit has stored the certificate).
+CREATE TABLE IF NOT EXISTS tbCTFBillDetail (
+    BillNumber TEXT NOT NULL,
+    InsideID INTEGER NOT NULL,
+    SupplierCode TEXT NOT NULL DEFAULT '',
+    SupplierName TEXT NOT NULL DEFAULT '',
+    IsGood INTEGER NOT NULL DEFAULT 0,
+    GoodsCode TEXT NOT NULL DEFAULT '',
+    GoodsName TEXT NOT NULL DEFAULT '',
+    GoodsNo TEXT NOT NULL DEFAULT '',
+    BaseBarCode TEXT NOT NULL DEFAULT '',
+    CategoryCode TEXT NOT NULL DEFAULT '',
+    CategoryName TEXT NOT NULL DEFAULT '',
+    CTFTypeCode TEXT NOT NULL DEFAULT '',
+    CTFTypeName TEXT NOT NULL DEFAULT '',
+    CTFCode TEXT NOT NULL DEFAULT '',
+    YAuditDate TEXT NOT NULL DEFAULT '',
+    CTFEndDate TEXT NOT NULL DEFAULT '',
+    CTFGrantDate TEXT NOT NULL DEFAULT '',
+    CTFRemark TEXT NOT NULL DEFAULT '',
+    Agentmade TEXT NOT NULL DEFAULT '',
+    EnterpriseNature INTEGER NOT NULL DEFAULT 0,
+    Quality INTEGER NOT NULL DEFAULT 1,
+    IsNeedAudit INTEGER NOT NULL DEFAULT 1,
+    OptType INTEGER NOT NULL DEFAULT 0,
+    OptTypets TEXT NOT NULL DEFAULT '',
+    Isdelete INTEGER NOT NULL DEFAULT 0,
+    AuditeSign INTEGER NOT NULL DEFAULT 0,
+    AuditeSignst TEXT NOT NULL DEFAULT '',
+    AuditeCompleteSign INTEGER NOT NULL DEFAULT 0,
+    AuditeComplete TEXT NOT NULL DEFAULT '',
+    AuditeReasonCode TEXT NOT NULL DEFAULT '',
+    AuditeReasonName TEXT NOT NULL DEFAULT '',
+    AuditeRemark TEXT NOT NULL DEFAULT '',
+    LastAuditeDate TEXT NOT NULL DEFAULT '',
+    LastAuditeManCode TEXT NOT NULL DEFAULT '',
+    LastAuditeManName TEXT NOT NULL DEFAULT '',
+    OptReasonCode TEXT NOT NULL DEFAULT '',
+    OptReasonName TEXT NOT NULL DEFAULT '',
+    OptRemark TEXT NOT NULL DEFAULT '',
+    PRIMARY KEY (BillNumber, InsideID)
+);
+
+-- Extra-field values of bill cards.
+CREATE TABLE IF NOT EXISTS tbCTFBillSubDetail (
+    BillNumber TEXT NOT NULL,
+    InsideID INTEGER NOT NULL,
+    InfoID INTEGER NOT NULL,
+    InfoData TEXT NOT NULL DEFAULT '',
+    SubJionSequence INTEGER NOT NULL DEFAULT 0,
+    PRIMARY KEY (BillNumber, InsideID, InfoID)
+);
+
+-- Pictures of bill cards; PicPath is the file name in the picture folder.
+CREATE TABLE IF NOT EXISTS tbCTFBillPic (
+    BillNumber TEXT NOT NULL,
+    InsideID INTEGER NOT NULL,
+    PicSequence INTEGER NOT NULL,
+    PicPath TEXT NOT NULL DEFAULT '',
+    PicRemark TEXT NOT NULL DEFAULT '',
+    PRIMARY KEY (BillNumber, InsideID, PicSequence)
 );
 
 -- System parameters.
