@@ -1,6 +1,7 @@
-using System;
 using System.Collections;
+using Galvilix.Model.QSM;
 using LANVELIN.IService;
+using Mono.Data.Sqlite;
 
 namespace LANVELIN.Service
 {
@@ -11,7 +12,11 @@ namespace LANVELIN.Service
     {
         public IList LoadAllCTFs()
         {
-            throw new NotImplementedException();
+            using (SqliteConnection connection = DataStore.Open())
+            {
+                return DataStore.Query<CTFTypeInfo>(connection,
+                    "SELECT CTFTypeCode, Type, Quality, IsNeedAudit FROM tbCTFType ORDER BY CTFTypeCode");
+            }
         }
     }
 }

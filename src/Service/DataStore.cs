@@ -1,6 +1,8 @@
 using System;
+using System.Collections;
 using System.Configuration;
 using System.IO;
+using System.Reflection;
 using Mono.Data.Sqlite;
 
 namespace LANVELIN.Service
@@ -57,6 +59,34 @@ namespace LANVELIN.Service
         }
 
         /// <summary>
+        /// The rows of a query as new T objects: each column sets the property of the same name (case
+        /// ignored); integers become int, bool or enum values as the property needs.
+        /// </summary>
+        public static IList Query<T>(SqliteConnection connection, string sql, params object[] namesAndValues) where T : new()
+        {
+            ArrayList list = new ArrayList();
+            using (SqliteCommand command = Command(connection, sql, namesAndValues))
+            using (SqliteDataReader reader = command.ExecuteReader())
+            {
+                while (reader.Read())
+                {
+                    T item = new T();
+                    for (int i = 0; i < reader.FieldCount; i++)
+                    {
+                        PropertyInfo property = typeof(T).GetProperty(reader.GetName(i),
+                            BindingFlags.Instance | BindingFlags.Public | BindingFlags.IgnoreCase);
+                        if (property != null && property.CanWrite && !reader.IsDBNull(i))
+                        {
+                            property.SetValue(item, ToPropertyType(reader.GetValue(i), property.PropertyType), null);
+                        }
+                    }
+                    list.Add(item);
+                }
+            }
+            return list;
+        }
+
+        /// <summary>
         /// The full path of a file in the picture folder.
         /// </summary>
         public static string PicturePath(string picPath)
@@ -75,6 +105,23 @@ namespace LANVELIN.Service
             }
             string path = PicturePath(picPath);
             return File.Exists(path) ? File.ReadAllBytes(path) : null;
+        }
+
+        private static object ToPropertyType(object value, Type type)
+        {
+            if (type == typeof(string))
+            {
+                return Convert.ToString(value);
+            }
+            if (type == typeof(bool))
+            {
+                return Convert.ToInt64(value) != 0;
+            }
+            if (type.IsEnum)
+            {
+                return Enum.ToObject(type, Convert.ToInt32(value));
+            }
+            return Convert.ChangeType(value, type);
         }
 
         private static string FullPath(string setting)
