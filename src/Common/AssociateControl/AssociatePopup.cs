@@ -6,12 +6,12 @@ using System.Windows.Forms;
 namespace LANVELIN.WinClient.Common.AssociateControl
 {
     /// <summary>
-    /// The list of a lookup: a borderless window under the editor that shows the matching rows
-    /// without taking the focus from the editor; a click on a row picks it.
+    /// The list of a lookup: a borderless window under the editor that shows the matching rows and
+    /// gives the focus back to the editor; a click on a row, or Enter in the list, picks it.
     /// </summary>
     internal class AssociatePopup : Form
     {
-        private readonly DataGridView list = new DataGridView();
+        private readonly PickList list = new PickList();
 
         public AssociatePopup()
         {
@@ -20,6 +20,8 @@ namespace LANVELIN.WinClient.Common.AssociateControl
             StartPosition = FormStartPosition.Manual;
             Size = new Size(360, 180);
             list.Dock = DockStyle.Fill;
+            list.BackgroundColor = SystemColors.Window;
+            list.EnterPressed += (sender, e) => Picked?.Invoke(this, EventArgs.Empty);
             list.ReadOnly = true;
             list.AllowUserToAddRows = false;
             list.AllowUserToDeleteRows = false;
@@ -65,9 +67,13 @@ namespace LANVELIN.WinClient.Common.AssociateControl
             Rows = rows;
             list.DataSource = rows;
             Location = editor.PointToScreen(new Point(0, editor.Height));
+            Height = Math.Min(180, list.ColumnHeadersHeight + rows.Rows.Count * list.RowTemplate.Height + 4);
             if (!Visible)
             {
-                Show(editor.FindForm());
+                Form owner = editor.FindForm();
+                Show(owner);
+                owner.Activate();
+                editor.Focus();
             }
             Highlight(0);
         }
@@ -86,6 +92,22 @@ namespace LANVELIN.WinClient.Common.AssociateControl
             if (index < list.Rows.Count && list.Columns.Count > 0)
             {
                 list.CurrentCell = list.Rows[index].Cells[0];
+            }
+        }
+
+        /// <summary>The rows; Enter in it picks the highlighted one.</summary>
+        private sealed class PickList : DataGridView
+        {
+            public event EventHandler EnterPressed;
+
+            protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+            {
+                if (e.KeyCode == Keys.Enter)
+                {
+                    EnterPressed?.Invoke(this, EventArgs.Empty);
+                    return true;
+                }
+                return base.ProcessDataGridViewKey(e);
             }
         }
     }
