@@ -45,6 +45,49 @@ namespace LANVELIN.WinClient.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>A key pressed in a control: raises its KeyDown as the keyboard does.</summary>
+        public static void Key(Control control, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new KeyEventArgs(key) });
+        }
+
+        /// <summary>Types the text in a lookup editor, then Enter shows the list and Enter picks its first row.</summary>
+        public static void Lookup(Control edit, string text)
+        {
+            edit.Text = text;
+            Key(edit, Keys.Enter);
+            Key(edit, Keys.Enter);
+        }
+
+        /// <summary>The grid (a DataGridView) that shows a GridControl's view.</summary>
+        public static DataGridView Grid(Control gridControl)
+        {
+            return gridControl.Controls.OfType<DataGridView>().Single();
+        }
+
+        /// <summary>A point, in the GridControl's coordinates, inside the first cell of a shown row.</summary>
+        public static System.Drawing.Point RowPoint(Control gridControl, int row)
+        {
+            DataGridView grid = Grid(gridControl);
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(0, row, false);
+            return new System.Drawing.Point(grid.Left + cell.X + 2, grid.Top + cell.Y + 2);
+        }
+
+        /// <summary>A click on the cell of a grid column in a shown row; returns the cell editor it opens, or null.</summary>
+        public static Control ClickCell(Control gridControl, object gridColumn, int row)
+        {
+            DataGridView grid = Grid(gridControl);
+            int column = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag == gridColumn).Index;
+            grid.FirstDisplayedScrollingColumnIndex = column;
+            Application.DoEvents();
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
+            typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[]
+            {
+                new DataGridViewCellMouseEventArgs(column, row, 2, 2, new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0))
+            });
+            return grid.Controls.OfType<DevExpress.XtraEditors.BaseEdit>().FirstOrDefault(c => c.Visible);
+        }
+
         public static T Show<T>(T form) where T : Form
         {
             form.Show();

@@ -73,10 +73,18 @@ namespace DevExpress.XtraEditors
             RefreshEditor();
         }
 
+        /// <summary>
+        /// Shows the value; an editor with data bindings has them checked again, as Mono's bindings
+        /// made before the editor's handle existed (an editor on a panel shown later) stay idle.
+        /// </summary>
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
             RefreshEditor();
+            if (DataBindings.Count > 0)
+            {
+                OnBindingContextChanged(EventArgs.Empty);
+            }
         }
 
         protected override void OnGotFocus(EventArgs e)
