@@ -210,3 +210,77 @@ CREATE TABLE IF NOT EXISTS tbModuleDesc (
 INSERT OR IGNORE INTO tbModuleDesc (FormName, Description) VALUES ('FrmCTFBrowse', '索证浏览：按证照分类、证照状态和商品编码/名称/条码查询本供应商的证照；红色为已过期，橄榄色为当期预警，橙色为年审预警。单击证照查看图片，双击图片放大。');
 INSERT OR IGNORE INTO tbModuleDesc (FormName, Description) VALUES ('FrmCTFBill', '证照录入：按供应商、品类、商品录入证照，上传证照图片后保存单据；必备证照不能删除，审核通过后由审核写入证照库。');
 INSERT OR IGNORE INTO tbModuleDesc (FormName, Description) VALUES ('FrmSelectCTF', '索证单明细查询：按条件查询本供应商的索证单明细，选中明细查看证照图片，可预览和打印查询结果。');
+
+-- Stored detail queries. QuerySQL holds one or more SELECT statements, each giving one table of the
+-- result; the value of a condition is the parameter @c<ConditionID>, macros ([CURRENTDATE] ...)
+-- explained; a where-fragment sent by a caller ("and ...") is appended to the end as sent.
+-- DsType: DataSourceEnum (0 DBCenterFunc, 1 ServerCenterFunc, 2 BusinessDef with BdsCode).
+CREATE TABLE IF NOT EXISTS tbDetailQuery (
+    SystemCode TEXT NOT NULL,
+    QueryID TEXT NOT NULL,
+    QueryName TEXT NOT NULL DEFAULT '',
+    DsType INTEGER NOT NULL DEFAULT 0,
+    BdsCode TEXT NOT NULL DEFAULT '',
+    QuerySQL TEXT NOT NULL DEFAULT '',
+    PRIMARY KEY (SystemCode, QueryID)
+);
+
+-- The conditions of a query, in ConditionID order; the query screen builds an editor for each.
+-- ControlType: ControlTypeEnum (0 text, 1 date, 2 lookup, 3 check box, 4 multi-select list,
+-- 5 checked combo); CanBlank 0: required; ListSource 1: the list is the dataset DatasetCode,
+-- 0: ListData "value,text;value,text".
+CREATE TABLE IF NOT EXISTS tbDetailQueryCondition (
+    SystemCode TEXT NOT NULL,
+    QueryID TEXT NOT NULL,
+    ConditionID INTEGER NOT NULL,
+    ConditionName TEXT NOT NULL DEFAULT '',
+    ControlType INTEGER NOT NULL DEFAULT 0,
+    DefaultValue TEXT NOT NULL DEFAULT '',
+    CanBlank INTEGER NOT NULL DEFAULT 1,
+    Left INTEGER NOT NULL DEFAULT 0,
+    Top INTEGER NOT NULL DEFAULT 0,
+    Width INTEGER NOT NULL DEFAULT 100,
+    Height INTEGER NOT NULL DEFAULT 21,
+    ListSource INTEGER NOT NULL DEFAULT 0,
+    ListData TEXT NOT NULL DEFAULT '',
+    DatasetCode TEXT NOT NULL DEFAULT '',
+    PRIMARY KEY (SystemCode, QueryID, ConditionID)
+);
+
+-- The datasets of a query: a list dataset has a SELECT giving the columns Key and Value; a result
+-- dataset ('01') has no SQL and names the result columns in tbDetailQueryField.
+CREATE TABLE IF NOT EXISTS tbDetailQueryDataset (
+    SystemCode TEXT NOT NULL,
+    QueryID TEXT NOT NULL,
+    DatasetCode TEXT NOT NULL,
+    DatasetSQL TEXT NOT NULL DEFAULT '',
+    PRIMARY KEY (SystemCode, QueryID, DatasetCode)
+);
+
+-- The fields of a result dataset in display order: DisplayName is the result column, DisplayFormat
+-- its format, FooterProp the footer (FooterPropEnum: 0 row count, 1 sum, 2 none).
+CREATE TABLE IF NOT EXISTS tbDetailQueryField (
+    SystemCode TEXT NOT NULL,
+    QueryID TEXT NOT NULL,
+    DatasetCode TEXT NOT NULL,
+    FieldSequence INTEGER NOT NULL,
+    DisplayName TEXT NOT NULL,
+    DisplayFormat TEXT NOT NULL DEFAULT '',
+    FooterProp INTEGER NOT NULL DEFAULT 2,
+    PRIMARY KEY (SystemCode, QueryID, DatasetCode, FieldSequence)
+);
+
+-- Business data sources of queries with DsType 2 (none ship).
+CREATE TABLE IF NOT EXISTS tbBusDataSource (
+    SystemCode TEXT NOT NULL,
+    BdsCode TEXT NOT NULL,
+    BdsName TEXT NOT NULL DEFAULT '',
+    PRIMARY KEY (SystemCode, BdsCode)
+);
+
+-- 5001: the certificate types of stored certificates (alias c); the callers append the certificates'
+-- filter ("and c.SupplierCode = ... and (... CTFEndDate ... YAuditDate ...)").
+INSERT OR IGNORE INTO tbDetailQuery (SystemCode, QueryID, QueryName, DsType, QuerySQL) VALUES ('QSM', '5001', '过期、预警和年审到期的证照', 0,
+'SELECT DISTINCT c.CTFTypeCode AS CTFTypeCode, t.CTFTypeName AS CTFTypeName, t.IsNeedAudit AS IsNeedAudit
+FROM tbCTFInfo c JOIN tbCTFType t ON t.CTFTypeCode = c.CTFTypeCode
+WHERE 1 = 1 ');

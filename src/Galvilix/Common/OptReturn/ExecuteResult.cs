@@ -5,6 +5,8 @@ namespace Galvilix.Common.OptReturn
     /// </summary>
     public enum ExecuteResult
     {
-        Success = 9998
+        Success = 9998,
+        /// <summary>The call failed; ReturnInfo is the message.</summary>
+        Failure = 9999
     }
 }

@@ -9,6 +9,9 @@ namespace Galvilix.Model.QSM
     [Serializable]
     public class DetailQueryInfo
     {
+        /// <summary>The system ("QSM") and the query's code ("5003"): the service runs the stored SQL they name.</summary>
+        public string SystemCode { get; set; } = "";
+        public string QueryID { get; set; } = "";
         public DataSourceEnum DsType { get; set; }
         public string BdsCode { get; set; } = "";
         /// <summary>QueryConditionInfo, in display order.</summary>

@@ -6,6 +6,8 @@ namespace Galvilix.Model.QSM
     public enum FooterPropEnum
     {
         所有 = 0,
-        不统计 = 1
+        不统计 = 1,
+        /// <summary>No footer summary.</summary>
+        无 = 2
     }
 }
