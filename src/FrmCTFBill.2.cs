@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Galvilix.Common.OptReturn;
 using Galvilix.Model.Common;
@@ -236,9 +237,9 @@ namespace LANVELIN.WinClient
                                 ctyBillDetail.IsNeedAudit = cTFTypeMappingInfo.IsNeedAudit;
                             }
                         }
-                        // Rows of this certificate type are never added to the list to be filled
-                        // in.
-                        if (ctyBillDetail.CTFTypeName != "税务登记证")
+                        // Rows of this certificate type, and types already in the list, are not
+                        // added to the list to be filled in.
+                        if (ctyBillDetail.CTFTypeName != "税务登记证" && !commCTFTypeMaps.Cast<CTFBillDetailInfo>().Any(d => d.CTFTypeCode == ctyBillDetail.CTFTypeCode))
                             commCTFTypeMaps.Add(ctyBillDetail);
                     }
                 }

@@ -371,6 +371,7 @@ namespace LANVELIN.WinClient
                 info.BuildManCode = Global.CurrentUser.EmployeeCode;
                 info.BuildManName = Global.CurrentUser.EmployeeName;
                 info.IsNewBill = true;
+                info.IsGood = meGoods.Text == "商品";
                 bsCurrentCTFBill.DataSource = info;
                 this.bsCurrentCTFBill.ResetBindings(true);
                 // The insert flag must be set before the details are loaded, so that later edits

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -143,6 +144,203 @@ namespace LANVELIN.WinClient.Tests
             }
         }
 
+        [Fact]
+        public void SupplierViewFillsRequiredAndExpiringTypesNotOnABillWithTheStoredValues()
+        {
+            using (TestStore store = new TestStore().Seed())
+            {
+                store.Exec("INSERT INTO tbCTFType (CTFTypeCode,CTFTypeName,Type,Quality,IsNeedAudit) VALUES ('05','卫生许可证',1,1,1)");
+                store.AddPicture("w.png", Color.Blue);
+                int stored = store.AddCertificate("S001", "", 0, "05", "WS-1", 10, 100);
+                store.Exec("INSERT INTO tbCTFPic VALUES (@id,1,'w.png','正本')", "@id", stored);
+                store.AddCertificate("S001", "", 0, "01", "YY-1", -3);
+                store.AddCertificate("S001", "", 0, "05", "OLD", 400, null, "某乳业");
+                AddBill(store, "2024010001", "S001", "", false, "02");
+                using (FrmCTFBill form = Open())
+                {
+                    Ui.Get<BarButtonItem>(form, "bbisupp").PerformClick();
+                    Assert.True(Ui.Get<GridControl>(form, "gcDetail2").Visible);
+                    CTFBillDetailInfo[] cards = Cards(form);
+                    Assert.Equal(new[] { "01", "05" }, cards.Select(c => c.CTFTypeCode));
+                    Assert.Equal(new[] { "YY-1", "WS-1" }, cards.Select(c => c.CTFCode));
+                    Assert.Equal(new[] { 0, 1 }, cards.Select(c => c.Quality));
+                    Assert.Equal(TestStore.Day(10), cards[1].CTFEndDate);
+                    Assert.Equal("正本", ((CTFBillPicDetailInfo)Assert.Single(cards[1].PicDetail)).PicRemark);
+                    Assert.NotNull(cards[1].Pic);
+                }
+            }
+        }
+
+        [Fact]
+        public void PickingACategoryOrAGoodsItemFillsItsRequiredAndExpiringTypes()
+        {
+            using (TestStore store = new TestStore().Seed())
+            {
+                store.Exec("INSERT INTO tbCTFTypeMapping (CTFTypeCode,IsGoods,CategoryCode,Quality,IsNeedAudit) VALUES ('03',0,'C01',0,1),('03',1,'C01',0,1),('04',1,'',1,0),('04',0,'',1,0)");
+                store.AddCertificate("S001", "C01", 0, "04", "CAT-04", 5);
+                store.AddCertificate("S001", "G001", 1, "04", "G-04", -1);
+                using (FrmCTFBill form = Open())
+                {
+                    PopupContainerEdit header = Ui.Get<PopupContainerEdit>(form, "peCategoryCode");
+                    Ui.Call(form, "peCategoryCode_MouseDown", header, new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+                    Ui.Lookup(header, "C01");
+                    Assert.Equal(new[] { "03", "04" }, Cards(form).Select(c => c.CTFTypeCode));
+                    Assert.All(Cards(form), c => Assert.Equal("C01", c.GoodsCode));
+                    Assert.Equal("CAT-04", Cards(form)[1].CTFCode);
+
+                    Ui.Get<BarButtonItem>(form, "bbiGoods").PerformClick();
+                    Ui.Call(form, "peCategoryCode_MouseDown", header, new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+                    Ui.Lookup(header, "G001");
+                    Assert.Equal(new[] { "03", "04" }, Cards(form).Select(c => c.CTFTypeCode));
+                    Assert.All(Cards(form), c => Assert.Equal("纯牛奶", c.GoodsName));
+                    Assert.Equal("G-04", Cards(form)[1].CTFCode);
+                }
+            }
+        }
+
+        [Fact]
+        public void PickingACardsTypeFillsItAndRefusesATypeAlreadyOnTheBill()
+        {
+            using (TestStore store = new TestStore().Seed())
+            {
+                store.Exec("INSERT INTO tbCTFType (CTFTypeCode,CTFTypeName,Type,Quality,IsNeedAudit) VALUES ('05','卫生许可证',1,1,0)");
+                store.Exec("INSERT INTO tbCTFTypeSubJion VALUES (4,'05','发证机关',0,1,'卫生局'),(5,'05','级别',2,2,'A,甲级;B,乙级;')");
+                int stored = store.AddCertificate("S001", "", 0, "05", "WS-9", 500);
+                store.Exec("INSERT INTO tbCTFSubJion VALUES (@id,4,'市卫生局',1)", "@id", stored);
+                using (FrmCTFBill form = Open())
+                {
+                    Ui.Get<BarButtonItem>(form, "bbisupp").PerformClick();
+                    Ui.Get<BarButtonItem>(form, "bbiAddRow").PerformClick();
+                    GridControl grid = Ui.Get<GridControl>(form, "gcDetail2");
+                    Ui.Lookup(Ui.ClickCell(grid, Ui.Get<GridColumn>(form, "colCTFTypeName"), 2), "卫生");
+                    CTFBillDetailInfo card = Cards(form)[2];
+                    Assert.Equal(new object[] { "05", "卫生许可证", 1, 0, "WS-9" }, new object[] { card.CTFTypeCode, card.CTFTypeName, card.Quality, card.IsNeedAudit, card.CTFCode });
+                    Assert.Equal(new[] { "市卫生局", "甲级" }, card.SJdetail.Cast<CTFBillSubDetailInfo>().Select(f => f.InfoData));
+
+                    Ui.Get<BarButtonItem>(form, "bbiAddRow").PerformClick();
+                    Control edit = Ui.ClickCell(grid, Ui.Get<GridColumn>(form, "colCTFTypeName"), 3);
+                    Assert.Contains("该索证已存在，请重新联想！", Ui.Messages(() => Ui.Lookup(edit, "营业")).Single());
+                    Assert.Equal("", Cards(form)[3].CTFTypeCode);
+                }
+            }
+        }
+
+        [Fact]
+        public void PickingGoodsAndCategoriesInTheCards()
+        {
+            using (TestStore store = new TestStore().Seed())
+            using (FrmCTFBill form = Open())
+            {
+                GridColumn category = Ui.Get<GridColumn>(form, "layoutViewColumn37");
+                Ui.Lookup(Ui.ClickCell(Ui.Get<GridControl>(form, "gcDetail3"), category, 0), "C02");
+                Assert.Equal(new[] { "C02", "饮料" }, new[] { Cards(form)[0].GoodsCode, Cards(form)[0].GoodsName });
+
+                Ui.Get<BarButtonItem>(form, "bbiGoods").PerformClick();
+                GridControl goods = Ui.Get<GridControl>(form, "gcDetail1");
+                Ui.Lookup(Ui.ClickCell(goods, Ui.Get<GridColumn>(form, "colGoodsName"), 0), "酸奶");
+                CTFBillDetailInfo card = Cards(form)[0];
+                Assert.Equal(new[] { "G002", "酸奶", "N002", "6901234567891" }, new[] { card.GoodsCode, card.GoodsName, card.GoodsNo, card.BaseBarCode });
+            }
+        }
+
+        [Fact]
+        public void AGoodsGrantDateSetsTheEndDateAYearLaterAndATaxCardsEndDateIsLocked()
+        {
+            using (TestStore store = new TestStore().Seed())
+            using (FrmCTFBill form = Open())
+            {
+                Ui.Get<BarButtonItem>(form, "bbiGoods").PerformClick();
+                Control grant = Ui.ClickCell(Ui.Get<GridControl>(form, "gcDetail1"), Ui.Get<GridColumn>(form, "colYAuditDate1"), 0);
+                ((BaseEdit)grant).EditValue = new DateTime(2024, 2, 29);
+                Assert.Equal("20250228", Cards(form)[0].CTFEndDate);
+
+                Ui.Get<BarButtonItem>(form, "bbisupp").PerformClick();
+                GridControl grid = Ui.Get<GridControl>(form, "gcDetail2");
+                GridColumn end = Ui.Get<GridColumn>(form, "colCTFGrantDate2");
+                Point point = Ui.CellPoint(grid, end, 1);
+                Assert.Equal("税务登记证", Cards(form)[1].CTFTypeName);
+                Assert.Contains("该证照无限期", Ui.Messages(() => Ui.Call(form, "gvDetail_MouseDown", grid.MainView, new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0))).Single());
+                Assert.True(end.OptionsColumn.ReadOnly);
+            }
+        }
+
+        [Fact]
+        public void PicturesAddedAndRemovedInThePictureWindowShowOnTheCard()
+        {
+            using (TestStore store = new TestStore().Seed())
+            using (FrmCTFBill form = Open())
+            {
+                store.AddPicture("a.png", Color.Green);
+                store.AddPicture("b.png", Color.Yellow);
+                Ui.Get<BarButtonItem>(form, "bbisupp").PerformClick();
+                FrmCTFPic pictures = OpenPictures(form);
+                pictures.AddPictures("pictures/a.png");
+                pictures.Close();
+                CTFBillDetailInfo card = Cards(form)[0];
+                Assert.Equal(new Size(100, 60), card.Pic.Size);
+                Assert.Single(Ui.Get<BindingSource>(form, "bsCTFBillPicDetail"));
+
+                pictures = OpenPictures(form);
+                pictures.AddPictures("pictures/b.png");
+                Ui.Messages(() => pictures.Controls.OfType<ToolStrip>().Single().Items[1].PerformClick());
+                pictures.Close();
+                Assert.Equal(Path.GetFullPath("pictures/b.png"), ((CTFBillPicDetailInfo)Assert.Single(card.PicDetail)).PicPath);
+            }
+        }
+
+        [Fact]
+        public void AddRowAddsACardAfterTheCurrentAndDeleteRowAsksAndRefusesRequiredOnes()
+        {
+            using (TestStore store = new TestStore().Seed())
+            using (FrmCTFBill form = Open())
+            {
+                Ui.Get<BarButtonItem>(form, "bbisupp").PerformClick();
+                Assert.Equal(2, Cards(form).Length);
+                Ui.Get<BindingSource>(form, "bsCTFBillDetail").Position = 1;
+                Ui.Get<BarButtonItem>(form, "bbiAddRow").PerformClick();
+                Assert.Equal("请点击此处回车", Cards(form)[2].CTFTypeName);
+                Assert.Equal(2, Ui.Get<BindingSource>(form, "bsCTFBillDetail").Position);
+
+                BarButtonItem deleteRow = Ui.Get<BarButtonItem>(form, "bbiDeleteRow");
+                Assert.Contains("确定要删除当前行吗?", Ui.Messages(deleteRow.PerformClick).Single());
+                Assert.Equal(2, Cards(form).Length);
+                Ui.Get<BindingSource>(form, "bsCTFBillDetail").Position = 0;
+                Assert.Contains("该证书属于必备未作，不能删除！", Ui.Messages(deleteRow.PerformClick).Single());
+                Assert.Equal(2, Cards(form).Length);
+            }
+        }
+
+        [Fact]
+        public void AgentAndManufacturerBoxesSwitchAndEnterOnAManufacturerLoadsItsCards()
+        {
+            using (TestStore store = new TestStore().Seed())
+            {
+                store.Exec("INSERT INTO tbCTFType (CTFTypeCode,CTFTypeName,Type,Quality,IsNeedAudit) VALUES ('05','卫生许可证',1,1,1)");
+                store.AddCertificate("S001", "", 0, "05", "MADE-1", 8, null, "某乳业");
+                using (FrmCTFBill form = Open())
+                {
+                    Ui.Get<BarButtonItem>(form, "bbisupp").PerformClick();
+                    CheckEdit agent = Ui.Get<CheckEdit>(form, "cedl"), maker = Ui.Get<CheckEdit>(form, "cesc");
+                    CheckEdit own = Ui.Get<CheckEdit>(form, "cedlzj"), made = Ui.Get<CheckEdit>(form, "cedlsc");
+                    maker.Checked = true;
+                    Assert.False(agent.Checked);
+                    Assert.False(own.Visible);
+                    agent.Checked = true;
+                    Assert.True(own.Visible && own.Checked && !maker.Checked);
+
+                    made.Checked = true;
+                    ComboBoxEdit name = Ui.Get<ComboBoxEdit>(form, "cbAgentmadestring");
+                    Assert.True(name.Visible && !own.Checked);
+                    Assert.Equal("", Single(Cards(form)).CTFTypeCode);
+                    name.Text = "某乳业";
+                    Ui.Call(form, "cbAgentmadestring_KeyDown", name, new KeyEventArgs(Keys.Enter));
+                    Assert.Contains("05", Cards(form).Select(c => c.CTFTypeCode));
+                    Assert.Equal("MADE-1", Cards(form).Single(c => c.CTFTypeCode == "05").CTFCode);
+                    Assert.True(made.Checked && name.Visible);
+                }
+            }
+        }
+
         private static FrmCTFBill Open()
         {
             return Ui.Show((FrmCTFBill)Program.CreateForm("FrmCTFBill"));
@@ -158,6 +356,13 @@ namespace LANVELIN.WinClient.Tests
                 store.Exec("INSERT INTO tbCTFBillDetail (BillNumber,InsideID,SupplierCode,IsGood,GoodsCode,CTFTypeCode,CTFTypeName,CTFCode,CTFEndDate) SELECT @n,@i,@s,@g,@goods,CTFTypeCode,CTFTypeName,'CODE-'||CTFTypeCode,@e FROM tbCTFType WHERE CTFTypeCode=@t",
                     "@n", number, "@i", i, "@s", supplier, "@g", isGood ? 1 : 0, "@goods", goods, "@e", TestStore.Day(365), "@t", types[i]);
             }
+        }
+
+        /// <summary>A click on the focused card's 图片 link: the picture window for that card.</summary>
+        private static FrmCTFPic OpenPictures(FrmCTFBill form)
+        {
+            Ui.Call(form, "repositoryItemHyperLinkEdit1_Click", null, EventArgs.Empty);
+            return Application.OpenForms.OfType<FrmCTFPic>().Single();
         }
 
         private static CTFBillDetailInfo[] Cards(FrmCTFBill form)

@@ -73,6 +73,17 @@ namespace LANVELIN.WinClient.Tests
             return new System.Drawing.Point(grid.Left + cell.X + 2, grid.Top + cell.Y + 2);
         }
 
+        /// <summary>A point, in the GridControl's coordinates, inside the cell of a grid column in a shown row (scrolled into view).</summary>
+        public static System.Drawing.Point CellPoint(Control gridControl, object gridColumn, int row)
+        {
+            DataGridView grid = Grid(gridControl);
+            int column = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag == gridColumn).Index;
+            grid.FirstDisplayedScrollingColumnIndex = column;
+            Application.DoEvents();
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
+            return new System.Drawing.Point(grid.Left + cell.X + 2, grid.Top + cell.Y + 2);
+        }
+
         /// <summary>A click on the cell of a grid column in a shown row; returns the cell editor it opens, or null.</summary>
         public static Control ClickCell(Control gridControl, object gridColumn, int row)
         {
@@ -81,6 +92,7 @@ namespace LANVELIN.WinClient.Tests
             grid.FirstDisplayedScrollingColumnIndex = column;
             Application.DoEvents();
             System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
+            grid.CurrentCell = grid.Rows[row].Cells[column];
             typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[]
             {
                 new DataGridViewCellMouseEventArgs(column, row, 2, 2, new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0))
