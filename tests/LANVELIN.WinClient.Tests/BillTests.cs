@@ -341,6 +341,93 @@ namespace LANVELIN.WinClient.Tests
             }
         }
 
+        [Fact]
+        public void SaveRefusesIncompleteCardsThenSavesTheBillThatOpensAgainAndUpdates()
+        {
+            using (TestStore store = new TestStore().Seed())
+            using (FrmCTFBill form = Open())
+            {
+                store.AddPicture("a.png", Color.Green);
+                Ui.Get<BarButtonItem>(form, "bbisupp").PerformClick();
+                BarButtonItem save = Ui.Get<BarButtonItem>(form, "bbiSave");
+                Assert.Contains("证书类型名称为营业执照的证书编码不能为空！", Ui.Messages(save.PerformClick).Single());
+                CTFBillDetailInfo card = Cards(form)[0];
+                card.CTFCode = "YY-1";
+                Assert.Contains("证书类型名称为营业执照的证书图片不能为空！", Ui.Messages(save.PerformClick).Single());
+                FrmCTFPic pictures = OpenPictures(form);
+                pictures.AddPictures("pictures/a.png");
+                pictures.Close();
+                card.CTFEndDate = TestStore.Day(-1);
+                Assert.Contains("证书类型名称为营业执照的证书结束日期不能小于当前日期！", Ui.Messages(save.PerformClick).Single());
+                card.CTFEndDate = TestStore.Day(300);
+                Ui.Get<BarButtonItem>(form, "bbiRemark").PerformClick();
+                Ui.Get<MemoEdit>(form, "reRemark").Text = "首次";
+                Assert.Equal(new[] { "SRP提示 保存成功！", "SRP提示 请继续录入代理的生产商证照！" }, Ui.Messages(save.PerformClick));
+
+                CTFBillInfo bill = Single(Bills(form));
+                Assert.Equal("首次", store.Scalar("SELECT Remark FROM tbCTFBill"));
+                string picture = (string)store.Scalar("SELECT PicPath FROM tbCTFBillPic");
+                Assert.True(File.Exists(Path.Combine("pictures", picture)));
+                Assert.Equal(0, Ui.Get<BindingSource>(form, "bsctf").Cast<CTFBillInfo>().Single(c => c.CtfName == "供应商").CtfCount);
+
+                ClickBill(form, 0);
+                card = Cards(form)[0];
+                Assert.Equal(new[] { "YY-1", TestStore.Day(300) }, new[] { card.CTFCode, card.CTFEndDate });
+                Assert.NotNull(card.Pic);
+                Assert.Equal("首次", Ui.Get<MemoEdit>(form, "reRemark").Text);
+                Ui.ClickCell(Ui.Get<GridControl>(form, "gcDetail2"), Ui.Get<GridColumn>(form, "colCTFCode"), 0).Text = "YY-2";
+                Ui.Get<DevExpress.XtraGrid.Views.Layout.LayoutView>(form, "gvDetail").CloseEditor();
+                Assert.Contains("保存成功！", Ui.Messages(save.PerformClick).First());
+                Assert.Equal(bill.BillNumber, Single(Bills(form)).BillNumber);
+                Assert.Equal("YY-2", store.Scalar("SELECT CTFCode FROM tbCTFBillDetail WHERE InsideID = 0"));
+            }
+        }
+
+        [Fact]
+        public void SaveRefusesASupplierBillLeavingARequiredTypeUndoneUnlessTheRuleIsZero()
+        {
+            using (TestStore store = new TestStore().Seed())
+            {
+                AddBill(store, "2024010001", "S001", "", false, "01");
+                using (FrmCTFBill form = Open())
+                {
+                    Ui.Get<BarButtonItem>(form, "bbisupp").PerformClick();
+                    Assert.Equal("02", Single(Cards(form)).CTFTypeCode);
+                    Assert.Contains("有必备未做！", Ui.Messages(Ui.Get<BarButtonItem>(form, "bbiSave").PerformClick).Single());
+
+                    store.Exec("UPDATE tbSystemParameter SET SystemParameterValue = '0' WHERE SystemParameterCode = 'SUPINPUTCTFRULE'");
+                    Ui.Get<BarButtonItem>(form, "bbisupp").PerformClick();
+                    Assert.Contains("保存成功！", Ui.Messages(Ui.Get<BarButtonItem>(form, "bbiSave").PerformClick).First());
+                    Assert.Equal(2, Bills(form).Length);
+                }
+            }
+        }
+
+        [Fact]
+        public void LoadAddsACardPerCertificateTypeTheDialogReturnsAndExitAddsNone()
+        {
+            using (TestStore store = new TestStore().Seed())
+            {
+                store.Exec("INSERT INTO tbCTFType (CTFTypeCode,CTFTypeName,Type,Quality,IsNeedAudit) VALUES ('05','卫生许可证',1,1,1)");
+                store.AddCertificate("S001", "", 0, "05", "WS-OLD", 400);
+                using (FrmCTFBill form = Open())
+                {
+                    Ui.Get<BarButtonItem>(form, "bbisupp").PerformClick();
+                    BarButtonItem load = Ui.Get<BarButtonItem>(form, "bbiIn");
+                    Ui.Modal(load.PerformClick, dialog => Ui.Get<BarButtonItem>(dialog, "barEixt").PerformClick());
+                    Assert.Equal(new[] { "01", "02" }, Cards(form).Select(c => c.CTFTypeCode));
+
+                    Ui.Modal(load.PerformClick, dialog =>
+                    {
+                        Ui.Get<CheckEdit>(dialog, "ceNormon").Checked = true;
+                        Ui.Get<BarButtonItem>(dialog, "barEdit").PerformClick();
+                    });
+                    Assert.Equal(new[] { "01", "02", "05" }, Cards(form).Select(c => c.CTFTypeCode));
+                    Assert.Equal("WS-OLD", Cards(form)[2].CTFCode);
+                }
+            }
+        }
+
         private static FrmCTFBill Open()
         {
             return Ui.Show((FrmCTFBill)Program.CreateForm("FrmCTFBill"));

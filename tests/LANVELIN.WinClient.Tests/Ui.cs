@@ -97,7 +97,7 @@ namespace LANVELIN.WinClient.Tests
             {
                 new DataGridViewCellMouseEventArgs(column, row, 2, 2, new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0))
             });
-            return grid.Controls.OfType<DevExpress.XtraEditors.BaseEdit>().FirstOrDefault(c => c.Visible);
+            return grid.Controls.Cast<Control>().FirstOrDefault(c => c.Visible && (c is DevExpress.XtraEditors.BaseEdit || c is TextBox));
         }
 
         public static T Show<T>(T form) where T : Form
