@@ -280,6 +280,7 @@ namespace LANVELIN.WinClient
                 cTFBillDetailInfo.Quality = info.Quality;
                 cTFBillDetailInfo.EnterpriseNature = 1;
                 cTFBillDetailInfo.Isdelete = 1;
+                BuildSubDetail(cTFBillDetailInfo);
                 // Values from every certificate returned here are copied onto the same row, one
                 // after another. When several match, the last one's values remain.
                 IList ctfList = cTFBillManager.LoadCTFInfos(peSuppCode.Text, cTFBillDetailInfo.GoodsCode,
@@ -306,14 +307,10 @@ namespace LANVELIN.WinClient
                                     CTFBillSubDetailInfo dinfo = cTFBillDetailInfo.SJdetail[k] as CTFBillSubDetailInfo;
                                     for (int f = 0; f < ctfinfo.SJDetail.Count; f++)
                                     {
-                                        // Sub-items are matched by position k, not by f. The k
-                                        // bound check keeps the index inside ctfinfo.SJDetail when
-                                        // the row holds more sub-items than the stored
-                                        // certificate.
-                                        if (k < ctfinfo.SJDetail.Count && dinfo.InfoID ==
-                                            (ctfinfo.SJDetail[k] as CTFSubInfo).InfoID)
+                                        // Sub-items are matched by InfoID.
+                                        if (dinfo.InfoID == (ctfinfo.SJDetail[f] as CTFSubInfo).InfoID)
                                         {
-                                            dinfo.InfoData = (ctfinfo.SJDetail[k] as CTFSubInfo).InfoData;
+                                            dinfo.InfoData = (ctfinfo.SJDetail[f] as CTFSubInfo).InfoData;
                                             break;
                                         }
                                     }

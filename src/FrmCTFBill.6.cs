@@ -302,6 +302,7 @@ namespace LANVELIN.WinClient
                                 ctfDetail.Quality = item.Quality;
                                 // Auto-added rows are marked Isdelete = 1 and change type "修改".
                                 ctfDetail.Isdelete = 1;
+                                BuildSubDetail(ctfDetail);
                                 num = 1;
 								CTFInfo ctf =  cTFBillManager.LoadGoodsCTFInfo(ctfDetail.GoodsCode, ctfDetail.CTFTypeCode);
 								CTFTypeMappingInfo ctfTypeMapping = new CTFTypeMappingInfo(); 

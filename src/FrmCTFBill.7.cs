@@ -12,7 +12,7 @@ namespace LANVELIN.WinClient
 {
     /// <summary>
     /// The two handlers the designer wires that the other parts lack (删除 and Enter on the
-    /// manufacturer name), and the cards 调入 adds.
+    /// manufacturer name), the cards 调入 adds, and the extra fields of auto-filled cards.
     /// </summary>
     public partial class FrmCTFBill : BaseForm
     {
@@ -130,17 +130,7 @@ namespace LANVELIN.WinClient
                         card.Quality = mapping.Quality;
                         card.IsNeedAudit = mapping.IsNeedAudit;
                     }
-                    card.SJdetail = new ArrayList();
-                    foreach (CTFTypeSubJionInfo field in cTFBillManager.FindInfoIDByCTFTypeCode(type))
-                    {
-                        CTFBillSubDetailInfo value = new CTFBillSubDetailInfo();
-                        value.InfoID = field.InfoID;
-                        value.InfoName = field.InfoName;
-                        value.ControlType = field.ControlType;
-                        value.SubJionSequence = field.SequenceNumber;
-                        value.InfoData = field.ControlDefaultData;
-                        card.SJdetail.Add(value);
-                    }
+                    BuildSubDetail(card);
                     foreach (CTFInfo stored in cTFBillManager.LoadCTFInfos(peSuppCode.Text, goods, type, cbAgentmadestring.Text, bill.IsGood))
                     {
                         card.YAuditDate = stored.YAuditDate;
@@ -196,6 +186,35 @@ namespace LANVELIN.WinClient
             catch (Exception ex)
             {
                 XtraMessageBox.Show(ex);
+            }
+        }
+
+        /// <summary>
+        /// Gives an auto-filled card the extra fields (SJdetail) of its type with their defaults,
+        /// as a type pick does: a date field today's server date, a list field its first text.
+        /// </summary>
+        private void BuildSubDetail(CTFBillDetailInfo card)
+        {
+            card.SJdetail = new ArrayList();
+            foreach (CTFTypeSubJionInfo field in cTFBillManager.FindInfoIDByCTFTypeCode(card.CTFTypeCode))
+            {
+                CTFBillSubDetailInfo value = new CTFBillSubDetailInfo();
+                value.InfoID = field.InfoID;
+                value.InfoName = field.InfoName;
+                value.ControlType = field.ControlType;
+                value.BillNumber = card.BillNumber;
+                value.InsideID = card.InsideID;
+                value.SubJionSequence = field.SequenceNumber;
+                value.InfoData = field.ControlDefaultData;
+                if (field.ControlType == CTFControlTypeEnum.日期)
+                {
+                    value.InfoData = managerSys.GetCurrentDate("QSM").ToString("yyyy-MM-dd");
+                }
+                else if (field.ControlType == CTFControlTypeEnum.下拉列表)
+                {
+                    value.InfoData = field.ControlDefaultData.Split(';')[0].Split(',')[1];
+                }
+                card.SJdetail.Add(value);
             }
         }
     }

@@ -153,7 +153,7 @@ namespace LANVELIN.WinClient.Tests
                 store.AddPicture("w.png", Color.Blue);
                 int stored = store.AddCertificate("S001", "", 0, "05", "WS-1", 10, 100);
                 store.Exec("INSERT INTO tbCTFPic VALUES (@id,1,'w.png','正本')", "@id", stored);
-                store.AddCertificate("S001", "", 0, "01", "YY-1", -3);
+                store.Exec("INSERT INTO tbCTFSubJion VALUES (@id,1,'500万',1)", "@id", store.AddCertificate("S001", "", 0, "01", "YY-1", -3));
                 store.AddCertificate("S001", "", 0, "05", "OLD", 400, null, "某乳业");
                 AddBill(store, "2024010001", "S001", "", false, "02");
                 using (FrmCTFBill form = Open())
@@ -164,6 +164,7 @@ namespace LANVELIN.WinClient.Tests
                     Assert.Equal(new[] { "01", "05" }, cards.Select(c => c.CTFTypeCode));
                     Assert.Equal(new[] { "YY-1", "WS-1" }, cards.Select(c => c.CTFCode));
                     Assert.Equal(new[] { 0, 1 }, cards.Select(c => c.Quality));
+                    Assert.Equal(new[] { "500万", DateTime.Today.ToString("yyyy-MM-dd") }, cards[0].SJdetail.Cast<CTFBillSubDetailInfo>().Select(f => f.InfoData));
                     Assert.Equal(TestStore.Day(10), cards[1].CTFEndDate);
                     Assert.Equal("正本", ((CTFBillPicDetailInfo)Assert.Single(cards[1].PicDetail)).PicRemark);
                     Assert.NotNull(cards[1].Pic);
