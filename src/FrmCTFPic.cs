@@ -7,9 +7,9 @@ using Galvilix.Model.QSM;
 namespace LANVELIN.WinClient
 {
     /// <summary>
-    /// The pictures of one certificate card (证照图片): add pictures from files, remove one, edit
-    /// the remarks. One window serves all cards (getInstance); closing it raises BillEvent with
-    /// the card.
+    /// The pictures of one certificate card (证照图片): a list with their remarks (editable) beside
+    /// the focused picture; add pictures from files, remove one. One window serves all cards
+    /// (getInstance); closing it raises BillEvent with the card.
     /// </summary>
     public class FrmCTFPic : Form
     {
@@ -35,16 +35,19 @@ namespace LANVELIN.WinClient
             tools.Items.Add(removeButton);
             tools.Items.Add(new ToolStripButton("关闭", null, (sender, e) => Close()));
 
-            grid.Dock = DockStyle.Fill;
+            grid.Dock = DockStyle.Left;
+            grid.Width = 240;
             grid.AutoGenerateColumns = false;
             grid.AllowUserToAddRows = false;
             grid.AllowUserToDeleteRows = false;
             grid.RowHeadersVisible = false;
             grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            grid.RowTemplate.Height = 160;
-            grid.Columns.Add(new DataGridViewImageColumn { DataPropertyName = "Pic", HeaderText = "图片预览", Width = 180, ReadOnly = true, ImageLayout = DataGridViewImageCellLayout.Zoom });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "PicSequence", HeaderText = "序号", Width = 50, ReadOnly = true });
             grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "PicRemark", HeaderText = "图片说明", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
             grid.DataSource = pictures;
+            PictureBox preview = new PictureBox { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom, BorderStyle = BorderStyle.FixedSingle };
+            pictures.CurrentChanged += (sender, e) => preview.Image = pictures.Current == null ? null : ((CTFBillPicDetailInfo)pictures.Current).Pic;
+            Controls.Add(preview);
             Controls.Add(grid);
             Controls.Add(tools);
         }

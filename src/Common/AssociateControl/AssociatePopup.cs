@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace LANVELIN.WinClient.Common.AssociateControl
@@ -74,6 +75,10 @@ namespace LANVELIN.WinClient.Common.AssociateControl
                 Show(owner);
                 owner.Activate();
                 editor.Focus();
+                foreach (TextBox box in editor.Controls.OfType<TextBox>())
+                {
+                    box.Select(box.TextLength, 0);
+                }
             }
             Highlight(0);
         }
