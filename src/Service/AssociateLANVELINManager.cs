@@ -32,8 +32,7 @@ namespace LANVELIN.Service
         /// (QSM_CTF_TYPE_C_N, QSM_CTF_TYPE_NAME), all of them, or all mapped there, while GoodsCode is
         /// empty, with columns Code, Name, QualityName; categories of SupplierCode's goods (Code, Name);
         /// SupplierCode's goods, or all goods without a supplier (Code, Name, No, BarCode, CategoryCode,
-        /// CategoryName). The text comes from 关键字 when empty; Input15 stands for SupplierCode and
-        /// Input1 for GoodsCode when those are empty.
+        /// CategoryName). The text comes from 关键字 when empty.
         /// </summary>
         public DataTable Associate(AssociateModeEnum mode, string text, IDictionary conditions)
         {
@@ -41,8 +40,8 @@ namespace LANVELIN.Service
             {
                 text = Condition(conditions, "关键字");
             }
-            string supplier = Condition(conditions, "SupplierCode", "Input15");
-            string goods = Condition(conditions, "GoodsCode", "Input1");
+            string supplier = Condition(conditions, "SupplierCode");
+            string goods = Condition(conditions, "GoodsCode");
             string sql;
             switch (mode)
             {
@@ -127,18 +126,10 @@ namespace LANVELIN.Service
             return "instr(" + field + ", @text) > 0";
         }
 
-        /// <summary>The first non-empty value of these conditions, else "".</summary>
-        private static string Condition(IDictionary conditions, params string[] keys)
+        /// <summary>The condition's value, or "".</summary>
+        private static string Condition(IDictionary conditions, string key)
         {
-            foreach (string key in keys)
-            {
-                string value = conditions == null ? null : Convert.ToString(conditions[key]);
-                if (!string.IsNullOrEmpty(value))
-                {
-                    return value;
-                }
-            }
-            return "";
+            return conditions == null ? "" : Convert.ToString(conditions[key]) ?? "";
         }
     }
 }

@@ -456,14 +456,33 @@ namespace LANVELIN.Service
             }
         }
 
+        /// <summary>
+        /// The where-fragment of 必备未做 for query 5001's certificates c of the supplier: those of a
+        /// required supplier type (tbCTFType, Type not 0) that the supplier has on no bill the audit has
+        /// not passed. It refers to the row's own c.SupplierCode, which the caller's filter fixes to
+        /// supplierCode, so it holds no values.
+        /// </summary>
         public string SupplierQSM(string supplierCode)
         {
-            throw new NotImplementedException();
+            return " and c.CTFTypeCode IN (SELECT qt.CTFTypeCode FROM tbCTFType qt WHERE qt.Type <> 0 AND qt.Quality = 0)"
+                + " and NOT EXISTS (SELECT 1 FROM tbCTFBillDetail qd WHERE qd.SupplierCode = c.SupplierCode"
+                + " AND qd.GoodsCode = c.GoodsCode AND qd.CTFTypeCode = c.CTFTypeCode AND qd.AuditeSign <> 2)";
         }
 
+        /// <summary>
+        /// The where-fragment of 必备未做 for query 5001's certificates c of a goods item (or a
+        /// category): those of a type required there (tbCTFTypeMapping, for the goods item's category
+        /// or all categories) that the supplier has on no bill the audit has not passed. It refers to
+        /// the row's own c.GoodsCode and c.SupplierCode, which the caller's filter fixes to these
+        /// codes, so it holds no values.
+        /// </summary>
         public string GoodsQSM(string goodsCode, string supplierCode)
         {
-            throw new NotImplementedException();
+            return " and c.CTFTypeCode IN (SELECT qm.CTFTypeCode FROM tbCTFTypeMapping qm WHERE qm.Quality = 0 AND qm.IsGoods = c.IsGoods"
+                + " AND qm.CategoryCode IN ('', CASE WHEN c.IsGoods = 1"
+                + " THEN (SELECT qg.CategoryCode FROM tbGoods qg WHERE qg.GoodsCode = c.GoodsCode) ELSE c.GoodsCode END))"
+                + " and NOT EXISTS (SELECT 1 FROM tbCTFBillDetail qd WHERE qd.SupplierCode = c.SupplierCode"
+                + " AND qd.GoodsCode = c.GoodsCode AND qd.IsGood = c.IsGoods AND qd.CTFTypeCode = c.CTFTypeCode AND qd.AuditeSign <> 2)";
         }
 
         /// <summary>CTFInfo rows of CTFInfoSelect with the where and order clause, with SJDetail and PicDetail.</summary>

@@ -220,7 +220,7 @@ namespace LANVELIN.WinClient.Tests
                 Assert.Equal("G003 可乐 N003 6909876543210 C02 饮料", string.Join(" ", goods.Rows.Cast<DataRow>().Single().ItemArray));
                 Assert.Equal(new[] { "G001", "G002" }, Codes(Lookup(AssociateModeEnum.简码配置物品名称选择, "奶", "SupplierCode", "S001")));
                 Assert.Equal(new[] { "G002" }, Codes(Lookup(AssociateModeEnum.CTFGoodsNo, "N002", "SupplierCode", "S001")));
-                Assert.Equal(new[] { "G001", "G002" }, Codes(Lookup(AssociateModeEnum.CTFGoodsBar, "690123", "Input15", "S001")));
+                Assert.Equal(new[] { "G001", "G002" }, Codes(Lookup(AssociateModeEnum.CTFGoodsBar, "690123", "SupplierCode", "S001")));
                 Assert.Empty(Codes(Lookup(AssociateModeEnum.简码配置条码选择, "690123", "SupplierCode", "S002")));
                 Assert.Equal(new[] { "G003" }, Codes(Lookup(AssociateModeEnum.CTFGoodsName, "", "关键字", "可")));
             }
