@@ -200,6 +200,31 @@ namespace LANVELIN.WinClient.Tests
         }
 
         [Fact]
+        public void RequiredNotDoneKeepsThe5001CertificatesOfRequiredTypesOnNoOpenBill()
+        {
+            using (TestStore store = new TestStore().Seed())
+            {
+                Map(store);
+                store.Exec("INSERT INTO tbCTFType (CTFTypeCode, CTFTypeName, Type, Quality) VALUES ('05', '卫生许可证', 1, 1)");
+                foreach (string type in new[] { "01", "02", "05" })
+                {
+                    store.AddCertificate("S001", "", 0, type, "S-" + type, -1);
+                }
+                store.AddCertificate("S001", "G001", 1, "03", "G-03", -1);
+                store.AddCertificate("S001", "G001", 1, "04", "G-04", -1);
+                store.AddCertificate("S001", "G002", 1, "03", "G2-03", -1);
+                Save(Bills.NewCTFBill("", ""), Card("", "02"));
+                CTFBillInfo goods = Bills.NewCTFBill("", "");
+                goods.IsGood = true;
+                Save(goods, Card("G002", "03"));
+
+                Assert.Equal(new[] { "01" }, Query5001("", Bills.SupplierQSM("S001")));
+                Assert.Equal(new[] { "03" }, Query5001("G001", Bills.GoodsQSM("G001", "S001")));
+                Assert.Empty(Query5001("G002", Bills.GoodsQSM("G002", "S001")));
+            }
+        }
+
+        [Fact]
         public void LookupsMatchTheTypedTextWithinTheSupplierAndTheCategory()
         {
             using (TestStore store = new TestStore().Seed())
@@ -270,6 +295,15 @@ namespace LANVELIN.WinClient.Tests
             Assert.Equal((int)ExecuteResult.Success, Bills.SaveCTFBill(bill, hs).ReturnCode);
             bill.IsNewBill = false;
             return hs;
+        }
+
+        /// <summary>The types 5001 returns for the supplier S001's certificates of the goods code, as FrmLoadCTFGoodsSet asks.</summary>
+        private static string[] Query5001(string goodsCode, string fragment)
+        {
+            IDepartmentLANVELINManager manager = ObjectFactory.GetInstance<IDepartmentLANVELINManager>();
+            string where = "and ( c.GoodsCode='" + goodsCode + "' and c.SupplierCode='S001')and (1=1)" + fragment;
+            DataTable table = manager.ExecuteDetailQSMQuery(new Galvilix.Model.MDM.NodeInfo(), where, manager.LoadDetailQuery("QSM", "5001"), false).Tables[0];
+            return table.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["CTFTypeCode"])).OrderBy(c => c).ToArray();
         }
 
         private static string Counts()
