@@ -5,11 +5,11 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Galvilix.Common.OptReturn;
 using Galvilix.Model.Common;
 using Galvilix.Model.QSM;
-using Galvilix.Util;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -156,7 +156,7 @@ namespace LANVELIN.WinClient
             IDictionary dic = null;
             // Any failure reading the system parameter stops the whole load. The exception message
             // carries only the numeric return code.
-            if (operateResult.ReturnCode != (int)OptReturnCode.Successful)
+            if (operateResult.ReturnCode != (int)ExecuteResult.Success)
             {
                 throw new Exception(operateResult.ReturnCode.ToString());
             }
@@ -237,9 +237,9 @@ namespace LANVELIN.WinClient
                                 ctyBillDetail.IsNeedAudit = cTFTypeMappingInfo.IsNeedAudit;
                             }
                         }
-                        // Rows of this certificate type are never added to the list to be filled
-                        // in.
-                        if (ctyBillDetail.CTFTypeName != "税务登记证")
+                        // Rows of this certificate type, and types already in the list, are not
+                        // added to the list to be filled in.
+                        if (ctyBillDetail.CTFTypeName != "税务登记证" && !commCTFTypeMaps.Cast<CTFBillDetailInfo>().Any(d => d.CTFTypeCode == ctyBillDetail.CTFTypeCode))
                             commCTFTypeMaps.Add(ctyBillDetail);
                     }
                 }
@@ -280,6 +280,7 @@ namespace LANVELIN.WinClient
                 cTFBillDetailInfo.Quality = info.Quality;
                 cTFBillDetailInfo.EnterpriseNature = 1;
                 cTFBillDetailInfo.Isdelete = 1;
+                BuildSubDetail(cTFBillDetailInfo);
                 // Values from every certificate returned here are copied onto the same row, one
                 // after another. When several match, the last one's values remain.
                 IList ctfList = cTFBillManager.LoadCTFInfos(peSuppCode.Text, cTFBillDetailInfo.GoodsCode,
@@ -306,14 +307,10 @@ namespace LANVELIN.WinClient
                                     CTFBillSubDetailInfo dinfo = cTFBillDetailInfo.SJdetail[k] as CTFBillSubDetailInfo;
                                     for (int f = 0; f < ctfinfo.SJDetail.Count; f++)
                                     {
-                                        // Sub-items are matched by position k, not by f. The k
-                                        // bound check keeps the index inside ctfinfo.SJDetail when
-                                        // the row holds more sub-items than the stored
-                                        // certificate.
-                                        if (k < ctfinfo.SJDetail.Count && dinfo.InfoID ==
-                                            (ctfinfo.SJDetail[k] as CTFSubInfo).InfoID)
+                                        // Sub-items are matched by InfoID.
+                                        if (dinfo.InfoID == (ctfinfo.SJDetail[f] as CTFSubInfo).InfoID)
                                         {
-                                            dinfo.InfoData = (ctfinfo.SJDetail[k] as CTFSubInfo).InfoData;
+                                            dinfo.InfoData = (ctfinfo.SJDetail[f] as CTFSubInfo).InfoData;
                                             break;
                                         }
                                     }
@@ -418,7 +415,7 @@ namespace LANVELIN.WinClient
                 ISystemParametersLANVELINManager managerSys =
                     ObjectFactory.GetInstance<ISystemParametersLANVELINManager>();
                 OperateReturnInfo operateResult = managerSys.GetSystemParameters("QSM", sysList);
-                if (operateResult.ReturnCode == (int)OptReturnCode.Successful)
+                if (operateResult.ReturnCode == (int)ExecuteResult.Success)
                 {
                     var dic = operateResult.ReturnInfo as IDictionary;
 

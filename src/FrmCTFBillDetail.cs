@@ -40,7 +40,7 @@ namespace LANVELIN.WinClient
                     // finished. It only becomes "修改" later, if a previous certificate is found.
                     Detail.OptTypets = "新增";
                     DataRow drCurrrent = e.CurrentDataRow;
-                    if (e.CurrentState == Common.AssociateControl.AssociateStateEnum.SelectEnd && !String.IsNullOrEmpty(drCurrrent["Code"].ToString()))
+                    if (e.CurrentState == Common.AssociateControl.AssociateStateEnum.OK && !String.IsNullOrEmpty(drCurrrent["Code"].ToString()))
                     {
 
                         this.gvDetail.FocusedColumn = this.colCTFCode;
@@ -150,13 +150,13 @@ namespace LANVELIN.WinClient
                                 temp.SubJionSequence = sub.SequenceNumber;
                                 temp.InfoData = sub.ControlDefaultData;
                                 Detail.SJdetail.Add(temp);
-                                if (temp.ControlType == CTFControlTypeEnum.TEXT)
+                                if (temp.ControlType == CTFControlTypeEnum.文本)
                                 {
                                     colInfoData.FieldName = "InfoData";
                                     RepositoryItemTextEdit ree = new RepositoryItemTextEdit();
                                     colInfoData.ColumnEdit = ree;
                                 }
-                                if (temp.ControlType == CTFControlTypeEnum.DATE)
+                                if (temp.ControlType == CTFControlTypeEnum.日期)
                                 {
                                     colInfoData.FieldName = "Dated";
                                     RepositoryItemDateEdit reDate = new RepositoryItemDateEdit();
@@ -170,7 +170,7 @@ namespace LANVELIN.WinClient
                                     DateTime dtNowDate = managerSys.GetCurrentDate("QSM");
                                     temp.InfoData = dtNowDate.ToString("yyyy-MM-dd");
                                 }
-                                if (temp.ControlType == CTFControlTypeEnum.LIST)
+                                if (temp.ControlType == CTFControlTypeEnum.下拉列表)
                                 {
                                     colInfoData.FieldName = "InfoData";
                                     CTFBillDetailInfo selCeritifyInfo = bsCTFBillDetail.Current as CTFBillDetailInfo;
@@ -371,6 +371,7 @@ namespace LANVELIN.WinClient
                 info.BuildManCode = Global.CurrentUser.EmployeeCode;
                 info.BuildManName = Global.CurrentUser.EmployeeName;
                 info.IsNewBill = true;
+                info.IsGood = meGoods.Text == "商品";
                 bsCurrentCTFBill.DataSource = info;
                 this.bsCurrentCTFBill.ResetBindings(true);
                 // The insert flag must be set before the details are loaded, so that later edits
@@ -652,12 +653,17 @@ namespace LANVELIN.WinClient
             }
         }
         /// <summary>
-        /// This does nothing. Callers invoke it directly after changing rows, which keeps those
-        /// calls harmless.
+        /// Shows the focused card's extra fields (索证附加信息) and pictures (图片信息). Callers also
+        /// invoke it directly after changing rows.
         /// </summary>
         private void gvDetail_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
-
+            CTFBillDetailInfo detail = bsCTFBillDetail.Current as CTFBillDetailInfo;
+            if (detail != null)
+            {
+                bsCTFBillSubJionInfoDetail.DataSource = detail.SJdetail;
+                bsCTFBillPicDetail.DataSource = detail.PicDetail;
+            }
         }
         /// <summary>
         /// 单据明细行验证

@@ -51,16 +51,16 @@ CREATE TABLE IF NOT EXISTS tbCTFTypeSubJion (
     ControlDefaultData TEXT NOT NULL DEFAULT ''
 );
 
--- Where a certificate type applies: IsSupplier 1 for suppliers; otherwise IsGoods 1 for goods and
--- 0 for categories, CategoryCode '' for all categories.
+-- Where a certificate type applies to goods (IsGoods 1) or to categories (IsGoods 0): CategoryCode
+-- is the category (of the goods, or the category itself), '' for all categories; Quality 0 makes
+-- the type required (必备) there. The types of suppliers are those of tbCTFType with Type not 0.
 CREATE TABLE IF NOT EXISTS tbCTFTypeMapping (
-    MappingID INTEGER PRIMARY KEY AUTOINCREMENT,
     CTFTypeCode TEXT NOT NULL,
-    IsSupplier INTEGER NOT NULL DEFAULT 0,
     IsGoods INTEGER NOT NULL DEFAULT 0,
     CategoryCode TEXT NOT NULL DEFAULT '',
     Quality INTEGER NOT NULL DEFAULT 1,
-    IsNeedAudit INTEGER NOT NULL DEFAULT 1
+    IsNeedAudit INTEGER NOT NULL DEFAULT 1,
+    PRIMARY KEY (CTFTypeCode, IsGoods, CategoryCode)
 );
 
 -- Stored certificates. GoodsCode: '' for a supplier certificate, otherwise the goods code
@@ -104,6 +104,91 @@ CREATE TABLE IF NOT EXISTS tbCTFPic (
     PRIMARY KEY (CTFID, PicSequence)
 );
 
+-- Certificate bills. BillNumber: yyyyMM and a 4-digit number of the month; BillType: 1 supplier bill,
+-- 0 goods or category bill; IsGood: 1 goods bill; EnterpriseNature: 0 manufacturer, 1 agent;
+-- AuditeComplete: the audit's completion text (the audit is done outside this module).
+CREATE TABLE IF NOT EXISTS tbCTFBill (
+    BillNumber TEXT NOT NULL PRIMARY KEY,
+    BillYM TEXT NOT NULL DEFAULT '',
+    BillType INTEGER NOT NULL DEFAULT 0,
+    IsGood INTEGER NOT NULL DEFAULT 0,
+    EnterpriseNature INTEGER NOT NULL DEFAULT 0,
+    SupplierCode TEXT NOT NULL DEFAULT '',
+    SupplierName TEXT NOT NULL DEFAULT '',
+    BuildDate TEXT NOT NULL DEFAULT '',
+    BuildDeptCode TEXT NOT NULL DEFAULT '',
+    BuildDeptName TEXT NOT NULL DEFAULT '',
+    BuildManCode TEXT NOT NULL DEFAULT '',
+    BuildManName TEXT NOT NULL DEFAULT '',
+    Remark TEXT NOT NULL DEFAULT '',
+    AuditeComplete TEXT NOT NULL DEFAULT ''
+);
+
+-- The cards of a bill, InsideID the card's position. GoodsCode: '' on a supplier bill, the goods code
+-- on a goods bill (IsGood 1), the category code on a category bill. SupplierCode is the bill's.
+-- AuditeSign: 0 not audited, 1 audit redo, 2 passed (then the audit has stored the certificate).
+CREATE TABLE IF NOT EXISTS tbCTFBillDetail (
+    BillNumber TEXT NOT NULL,
+    InsideID INTEGER NOT NULL,
+    SupplierCode TEXT NOT NULL DEFAULT '',
+    SupplierName TEXT NOT NULL DEFAULT '',
+    IsGood INTEGER NOT NULL DEFAULT 0,
+    GoodsCode TEXT NOT NULL DEFAULT '',
+    GoodsName TEXT NOT NULL DEFAULT '',
+    GoodsNo TEXT NOT NULL DEFAULT '',
+    BaseBarCode TEXT NOT NULL DEFAULT '',
+    CategoryCode TEXT NOT NULL DEFAULT '',
+    CategoryName TEXT NOT NULL DEFAULT '',
+    CTFTypeCode TEXT NOT NULL DEFAULT '',
+    CTFTypeName TEXT NOT NULL DEFAULT '',
+    CTFCode TEXT NOT NULL DEFAULT '',
+    YAuditDate TEXT NOT NULL DEFAULT '',
+    CTFEndDate TEXT NOT NULL DEFAULT '',
+    CTFGrantDate TEXT NOT NULL DEFAULT '',
+    CTFRemark TEXT NOT NULL DEFAULT '',
+    Agentmade TEXT NOT NULL DEFAULT '',
+    EnterpriseNature INTEGER NOT NULL DEFAULT 0,
+    Quality INTEGER NOT NULL DEFAULT 1,
+    IsNeedAudit INTEGER NOT NULL DEFAULT 1,
+    OptType INTEGER NOT NULL DEFAULT 0,
+    OptTypets TEXT NOT NULL DEFAULT '',
+    Isdelete INTEGER NOT NULL DEFAULT 0,
+    AuditeSign INTEGER NOT NULL DEFAULT 0,
+    AuditeSignst TEXT NOT NULL DEFAULT '',
+    AuditeCompleteSign INTEGER NOT NULL DEFAULT 0,
+    AuditeComplete TEXT NOT NULL DEFAULT '',
+    AuditeReasonCode TEXT NOT NULL DEFAULT '',
+    AuditeReasonName TEXT NOT NULL DEFAULT '',
+    AuditeRemark TEXT NOT NULL DEFAULT '',
+    LastAuditeDate TEXT NOT NULL DEFAULT '',
+    LastAuditeManCode TEXT NOT NULL DEFAULT '',
+    LastAuditeManName TEXT NOT NULL DEFAULT '',
+    OptReasonCode TEXT NOT NULL DEFAULT '',
+    OptReasonName TEXT NOT NULL DEFAULT '',
+    OptRemark TEXT NOT NULL DEFAULT '',
+    PRIMARY KEY (BillNumber, InsideID)
+);
+
+-- Extra-field values of bill cards.
+CREATE TABLE IF NOT EXISTS tbCTFBillSubDetail (
+    BillNumber TEXT NOT NULL,
+    InsideID INTEGER NOT NULL,
+    InfoID INTEGER NOT NULL,
+    InfoData TEXT NOT NULL DEFAULT '',
+    SubJionSequence INTEGER NOT NULL DEFAULT 0,
+    PRIMARY KEY (BillNumber, InsideID, InfoID)
+);
+
+-- Pictures of bill cards; PicPath is the file name in the picture folder.
+CREATE TABLE IF NOT EXISTS tbCTFBillPic (
+    BillNumber TEXT NOT NULL,
+    InsideID INTEGER NOT NULL,
+    PicSequence INTEGER NOT NULL,
+    PicPath TEXT NOT NULL DEFAULT '',
+    PicRemark TEXT NOT NULL DEFAULT '',
+    PRIMARY KEY (BillNumber, InsideID, PicSequence)
+);
+
 -- System parameters.
 CREATE TABLE IF NOT EXISTS tbSystemParameter (
     SystemCode TEXT NOT NULL,
@@ -125,3 +210,77 @@ CREATE TABLE IF NOT EXISTS tbModuleDesc (
 INSERT OR IGNORE INTO tbModuleDesc (FormName, Description) VALUES ('FrmCTFBrowse', '索证浏览：按证照分类、证照状态和商品编码/名称/条码查询本供应商的证照；红色为已过期，橄榄色为当期预警，橙色为年审预警。单击证照查看图片，双击图片放大。');
 INSERT OR IGNORE INTO tbModuleDesc (FormName, Description) VALUES ('FrmCTFBill', '证照录入：按供应商、品类、商品录入证照，上传证照图片后保存单据；必备证照不能删除，审核通过后由审核写入证照库。');
 INSERT OR IGNORE INTO tbModuleDesc (FormName, Description) VALUES ('FrmSelectCTF', '索证单明细查询：按条件查询本供应商的索证单明细，选中明细查看证照图片，可预览和打印查询结果。');
+
+-- Stored detail queries. QuerySQL holds one or more SELECT statements, each giving one table of the
+-- result; the value of a condition is the parameter @c<ConditionID>, macros ([CURRENTDATE] ...)
+-- explained; a where-fragment sent by a caller ("and ...") is appended to the end as sent.
+-- DsType: DataSourceEnum (0 DBCenterFunc, 1 ServerCenterFunc, 2 BusinessDef with BdsCode).
+CREATE TABLE IF NOT EXISTS tbDetailQuery (
+    SystemCode TEXT NOT NULL,
+    QueryID TEXT NOT NULL,
+    QueryName TEXT NOT NULL DEFAULT '',
+    DsType INTEGER NOT NULL DEFAULT 0,
+    BdsCode TEXT NOT NULL DEFAULT '',
+    QuerySQL TEXT NOT NULL DEFAULT '',
+    PRIMARY KEY (SystemCode, QueryID)
+);
+
+-- The conditions of a query, in ConditionID order; the query screen builds an editor for each.
+-- ControlType: ControlTypeEnum (0 text, 1 date, 2 lookup, 3 check box, 4 multi-select list,
+-- 5 checked combo); CanBlank 0: required; ListSource 1: the list is the dataset DatasetCode,
+-- 0: ListData "value,text;value,text".
+CREATE TABLE IF NOT EXISTS tbDetailQueryCondition (
+    SystemCode TEXT NOT NULL,
+    QueryID TEXT NOT NULL,
+    ConditionID INTEGER NOT NULL,
+    ConditionName TEXT NOT NULL DEFAULT '',
+    ControlType INTEGER NOT NULL DEFAULT 0,
+    DefaultValue TEXT NOT NULL DEFAULT '',
+    CanBlank INTEGER NOT NULL DEFAULT 1,
+    Left INTEGER NOT NULL DEFAULT 0,
+    Top INTEGER NOT NULL DEFAULT 0,
+    Width INTEGER NOT NULL DEFAULT 100,
+    Height INTEGER NOT NULL DEFAULT 21,
+    ListSource INTEGER NOT NULL DEFAULT 0,
+    ListData TEXT NOT NULL DEFAULT '',
+    DatasetCode TEXT NOT NULL DEFAULT '',
+    PRIMARY KEY (SystemCode, QueryID, ConditionID)
+);
+
+-- The datasets of a query: a list dataset has a SELECT giving the columns Key and Value; a result
+-- dataset ('01') has no SQL and names the result columns in tbDetailQueryField.
+CREATE TABLE IF NOT EXISTS tbDetailQueryDataset (
+    SystemCode TEXT NOT NULL,
+    QueryID TEXT NOT NULL,
+    DatasetCode TEXT NOT NULL,
+    DatasetSQL TEXT NOT NULL DEFAULT '',
+    PRIMARY KEY (SystemCode, QueryID, DatasetCode)
+);
+
+-- The fields of a result dataset in display order: DisplayName is the result column, DisplayFormat
+-- its format, FooterProp the footer (FooterPropEnum: 0 row count, 1 sum, 2 none).
+CREATE TABLE IF NOT EXISTS tbDetailQueryField (
+    SystemCode TEXT NOT NULL,
+    QueryID TEXT NOT NULL,
+    DatasetCode TEXT NOT NULL,
+    FieldSequence INTEGER NOT NULL,
+    DisplayName TEXT NOT NULL,
+    DisplayFormat TEXT NOT NULL DEFAULT '',
+    FooterProp INTEGER NOT NULL DEFAULT 2,
+    PRIMARY KEY (SystemCode, QueryID, DatasetCode, FieldSequence)
+);
+
+-- Business data sources of queries with DsType 2 (none ship).
+CREATE TABLE IF NOT EXISTS tbBusDataSource (
+    SystemCode TEXT NOT NULL,
+    BdsCode TEXT NOT NULL,
+    BdsName TEXT NOT NULL DEFAULT '',
+    PRIMARY KEY (SystemCode, BdsCode)
+);
+
+-- 5001: the certificate types of stored certificates (alias c); the callers append the certificates'
+-- filter ("and c.SupplierCode = ... and (... CTFEndDate ... YAuditDate ...)").
+INSERT OR IGNORE INTO tbDetailQuery (SystemCode, QueryID, QueryName, DsType, QuerySQL) VALUES ('QSM', '5001', '过期、预警和年审到期的证照', 0,
+'SELECT DISTINCT c.CTFTypeCode AS CTFTypeCode, t.CTFTypeName AS CTFTypeName, t.IsNeedAudit AS IsNeedAudit
+FROM tbCTFInfo c JOIN tbCTFType t ON t.CTFTypeCode = c.CTFTypeCode
+WHERE 1 = 1 ');

@@ -99,7 +99,7 @@ namespace LANVELIN.WinClient.Tests
             {
                 StoreWithPictures(store);
                 Query(form, "");
-                Ui.Click(Ui.Cells(Ui.Get<MyGridControl>(form, "gcCtfInfo")));
+                Ui.Click(Ui.Grid(Ui.Get<MyGridControl>(form, "gcCtfInfo")));
                 List<CTFPicInfo> pictures = Ui.Get<BindingSource>(form, "bsPic").Cast<CTFPicInfo>().ToList();
                 Assert.Equal(new[] { "正面", "反面" }, pictures.Select(picture => picture.PicRemark));
                 Assert.Equal(new Size(170, 156), pictures[0].Pic.Size);
@@ -116,9 +116,9 @@ namespace LANVELIN.WinClient.Tests
             {
                 StoreWithPictures(store);
                 Query(form, "");
-                Ui.Click(Ui.Cells(Ui.Get<MyGridControl>(form, "gcCtfInfo")));
+                Ui.Click(Ui.Grid(Ui.Get<MyGridControl>(form, "gcCtfInfo")));
                 Size shown = Size.Empty;
-                Ui.Modal(() => Ui.DoubleClick(Ui.Cells(Ui.Get<MyGridControl>(form, "gcPic"))), viewer =>
+                Ui.Modal(() => Ui.DoubleClick(Ui.Grid(Ui.Get<MyGridControl>(form, "gcPic"))), viewer =>
                 {
                     shown = viewer.Controls.OfType<PictureBox>().Single().Image.Size;
                     viewer.Close();
@@ -135,7 +135,7 @@ namespace LANVELIN.WinClient.Tests
             {
                 StoreWithPictures(store);
                 Query(form, "");
-                Ui.Click(Ui.Cells(Ui.Get<MyGridControl>(form, "gcCtfInfo")));
+                Ui.Click(Ui.Grid(Ui.Get<MyGridControl>(form, "gcCtfInfo")));
                 Ui.Get<BindingSource>(form, "bsPic").Position = 1;
                 string path = Path.Combine(store.Directory, "saved.png");
                 Ui.Modal(() => Ui.Get<ToolStripMenuItem>(form, "图片另存为ToolStripMenuItem").PerformClick(), dialog => Ui.SaveAs(dialog, path));
