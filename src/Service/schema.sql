@@ -284,3 +284,74 @@ INSERT OR IGNORE INTO tbDetailQuery (SystemCode, QueryID, QueryName, DsType, Que
 'SELECT DISTINCT c.CTFTypeCode AS CTFTypeCode, t.CTFTypeName AS CTFTypeName, t.IsNeedAudit AS IsNeedAudit
 FROM tbCTFInfo c JOIN tbCTFType t ON t.CTFTypeCode = c.CTFTypeCode
 WHERE 1 = 1 ');
+
+-- 5003: the saved bill lines of the logged-in supplier (condition 供应商, whose value the screen sets),
+-- Tables[0] the count per certificate type, Tables[1] the lines with the count of their type.
+INSERT OR IGNORE INTO tbDetailQuery (SystemCode, QueryID, QueryName, DsType, QuerySQL) VALUES ('QSM', '5003', '索证单明细查询', 0,
+'SELECT d.CTFTypeCode AS 证照类型编码, max(d.CTFTypeName) AS 证照类型名称, count(*) AS typeCount
+FROM tbCTFBillDetail d JOIN tbCTFBill b ON b.BillNumber = d.BillNumber
+LEFT JOIN tbGoods g ON d.IsGood = 1 AND g.GoodsCode = d.GoodsCode
+WHERE b.SupplierCode = @c5 AND b.BuildDate >= @c1 AND b.BuildDate <= @c2
+AND substr(d.BillNumber, 1, length(@c3)) = @c3
+AND (@c4 = '''' OR instr(d.GoodsCode, @c4) > 0)
+AND (@c6 = ''-1'' OR d.AuditeSign = CAST(@c6 AS INTEGER))
+AND (@c7 = '''' OR instr('','' || @c7 || '','', '','' || d.CTFTypeCode || '','') > 0)
+AND (@c8 <> ''1'' OR (d.CTFEndDate <> '''' AND d.CTFEndDate < strftime(''%Y%m%d'', ''now'', ''localtime'')))
+AND (@c9 = '''' OR instr('','' || @c9 || '','', '','' || COALESCE(g.CategoryCode, NULLIF(d.CategoryCode, ''''), d.GoodsCode) || '','') > 0)
+GROUP BY d.CTFTypeCode ORDER BY d.CTFTypeCode;
+SELECT d.BillNumber AS 单据号, d.InsideID AS 单内序号, b.BuildDate AS 制单日期, d.GoodsCode AS 商品编码,
+CASE WHEN d.GoodsName <> '''' THEN d.GoodsName ELSE d.CategoryName END AS 商品名称, d.BaseBarCode AS 商品条码,
+d.CTFTypeCode AS 证照类型编码, d.CTFTypeName AS 证照类型名称, d.CTFCode AS 证照编码, d.CTFEndDate AS 证照结束日期,
+d.CTFRemark AS 证照备注, CASE d.AuditeSign WHEN 2 THEN ''审核通过'' WHEN 1 THEN ''审核重改'' ELSE ''未审核'' END AS 审核状态,
+d.AuditeComplete AS 审核完成标志, d.AuditeRemark AS 审核备注, d.LastAuditeDate AS 最后审核日期,
+d.LastAuditeManCode AS 最后审核人编码, d.LastAuditeManName AS 最后审核人名称,
+count(*) OVER (PARTITION BY d.CTFTypeCode) AS typeCount
+FROM tbCTFBillDetail d JOIN tbCTFBill b ON b.BillNumber = d.BillNumber
+LEFT JOIN tbGoods g ON d.IsGood = 1 AND g.GoodsCode = d.GoodsCode
+WHERE b.SupplierCode = @c5 AND b.BuildDate >= @c1 AND b.BuildDate <= @c2
+AND substr(d.BillNumber, 1, length(@c3)) = @c3
+AND (@c4 = '''' OR instr(d.GoodsCode, @c4) > 0)
+AND (@c6 = ''-1'' OR d.AuditeSign = CAST(@c6 AS INTEGER))
+AND (@c7 = '''' OR instr('','' || @c7 || '','', '','' || d.CTFTypeCode || '','') > 0)
+AND (@c8 <> ''1'' OR (d.CTFEndDate <> '''' AND d.CTFEndDate < strftime(''%Y%m%d'', ''now'', ''localtime'')))
+AND (@c9 = '''' OR instr('','' || @c9 || '','', '','' || COALESCE(g.CategoryCode, NULLIF(d.CategoryCode, ''''), d.GoodsCode) || '','') > 0)
+ORDER BY d.BillNumber, d.InsideID');
+
+-- The conditions of 5003: dates of the bill, a bill-number prefix (required; this year by default),
+-- goods code, the supplier (index 4, no editor), audit state, certificate types, only expired
+-- certificates, goods categories.
+INSERT OR IGNORE INTO tbDetailQueryCondition (SystemCode, QueryID, ConditionID, ConditionName, ControlType, DefaultValue, CanBlank, Left, Top, Width, Height, ListSource, ListData, DatasetCode) VALUES
+('QSM', '5003', 1, '制单日期从', 1, '[CURRENTDATE]', 1, 10, 30, 100, 21, 0, '', ''),
+('QSM', '5003', 2, '制单日期到', 1, '', 1, 200, 30, 100, 21, 0, '', ''),
+('QSM', '5003', 3, '单据号', 0, '[CURRENTYEAR]', 0, 390, 30, 100, 21, 0, '', ''),
+('QSM', '5003', 4, '商品编码', 0, '', 1, 555, 30, 100, 21, 0, '', ''),
+('QSM', '5003', 5, '供应商', 0, '', 0, 0, 0, 0, 0, 0, '', ''),
+('QSM', '5003', 6, '审核状态', 2, '', 1, 10, 64, 100, 21, 0, '-1,全部;0,未审核;1,审核重改;2,审核通过', ''),
+('QSM', '5003', 7, '证照类型', 5, '', 1, 200, 64, 170, 21, 1, '', '02'),
+('QSM', '5003', 8, '只看已过期', 3, '', 1, 390, 64, 20, 21, 0, '', ''),
+('QSM', '5003', 9, '品类', 4, '', 1, 700, 24, 130, 90, 1, '', '03');
+
+INSERT OR IGNORE INTO tbDetailQueryDataset (SystemCode, QueryID, DatasetCode, DatasetSQL) VALUES
+('QSM', '5003', '01', ''),
+('QSM', '5003', '02', 'SELECT CTFTypeCode AS "Key", CTFTypeName AS "Value" FROM tbCTFType ORDER BY CTFTypeCode'),
+('QSM', '5003', '03', 'SELECT CategoryCode AS "Key", CategoryName AS "Value" FROM tbCategory ORDER BY CategoryCode');
+
+-- The result columns of 5003 in display order; the first counts the lines.
+INSERT OR IGNORE INTO tbDetailQueryField (SystemCode, QueryID, DatasetCode, FieldSequence, DisplayName, DisplayFormat, FooterProp) VALUES
+('QSM', '5003', '01', 1, '单据号', '', 0),
+('QSM', '5003', '01', 2, '单内序号', '', 2),
+('QSM', '5003', '01', 3, '制单日期', '', 2),
+('QSM', '5003', '01', 4, '商品编码', '', 2),
+('QSM', '5003', '01', 5, '商品名称', '', 2),
+('QSM', '5003', '01', 6, '商品条码', '', 2),
+('QSM', '5003', '01', 7, '证照类型编码', '', 2),
+('QSM', '5003', '01', 8, '证照类型名称', '', 2),
+('QSM', '5003', '01', 9, '证照编码', '', 2),
+('QSM', '5003', '01', 10, '证照结束日期', '', 2),
+('QSM', '5003', '01', 11, '证照备注', '', 2),
+('QSM', '5003', '01', 12, '审核状态', '', 2),
+('QSM', '5003', '01', 13, '审核完成标志', '', 2),
+('QSM', '5003', '01', 14, '审核备注', '', 2),
+('QSM', '5003', '01', 15, '最后审核日期', '', 2),
+('QSM', '5003', '01', 16, '最后审核人编码', '', 2),
+('QSM', '5003', '01', 17, '最后审核人名称', '', 2);
