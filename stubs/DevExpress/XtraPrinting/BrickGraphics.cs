@@ -1,7 +1,6 @@
 // Stand-in for the DevExpress WinForms controls, built on System.Windows.Forms.
 using System.Collections.Generic;
 using System.Drawing;
-using System.Windows.Forms;
 
 namespace DevExpress.XtraPrinting
 {
@@ -11,7 +10,7 @@ namespace DevExpress.XtraPrinting
         internal readonly List<Brick> Bricks = new List<Brick>();
 
         /// <summary>The font of the text bricks drawn from now on.</summary>
-        public Font Font { get; set; } = Control.DefaultFont;
+        public Font Font { get; set; } = System.Windows.Forms.Control.DefaultFont;
 
         public void DrawString(string text, Rectangle rect)
         {
