@@ -7,8 +7,6 @@ using Galvilix.Model.QSM;
 using LANVELIN.WinClient.Common.AssociateControl;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using IFileComponent;
-using DevExpress.Utils.Menu;
 
 namespace LANVELIN.WinClient
 {
@@ -133,7 +131,7 @@ namespace LANVELIN.WinClient
                                 if (CTFCode.Count != 0)
                                 {
                                     CTFBillDetailInfo CTF = CTFCode[0] as CTFBillDetailInfo;
-                                    associateGoodsCTFTypeCode.CurrentConditions[AssociateConditionEnum.Input1.ToString()] = ctfDetailInfo.GoodsCode;									
+                                    associateGoodsCTFTypeCode.CurrentConditions[AssociateConditionEnum.GoodsCode.ToString()] = ctfDetailInfo.GoodsCode;									
                                     Ctfs = cTFBillManager.LoadCTFTypeMaps(0, 0, CTF.CategoryCode,ctfDetailInfo.GoodsCode, ctfInfo.SupplierCode, cbAgentmadestring.Text);
                                     // deletes is loaded with the same query as Ctfs but kept as a
                                     // separate list, so adding to Ctfs below does not change it.
@@ -146,7 +144,7 @@ namespace LANVELIN.WinClient
 								// The condition is only set when the associate control exists.
 								if(associateGoodsCTFTypeCode != null)
 					            {
- 									associateGoodsCTFTypeCode.CurrentConditions[AssociateConditionEnum.Input1.ToString()] = ctfDetailInfo.GoodsCode;
+ 									associateGoodsCTFTypeCode.CurrentConditions[AssociateConditionEnum.GoodsCode.ToString()] = ctfDetailInfo.GoodsCode;
 								}
                                 Ctfs = cTFBillManager.LoadCTFTypeMaps(0, 1, ctfDetailInfo.GoodsCode, ctfDetailInfo.GoodsCode, ctfInfo.SupplierCode, cbAgentmadestring.Text);
                                 deletes = cTFBillManager.LoadCTFTypeMaps(0, 1, ctfDetailInfo.GoodsCode, ctfDetailInfo.GoodsCode, ctfInfo.SupplierCode, cbAgentmadestring.Text);
@@ -304,6 +302,7 @@ namespace LANVELIN.WinClient
                                 ctfDetail.Quality = item.Quality;
                                 // Auto-added rows are marked Isdelete = 1 and change type "修改".
                                 ctfDetail.Isdelete = 1;
+                                BuildSubDetail(ctfDetail);
                                 num = 1;
 								CTFInfo ctf =  cTFBillManager.LoadGoodsCTFInfo(ctfDetail.GoodsCode, ctfDetail.CTFTypeCode);
 								CTFTypeMappingInfo ctfTypeMapping = new CTFTypeMappingInfo(); 
@@ -586,7 +585,7 @@ namespace LANVELIN.WinClient
         public void CTFPicCallBack(CTFBillDetailInfo ctfDetail)
         {
             CTFBillDetailInfo ctfBillDetail = bsCTFBillDetail.Current as CTFBillDetailInfo;
-            this.bsCTFBillPicDetail.DataSource = ctfDetail;
+            this.bsCTFBillPicDetail.DataSource = ctfDetail.PicDetail;
             if (ctfDetail.PicDetail.Count == 1)
             {
                 CTFBillPicDetailInfo b = ctfDetail.PicDetail[0] as CTFBillPicDetailInfo;
@@ -675,7 +674,7 @@ namespace LANVELIN.WinClient
 				associateGoods.CurrentValue = string.Empty;
 				GoodsAssociate(dates);
                 SetGoodsAssociateConditions(peSuppCode.Text);
-                associateGoods.CurrentConditions[AssociateConditionEnum.Input15.ToString()] = peSuppCode.Text;		
+                associateGoods.CurrentConditions[AssociateConditionEnum.SupplierCode.ToString()] = peSuppCode.Text;		
             }
         }
 
