@@ -15,9 +15,7 @@ using LANVELIN.IService;
 using Galvilix.Common.OptReturn;
 using Galvilix.Model.Common;
 using Galvilix.Model.MDM;
-using Galvilix.Model.TAM;
 
-using Galvilix.WinClient.Common;
 using LANVELIN.WinClient.Common;
 
 using DevExpress.XtraEditors;
@@ -25,7 +23,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Layout;

@@ -52,6 +52,8 @@ namespace LANVELIN.WinClient
                     return new FrmCTFBrowse();
                 case "FrmCTFBill":
                     return new FrmCTFBill("");
+                case "FrmSelectCTF":
+                    return new FrmSelectCTF();
                 default:
                     throw new ArgumentException("没有名为 " + name + " 的界面。");
             }

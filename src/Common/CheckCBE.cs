@@ -15,7 +15,7 @@ namespace LANVELIN.WinClient.Common
     public class CheckCBE : UserControl
     {
         private readonly TextBox text = new TextBox { ReadOnly = true, Dock = DockStyle.Fill, BackColor = SystemColors.Window };
-        private readonly Button dropButton = new Button { Text = "▼", Dock = DockStyle.Right, Width = 20 };
+        private readonly Button dropButton = new Button { Dock = DockStyle.Right, Width = 18 };
         private readonly CheckedListBox list = new CheckedListBox { CheckOnClick = true, BorderStyle = BorderStyle.None, IntegralHeight = false };
         private readonly ToolStripDropDown dropDown = new ToolStripDropDown { Padding = Padding.Empty };
         private readonly List<string> keys = new List<string>();
@@ -50,6 +50,7 @@ namespace LANVELIN.WinClient.Common
             Controls.Add(dropButton);
             dropDown.Items.Add(new ToolStripControlHost(list) { Padding = Padding.Empty, AutoSize = false });
             dropButton.Click += (sender, e) => ShowList();
+            dropButton.Paint += (sender, e) => ControlPaint.DrawComboButton(e.Graphics, dropButton.ClientRectangle, ButtonState.Normal);
             list.ItemCheck += (sender, e) => ShowChecked(e.Index, e.NewValue == CheckState.Checked);
             ShowChecked(-1, false);
         }

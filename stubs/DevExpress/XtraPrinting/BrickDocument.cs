@@ -21,11 +21,11 @@ namespace DevExpress.XtraPrinting
             DocumentName = "PrintingSystem";
         }
 
-        /// <summary>The pages as images of A4 at 100 pixels an inch.</summary>
+        /// <summary>The pages as images at 100 pixels an inch.</summary>
         public List<Bitmap> RenderPages()
         {
             List<Bitmap> images = new List<Bitmap>();
-            Rectangle bounds = new Rectangle(Point.Empty, PrintingSystem.PageSize);
+            Rectangle bounds = new Rectangle(Point.Empty, system.PageSize);
             Rectangle margins = Rectangle.Inflate(bounds, -PrintingSystem.Margin, -PrintingSystem.Margin);
             page = 0;
             PrintPageEventArgs e;

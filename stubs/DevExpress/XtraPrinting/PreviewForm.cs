@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraPrinting
 {
-    /// <summary>The print preview: the pages one under the other at three quarters of their size.</summary>
+    /// <summary>The print preview: the pages one under the other at three quarters of their size; Escape closes it.</summary>
     internal class PreviewForm : Form
     {
         private readonly List<Bitmap> pages;
@@ -15,7 +15,7 @@ namespace DevExpress.XtraPrinting
             this.pages = pages;
             Text = "打印预览 (" + pages.Count + " 页)";
             StartPosition = FormStartPosition.CenterScreen;
-            Size = new Size(680, 760);
+            Size = new Size(pages[0].Width * 3 / 4 + 50, 760);
             FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = Color.Gray };
             foreach (Bitmap page in pages)
             {
@@ -29,6 +29,17 @@ namespace DevExpress.XtraPrinting
                 });
             }
             Controls.Add(panel);
+            KeyPreview = true;
+        }
+
+        /// <summary>Escape closes the preview.</summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.KeyCode == Keys.Escape)
+            {
+                Close();
+            }
         }
 
         protected override void Dispose(bool disposing)

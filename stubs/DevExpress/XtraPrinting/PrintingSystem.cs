@@ -8,7 +8,7 @@ namespace DevExpress.XtraPrinting
 {
     /// <summary>
     /// The printing engine: a document of text and picture bricks drawn through Graph between Begin
-    /// and End (in hundredths of an inch, one column running down), laid out on A4 pages, shown in a
+    /// and End (in hundredths of an inch, one column running down), laid out on A4 pages (across for a wide document, scaled to the page's width), shown in a
     /// preview window or sent to the printer stand-in.
     /// </summary>
     public class PrintingSystem : Component
@@ -17,7 +17,7 @@ namespace DevExpress.XtraPrinting
         private readonly List<List<Brick>> pages = new List<List<Brick>>();
 
         /// <summary>A4 at 100 units an inch, and the margin on each side.</summary>
-        internal static readonly Size PageSize = new Size(827, 1169);
+        private static readonly Size A4 = new Size(827, 1169);
         internal const int Margin = 50;
 
         public BrickGraphics Graph { get { return graph; } }
@@ -36,12 +36,13 @@ namespace DevExpress.XtraPrinting
         public void End()
         {
             pages.Clear();
-            Size content = new Size(PageSize.Width - 2 * Margin, PageSize.Height - 2 * Margin);
             int width = 0;
             foreach (Brick brick in graph.Bricks)
             {
                 width = System.Math.Max(width, brick.Rect.Right);
             }
+            PageSize = width > A4.Width - 2 * Margin ? new Size(A4.Height, A4.Width) : A4;
+            Size content = new Size(PageSize.Width - 2 * Margin, PageSize.Height - 2 * Margin);
             Scale = width > content.Width ? (float)content.Width / width : 1f;
             float pageHeight = content.Height / Scale;
             List<Brick> page = new List<Brick>();
@@ -78,6 +79,9 @@ namespace DevExpress.XtraPrinting
                 PrinterStandIn.Print(document);
             }
         }
+
+        /// <summary>The page: A4 upright, or across when the document is wider than that.</summary>
+        internal Size PageSize { get; private set; } = A4;
 
         /// <summary>The factor that fits the document's width to the page.</summary>
         internal float Scale { get; private set; } = 1f;
