@@ -931,8 +931,18 @@ namespace LANVELIN.WinClient
                 PrintingSystem printingSystem1 = new PrintingSystem();
                 PrintControl l_PrintControl = new PrintControl();
                 Rectangle l_LabelRectangle = new Rectangle(0, 0, 150, 50);
-
-  
+                // The focused line's pictures, each under its remark and at most 700 wide.
+                printingSystem1.Begin();
+                foreach (CTFBillPicDetailInfo pic in this.dDetail.PicDetail)
+                {
+                    Image image = new Bitmap(new MemoryStream(pic.Bt));
+                    Size size = image.Width > 700 ? new Size(700, image.Height * 700 / image.Width) : image.Size;
+                    printingSystem1.Graph.DrawString(pic.PicRemark, l_LabelRectangle);
+                    printingSystem1.Graph.DrawImage(image, new Rectangle(new Point(0, l_LabelRectangle.Bottom), size));
+                    l_LabelRectangle.Y = l_LabelRectangle.Bottom + size.Height + 20;
+                }
+                printingSystem1.End();
+                printingSystem1.ShowPreviewDialog();
             }
             catch (Exception ex)
             {
