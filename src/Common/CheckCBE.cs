@@ -16,7 +16,7 @@ namespace LANVELIN.WinClient.Common
     {
         private readonly TextBox text = new TextBox { ReadOnly = true, Dock = DockStyle.Fill, BackColor = SystemColors.Window };
         private readonly Button dropButton = new Button { Dock = DockStyle.Right, Width = 18 };
-        private readonly CheckedListBox list = new CheckedListBox { CheckOnClick = true, BorderStyle = BorderStyle.None, IntegralHeight = false };
+        private readonly CheckedListBox list = new CheckedListBox { CheckOnClick = true, BorderStyle = BorderStyle.None, IntegralHeight = false, BackColor = SystemColors.Window };
         private readonly ToolStripDropDown dropDown = new ToolStripDropDown { Padding = Padding.Empty };
         private readonly List<string> keys = new List<string>();
 
@@ -75,7 +75,8 @@ namespace LANVELIN.WinClient.Common
         private void ShowList()
         {
             ToolStripControlHost host = (ToolStripControlHost)dropDown.Items[0];
-            host.Size = new Size(Width, Math.Min(200, Math.Max(1, list.Items.Count) * list.ItemHeight + 6));
+            list.Font = Font;
+            host.Size = new Size(Width, Math.Min(200, Math.Max(1, list.Items.Count) * (Font.Height + 4) + 4));
             dropDown.Show(this, new Point(0, Height));
         }
 

@@ -294,7 +294,7 @@ LEFT JOIN tbGoods g ON d.IsGood = 1 AND g.GoodsCode = d.GoodsCode
 WHERE b.SupplierCode = @c5 AND b.BuildDate >= @c1 AND b.BuildDate <= @c2
 AND substr(d.BillNumber, 1, length(@c3)) = @c3
 AND (@c4 = '''' OR instr(d.GoodsCode, @c4) > 0)
-AND (@c6 = ''-1'' OR d.AuditeSign = CAST(@c6 AS INTEGER))
+AND (@c6 = ''9'' OR d.AuditeSign = CAST(@c6 AS INTEGER))
 AND (@c7 = '''' OR instr('','' || @c7 || '','', '','' || d.CTFTypeCode || '','') > 0)
 AND (@c8 <> ''1'' OR (d.CTFEndDate <> '''' AND d.CTFEndDate < strftime(''%Y%m%d'', ''now'', ''localtime'')))
 AND (@c9 = '''' OR instr('','' || @c9 || '','', '','' || COALESCE(g.CategoryCode, NULLIF(d.CategoryCode, ''''), d.GoodsCode) || '','') > 0)
@@ -311,7 +311,7 @@ LEFT JOIN tbGoods g ON d.IsGood = 1 AND g.GoodsCode = d.GoodsCode
 WHERE b.SupplierCode = @c5 AND b.BuildDate >= @c1 AND b.BuildDate <= @c2
 AND substr(d.BillNumber, 1, length(@c3)) = @c3
 AND (@c4 = '''' OR instr(d.GoodsCode, @c4) > 0)
-AND (@c6 = ''-1'' OR d.AuditeSign = CAST(@c6 AS INTEGER))
+AND (@c6 = ''9'' OR d.AuditeSign = CAST(@c6 AS INTEGER))
 AND (@c7 = '''' OR instr('','' || @c7 || '','', '','' || d.CTFTypeCode || '','') > 0)
 AND (@c8 <> ''1'' OR (d.CTFEndDate <> '''' AND d.CTFEndDate < strftime(''%Y%m%d'', ''now'', ''localtime'')))
 AND (@c9 = '''' OR instr('','' || @c9 || '','', '','' || COALESCE(g.CategoryCode, NULLIF(d.CategoryCode, ''''), d.GoodsCode) || '','') > 0)
@@ -326,7 +326,7 @@ INSERT OR IGNORE INTO tbDetailQueryCondition (SystemCode, QueryID, ConditionID, 
 ('QSM', '5003', 3, '单据号', 0, '[CURRENTYEAR]', 0, 390, 30, 100, 21, 0, '', ''),
 ('QSM', '5003', 4, '商品编码', 0, '', 1, 555, 30, 100, 21, 0, '', ''),
 ('QSM', '5003', 5, '供应商', 0, '', 0, 0, 0, 0, 0, 0, '', ''),
-('QSM', '5003', 6, '审核状态', 2, '', 1, 10, 64, 100, 21, 0, '-1,全部;0,未审核;1,审核重改;2,审核通过', ''),
+('QSM', '5003', 6, '审核状态', 2, '', 1, 10, 64, 100, 21, 0, '9,全部;0,未审核;1,审核重改;2,审核通过', ''),
 ('QSM', '5003', 7, '证照类型', 5, '', 1, 200, 64, 170, 21, 1, '', '02'),
 ('QSM', '5003', 8, '只看已过期', 3, '', 1, 440, 64, 20, 21, 0, '', ''),
 ('QSM', '5003', 9, '品类', 4, '', 1, 730, 24, 110, 90, 1, '', '03');

@@ -35,7 +35,7 @@ namespace LANVELIN.WinClient.Tests
                 Assert.Equal(DateTime.Today.ToString("yyyy"), Editor<TextEdit>(form, "te3").EditValue);
                 Assert.Null(Editor<TextEdit>(form, "te4").EditValue);
                 Assert.Empty(form.Controls.Find("te5", true));
-                Assert.Equal("-1", Editor<LookUpEdit>(form, "lue6").EditValue);
+                Assert.Equal("9", Editor<LookUpEdit>(form, "lue6").EditValue);
                 Assert.Equal("", Editor<CheckCBE>(form, "cbe7").getCheckValue());
                 Assert.False(Editor<CheckEdit>(form, "ce8").Checked);
                 Assert.Equal(new[] { "乳制品", "饮料" }, Editor<CheckedList>(form, "clist9").Controls.OfType<CheckedListBox>().Single().Items.Cast<string>());
@@ -270,7 +270,7 @@ namespace LANVELIN.WinClient.Tests
                 AddLine(store, Month + "0001", 2, "S001", "G002", "03");
                 IDepartmentLANVELINManager manager = ObjectFactory.GetInstance<IDepartmentLANVELINManager>();
                 DetailQueryInfo query = manager.LoadDetailQuery("QSM", "5003");
-                string[] values = { "", "", Month, "G00", "S001", "-1", "", "0", "" };
+                string[] values = { "", "", Month, "G00", "S001", "9", "", "0", "" };
                 for (int i = 0; i < values.Length; i++)
                 {
                     ((QueryConditionInfo)query.Conditions[i]).ConditionValue = i < 2 ? "[CURRENTDATE]" : values[i];
