@@ -9,8 +9,8 @@ namespace DevExpress.XtraPrinting
     {
         internal readonly List<Brick> Bricks = new List<Brick>();
 
-        /// <summary>The font of the text bricks drawn from now on.</summary>
-        public Font Font { get; set; } = System.Windows.Forms.Control.DefaultFont;
+        /// <summary>The font of the text bricks.</summary>
+        internal Font Font { get; } = System.Windows.Forms.Control.DefaultFont;
 
         public void DrawString(string text, Rectangle rect)
         {

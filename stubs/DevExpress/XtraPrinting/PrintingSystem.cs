@@ -8,8 +8,9 @@ namespace DevExpress.XtraPrinting
 {
     /// <summary>
     /// The printing engine: a document of text and picture bricks drawn through Graph between Begin
-    /// and End (in hundredths of an inch, one column running down), laid out on A4 pages (across for a wide document, scaled to the page's width), shown in a
-    /// preview window or sent to the printer stand-in.
+    /// and End (in hundredths of an inch, one column running down), laid out on A4 pages (across for
+    /// a wide document, scaled to the page's width), shown in a preview window or sent to the printer
+    /// stand-in.
     /// </summary>
     public class PrintingSystem : Component
     {
@@ -21,9 +22,6 @@ namespace DevExpress.XtraPrinting
         internal const int Margin = 50;
 
         public BrickGraphics Graph { get { return graph; } }
-
-        /// <summary>The number of pages of the document built by End.</summary>
-        public int PageCount { get { return pages.Count; } }
 
         /// <summary>Starts a new, empty document.</summary>
         public void Begin()
