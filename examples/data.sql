@@ -6,6 +6,7 @@ INSERT INTO tbCategory VALUES ('C01','乳制品'),('C02','饮料');
 INSERT INTO tbGoods VALUES ('G001','纯牛奶','N001','6901234567890','C01'),('G002','酸奶','N002','6901234567891','C01'),('G003','可乐','N003','6909876543210','C02');
 INSERT INTO tbSupplierGoods VALUES ('S001','G001'),('S001','G002'),('S001','G003'),('S002','G003');
 INSERT INTO tbCTFType (CTFTypeCode,CTFTypeName,Type,Quality,IsNeedAudit) VALUES ('01','营业执照',1,0,1),('02','税务登记证',1,0,0),('03','生产许可证',0,0,1),('04','检验报告',0,1,0);
+INSERT INTO tbCTFTypeMapping VALUES ('03',0,'C01',0,1),('03',0,'C02',0,1),('04',1,'',0,0);
 INSERT INTO tbCTFTypeSubJion VALUES (1,'01','注册资本',0,1,'100万'),(2,'01','成立日期',1,2,''),(3,'03','许可范围',2,1,'1,乳制品;2,饮料;');
 INSERT INTO tbCTFInfo (SupplierCode,GoodsCode,IsGoods,AgentMade,CTFTypeCode,CTFCode,YAuditDate,CTFGrantDate,CTFEndDate,EnterpriseNature,Quality,CTFRemark,LastModDate,LastModManCode,LastModManName) VALUES
  ('S001','',0,'','01','YY-001',strftime('%Y%m%d','now','-200 days'),'20200101',strftime('%Y%m%d','now','+400 days'),0,0,'正常','20250101','A1','张三'),

@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress WinForms controls, built on System.Windows.Forms.
 using System;
+using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
@@ -7,12 +8,14 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraEditors
 {
     /// <summary>
-    /// A date picker. EditValue is a DateTime or null (shown blank); a value set as yyyyMMdd
-    /// text is shown as that date. A pick sets EditValue to the picked day.
+    /// A date editor: a date is typed (yyyyMMdd, or as the culture writes dates) or picked from the
+    /// calendar its button drops. EditValue is a DateTime or null (blank); a value set as yyyyMMdd text
+    /// is taken as that date. Text that is not (yet) a date within MinValue..MaxValue leaves EditValue as it is.
     /// </summary>
     public class DateEdit : ButtonEdit
     {
-        private readonly DateTimePicker picker;
+        private readonly MonthCalendar calendar = new MonthCalendar { MaxSelectionCount = 1 };
+        private readonly ToolStripDropDown dropDown = new ToolStripDropDown { Padding = Padding.Empty };
 
         public DateEdit()
             : this(new RepositoryItemDateEdit())
@@ -20,68 +23,59 @@ namespace DevExpress.XtraEditors
         }
 
         protected internal DateEdit(RepositoryItemDateEdit properties)
-            : base(properties, new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = " " })
+            : base(properties, new TextBox())
         {
-            picker = (DateTimePicker)EditorControl;
-            picker.ValueChanged += OnPickerValueChanged;
-            picker.CloseUp += OnPickerCloseUp;
+            Button drop = new Button { Dock = DockStyle.Right, Width = 18, TabStop = false };
+            drop.Paint += (sender, e) => ControlPaint.DrawComboButton(e.Graphics, drop.ClientRectangle, ButtonState.Normal);
+            drop.Click += OnDropClick;
+            Controls.Add(drop);
+            dropDown.Items.Add(new ToolStripControlHost(calendar) { Padding = Padding.Empty });
+            calendar.DateSelected += OnCalendarDateSelected;
         }
 
         public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
 
-        protected override void UpdateEditorControl()
+        public override object EditValue
         {
-            picker.MinDate = DateTimePicker.MinimumDateTime;
-            picker.MaxDate = DateTimePicker.MaximumDateTime;
-            picker.MinDate = Clamp(Properties.MinValue, DateTimePicker.MinimumDateTime);
-            picker.MaxDate = Clamp(Properties.MaxValue, DateTimePicker.MaximumDateTime);
-            DateTime? date = RepositoryItemDateEdit.ToDate(EditValue);
-            if (date.HasValue && date.Value >= picker.MinDate && date.Value <= picker.MaxDate)
+            get { return base.EditValue; }
+            set
             {
-                picker.CustomFormat = PickerFormat();
-                if (picker.Value != date.Value)
+                if (value is string && ((string)value).Trim().Length > 0)
                 {
-                    picker.Value = date.Value;
+                    DateTime? date = RepositoryItemDateEdit.ToDate(((string)value).Trim());
+                    if (!date.HasValue || !InRange(date.Value))
+                    {
+                        return;
+                    }
+                    value = date.Value.Date;
                 }
-            }
-            else
-            {
-                picker.CustomFormat = " ";
-            }
-            picker.Enabled = !Properties.ReadOnly;
-            base.UpdateEditorControl();
-        }
-
-        private static DateTime Clamp(DateTime limit, DateTime noLimit)
-        {
-            if (limit == DateTime.MinValue) return noLimit;
-            if (limit < DateTimePicker.MinimumDateTime) return DateTimePicker.MinimumDateTime;
-            if (limit > DateTimePicker.MaximumDateTime) return DateTimePicker.MaximumDateTime;
-            return limit;
-        }
-
-        /// <summary>The DisplayFormat as a picker pattern; a one-letter standard format becomes the short date pattern.</summary>
-        private string PickerFormat()
-        {
-            string format = Properties.DisplayFormat.FormatString;
-            return string.IsNullOrEmpty(format) || format.Length == 1 || format.Contains("{")
-                ? CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern
-                : format;
-        }
-
-        private void OnPickerValueChanged(object sender, EventArgs e)
-        {
-            if (!IsRefreshing)
-            {
-                EditValue = picker.Value.Date;
+                base.EditValue = value is string ? null : value;
             }
         }
 
-        private void OnPickerCloseUp(object sender, EventArgs e)
+        private bool InRange(DateTime date)
         {
-            if (!IsRefreshing && EditValue == null)
+            return (Properties.MinValue == DateTime.MinValue || date >= Properties.MinValue)
+                && (Properties.MaxValue == DateTime.MinValue || date <= Properties.MaxValue);
+        }
+
+        private void OnDropClick(object sender, EventArgs e)
+        {
+            if (Properties.ReadOnly)
             {
-                EditValue = picker.Value.Date;
+                return;
+            }
+            DateTime? date = RepositoryItemDateEdit.ToDate(EditValue);
+            calendar.SetDate(date ?? DateTime.Today);
+            dropDown.Show(this, new Point(0, Height));
+        }
+
+        private void OnCalendarDateSelected(object sender, DateRangeEventArgs e)
+        {
+            dropDown.Close();
+            if (InRange(e.Start.Date))
+            {
+                EditValue = e.Start.Date;
             }
         }
     }
