@@ -82,21 +82,24 @@ namespace LANVELIN.WinClient.Tests
         public static System.Drawing.Point CellPoint(Control gridControl, object gridColumn, int row)
         {
             DataGridView grid = Grid(gridControl);
-            int column = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag == gridColumn).Index;
+            System.Drawing.Rectangle cell = ShowCell(grid, gridColumn, row, out int column);
+            return new System.Drawing.Point(grid.Left + cell.X + 2, grid.Top + cell.Y + 2);
+        }
+
+        /// <summary>Scrolls the cell of a grid column in a shown row into view; returns its bounds and the column's index.</summary>
+        private static System.Drawing.Rectangle ShowCell(DataGridView grid, object gridColumn, int row, out int column)
+        {
+            column = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag == gridColumn).Index;
             grid.FirstDisplayedScrollingColumnIndex = column;
             Application.DoEvents();
-            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
-            return new System.Drawing.Point(grid.Left + cell.X + 2, grid.Top + cell.Y + 2);
+            return grid.GetCellDisplayRectangle(column, row, false);
         }
 
         /// <summary>A click on the cell of a grid column in a shown row; returns the cell editor it opens, or null.</summary>
         public static Control ClickCell(Control gridControl, object gridColumn, int row)
         {
             DataGridView grid = Grid(gridControl);
-            int column = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag == gridColumn).Index;
-            grid.FirstDisplayedScrollingColumnIndex = column;
-            Application.DoEvents();
-            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
+            System.Drawing.Rectangle cell = ShowCell(grid, gridColumn, row, out int column);
             grid.CurrentCell = grid.Rows[row].Cells[column];
             typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[]
             {

@@ -21,13 +21,12 @@ namespace DevExpress.XtraBars
         private readonly List<BarDockControl> dockControls = new List<BarDockControl>();
         private readonly List<RepositoryItem> repositoryItems = new List<RepositoryItem>();
         private readonly List<ToolStrip> strips = new List<ToolStrip>();
-        private Control form;
+        private readonly HostLayout layout;
         private Form keyForm;
-        private bool initializing;
-        private bool built;
 
         public BarManager()
         {
+            layout = new HostLayout(Build);
         }
 
         public BarManager(IContainer container)
@@ -38,23 +37,8 @@ namespace DevExpress.XtraBars
 
         public Control Form
         {
-            get { return form; }
-            set
-            {
-                if (form != null)
-                {
-                    form.HandleCreated -= OnFormHandleCreated;
-                }
-                form = value;
-                if (form != null)
-                {
-                    form.HandleCreated += OnFormHandleCreated;
-                    if (!initializing && form.IsHandleCreated)
-                    {
-                        Build();
-                    }
-                }
-            }
+            get { return layout.Host; }
+            set { layout.Host = value; }
         }
 
         public ImageCollection Images { get; set; }
@@ -68,30 +52,18 @@ namespace DevExpress.XtraBars
 
         public void BeginInit()
         {
-            initializing = true;
+            layout.BeginInit();
         }
 
         public void EndInit()
         {
-            initializing = false;
-            if (form != null)
-            {
-                Build();
-            }
-        }
-
-        private void OnFormHandleCreated(object sender, System.EventArgs e)
-        {
-            if (!built && !initializing)
-            {
-                Build();
-            }
+            layout.EndInit();
         }
 
         /// <summary>(Re)builds the tool strips of all bars on the form.</summary>
         private void Build()
         {
-            built = true;
+            Control form = layout.Host;
             foreach (ToolStrip strip in strips)
             {
                 form.Controls.Remove(strip);

@@ -1,5 +1,4 @@
 // Stand-in for the DevExpress WinForms controls, built on System.Windows.Forms.
-using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -17,13 +16,12 @@ namespace DevExpress.XtraBars.Docking
         private readonly List<DockPanel> rootPanels = new List<DockPanel>();
         private readonly List<DockPanel> hiddenPanels = new List<DockPanel>();
         private readonly List<string> topZIndexControls = new List<string>();
-        private ContainerControl form;
+        private readonly HostLayout layout;
         private DockPanel activePanel;
-        private bool initializing;
-        private bool arranged;
 
         public DockManager()
         {
+            layout = new HostLayout(Arrange);
         }
 
         public DockManager(IContainer container)
@@ -34,23 +32,8 @@ namespace DevExpress.XtraBars.Docking
 
         public ContainerControl Form
         {
-            get { return form; }
-            set
-            {
-                if (form != null)
-                {
-                    form.HandleCreated -= OnFormHandleCreated;
-                }
-                form = value;
-                if (form != null)
-                {
-                    form.HandleCreated += OnFormHandleCreated;
-                    if (!initializing && form.IsHandleCreated)
-                    {
-                        Arrange();
-                    }
-                }
-            }
+            get { return (ContainerControl)layout.Host; }
+            set { layout.Host = value; }
         }
 
         public List<DockPanel> RootPanels { get { return rootPanels; } }
@@ -97,16 +80,12 @@ namespace DevExpress.XtraBars.Docking
 
         public void BeginInit()
         {
-            initializing = true;
+            layout.BeginInit();
         }
 
         public void EndInit()
         {
-            initializing = false;
-            if (form != null)
-            {
-                Arrange();
-            }
+            layout.EndInit();
         }
 
         internal void SetActivePanel(DockPanel panel)
@@ -114,17 +93,8 @@ namespace DevExpress.XtraBars.Docking
             activePanel = panel;
         }
 
-        private void OnFormHandleCreated(object sender, EventArgs e)
-        {
-            if (!arranged && !initializing)
-            {
-                Arrange();
-            }
-        }
-
         private void Arrange()
         {
-            arranged = true;
             foreach (DockPanel panel in hiddenPanels)
             {
                 panel.Attach(this);
@@ -134,7 +104,7 @@ namespace DevExpress.XtraBars.Docking
                 panel.Attach(this);
                 if (panel.Parent == null && !hiddenPanels.Contains(panel))
                 {
-                    form.Controls.Add(panel);
+                    Form.Controls.Add(panel);
                 }
             }
         }
