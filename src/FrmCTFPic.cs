@@ -114,7 +114,8 @@ namespace LANVELIN.WinClient
                 }
                 pictures.Add(picture);
             }
-            pictures.ResetBindings(false);
+            grid.DataSource = null;
+            grid.DataSource = pictures;
         }
 
         private void ChoosePictures()

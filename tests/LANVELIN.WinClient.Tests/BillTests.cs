@@ -276,8 +276,12 @@ namespace LANVELIN.WinClient.Tests
                 Ui.Get<BarButtonItem>(form, "bbisupp").PerformClick();
                 FrmCTFPic pictures = OpenPictures(form);
                 pictures.AddPictures("pictures/a.png");
+                DataGridView list = pictures.Controls.OfType<DataGridView>().Single();
+                Assert.Equal("1", list.Rows[0].Cells[0].FormattedValue);
+                list.Rows[0].Cells[1].Value = "正面";
                 pictures.Close();
                 CTFBillDetailInfo card = Cards(form)[0];
+                Assert.Equal("正面", ((CTFBillPicDetailInfo)card.PicDetail[0]).PicRemark);
                 Assert.Equal(new Size(100, 60), card.Pic.Size);
                 Assert.Single(Ui.Get<BindingSource>(form, "bsCTFBillPicDetail"));
 
