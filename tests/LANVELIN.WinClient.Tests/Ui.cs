@@ -50,10 +50,14 @@ namespace LANVELIN.WinClient.Tests
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
 
-        /// <summary>A key pressed in a control: raises its KeyDown as the keyboard does.</summary>
+        /// <summary>A key pressed in a control: its parents may take it first (PreProcessMessage), else its KeyDown is raised, as the keyboard does.</summary>
         public static void Key(Control control, Keys key)
         {
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new KeyEventArgs(key) });
+            Message message = Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            if (!control.PreProcessMessage(ref message))
+            {
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new KeyEventArgs(key) });
+            }
         }
 
         /// <summary>Types the text in a lookup editor, then Enter shows the list and Enter picks its first row.</summary>

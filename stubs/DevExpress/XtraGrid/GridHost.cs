@@ -34,9 +34,6 @@ namespace DevExpress.XtraGrid
         /// <summary>Enter (without modifiers) pressed in the grid.</summary>
         public event KeyEventHandler EnterKeyDown;
 
-        /// <summary>Enter or Escape pressed in a control placed over a cell (a cell editor); Handled stops it there.</summary>
-        public event KeyEventHandler EditorKeyDown;
-
         /// <summary>Raised before each paint, so that per-paint caches can be cleared.</summary>
         public event EventHandler BeforePaint;
 
@@ -47,12 +44,8 @@ namespace DevExpress.XtraGrid
         {
             if ((keyData == Keys.Enter || keyData == Keys.Escape) && ContainsFocus && !Focused)
             {
-                KeyEventArgs e = new KeyEventArgs(keyData);
-                EditorKeyDown?.Invoke(this, e);
-                if (e.Handled)
-                {
-                    return true;
-                }
+                // Pressed in a cell editor: its own KeyDown (a lookup list first, then the view) takes it.
+                return false;
             }
             if (keyData == Keys.Enter)
             {

@@ -56,7 +56,6 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.KeyDown += OnGridKeyDown;
             grid.KeyPress += OnGridKeyPress;
             grid.EnterKeyDown += OnGridEnterKeyDown;
-            grid.EditorKeyDown += OnGridEditorKeyDown;
             grid.CurrentCellChanged += OnGridCurrentCellChanged;
             grid.RowLeaving = OnGridRowLeaving;
             grid.Scroll += OnGridScroll;
@@ -79,7 +78,6 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.KeyDown -= OnGridKeyDown;
             grid.KeyPress -= OnGridKeyPress;
             grid.EnterKeyDown -= OnGridEnterKeyDown;
-            grid.EditorKeyDown -= OnGridEditorKeyDown;
             grid.CurrentCellChanged -= OnGridCurrentCellChanged;
             grid.RowLeaving = null;
             grid.Scroll -= OnGridScroll;

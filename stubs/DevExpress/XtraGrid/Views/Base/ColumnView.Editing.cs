@@ -255,14 +255,6 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        private void OnGridEditorKeyDown(object sender, KeyEventArgs e)
-        {
-            if (activeEditor != null)
-            {
-                HandleEditorKey(e);
-            }
-        }
-
         /// <summary>The current cell moved (Tab, arrows, a click): an editor of another cell is closed and its value written.</summary>
         private void OnGridCurrentCellChanged(object sender, EventArgs e)
         {
