@@ -120,6 +120,8 @@ namespace LANVELIN.WinClient
                     card.IsNeedAudit = Convert.ToInt32(row["IsNeedAudit"]);
                     card.GoodsCode = goods;
                     card.GoodsName = rows.Columns.Contains("GoodsName") ? Convert.ToString(row["GoodsName"]) : string.Empty;
+                    card.GoodsNo = rows.Columns.Contains("GoodsNo") ? Convert.ToString(row["GoodsNo"]) : string.Empty;
+                    card.BaseBarCode = rows.Columns.Contains("BaseBarCode") ? Convert.ToString(row["BaseBarCode"]) : string.Empty;
                     card.SupplierCode = peSuppCode.Text;
                     card.EnterpriseNature = cedl.Checked ? 1 : 0;
                     CTFTypeMappingInfo mapping = frmType == "1"

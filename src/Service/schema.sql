@@ -278,11 +278,12 @@ CREATE TABLE IF NOT EXISTS tbBusDataSource (
     PRIMARY KEY (SystemCode, BdsCode)
 );
 
--- 5001: the certificate types of stored certificates (alias c) with their goods or category; the callers append the certificates'
+-- 5001: the certificate types of stored certificates (alias c) with their goods (article number, bar code) or category; the callers append the certificates'
 -- filter ("and c.SupplierCode = ... and (... CTFEndDate ... YAuditDate ...)").
 INSERT OR IGNORE INTO tbDetailQuery (SystemCode, QueryID, QueryName, DsType, QuerySQL) VALUES ('QSM', '5001', '过期、预警和年审到期的证照', 0,
 'SELECT DISTINCT c.CTFTypeCode AS CTFTypeCode, t.CTFTypeName AS CTFTypeName, t.IsNeedAudit AS IsNeedAudit,
-c.GoodsCode AS GoodsCode, COALESCE(g.GoodsName, gc.CategoryName, '''') AS GoodsName
+c.GoodsCode AS GoodsCode, COALESCE(g.GoodsName, gc.CategoryName, '''') AS GoodsName,
+COALESCE(g.GoodsNo, '''') AS GoodsNo, COALESCE(g.BaseBarCode, '''') AS BaseBarCode
 FROM tbCTFInfo c JOIN tbCTFType t ON t.CTFTypeCode = c.CTFTypeCode
 LEFT JOIN tbGoods g ON c.IsGoods = 1 AND g.GoodsCode = c.GoodsCode
 LEFT JOIN tbCategory gc ON c.IsGoods = 0 AND gc.CategoryCode = c.GoodsCode

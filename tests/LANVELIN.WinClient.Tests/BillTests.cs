@@ -429,6 +429,18 @@ namespace LANVELIN.WinClient.Tests
                     });
                     Assert.Equal(new[] { "01", "02", "05" }, Cards(form).Select(c => c.CTFTypeCode));
                     Assert.Equal("WS-OLD", Cards(form)[2].CTFCode);
+
+                    store.AddCertificate("S001", "G001", 1, "04", "JY-OLD", 400);
+                    Ui.Get<BarButtonItem>(form, "bbiGoods").PerformClick();
+                    Ui.Modal(load.PerformClick, dialog =>
+                    {
+                        Ui.Get<ComboBoxEdit>(dialog, "cbeGoodsMode").SelectedIndex = 0;
+                        Ui.Lookup(Ui.Get<PopupContainerEdit>(dialog, "txtGoodsCode"), "G001");
+                        Ui.Get<CheckEdit>(dialog, "ceNormon").Checked = true;
+                        Ui.Get<BarButtonItem>(dialog, "barEdit").PerformClick();
+                    });
+                    CTFBillDetailInfo card = Cards(form).Single(c => c.CTFCode == "JY-OLD");
+                    Assert.Equal(new[] { "G001", "N001", "6901234567890" }, new[] { card.GoodsCode, card.GoodsNo, card.BaseBarCode });
                 }
             }
         }
