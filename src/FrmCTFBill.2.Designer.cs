@@ -566,6 +566,7 @@ namespace LANVELIN.WinClient {
 			this.reRemark.Name = "reRemark";
 			this.reRemark.Size = new System.Drawing.Size(796, 109);
 			this.reRemark.TabIndex = 0;
+			this.reRemark.EditValueChanged += new System.EventHandler(this.reRemark_EditValueChanged);
 			// 
 			// bsCurrentCTFBill
 			// 

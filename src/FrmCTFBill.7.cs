@@ -11,8 +11,8 @@ using Galvilix.Model.QSM;
 namespace LANVELIN.WinClient
 {
     /// <summary>
-    /// The two handlers the designer wires that the other parts lack (删除 and Enter on the
-    /// manufacturer name), the cards 调入 adds, and the extra fields of auto-filled cards.
+    /// The handlers the designer wires that the other parts lack (删除, Enter on the manufacturer
+    /// name and the bill's remark), the cards 调入 adds, and the extra fields of auto-filled cards.
     /// </summary>
     public partial class FrmCTFBill : BaseForm
     {
@@ -80,6 +80,15 @@ namespace LANVELIN.WinClient
             {
                 cedlzj.CheckedChanged += cedlzj_CheckedChanged;
                 cedlsc.CheckedChanged += cedlsc_CheckedChanged;
+            }
+        }
+
+        /// <summary>Editing the bill's remark marks an existing bill changed, as editing a card does.</summary>
+        private void reRemark_EditValueChanged(object sender, EventArgs e)
+        {
+            if (!gInsertSign)
+            {
+                gChangeSign = true;
             }
         }
 

@@ -385,6 +385,11 @@ namespace LANVELIN.WinClient.Tests
                 Assert.Contains("保存成功！", Ui.Messages(save.PerformClick).First());
                 Assert.Equal(bill.BillNumber, Single(Bills(form)).BillNumber);
                 Assert.Equal("YY-2", store.Scalar("SELECT CTFCode FROM tbCTFBillDetail WHERE InsideID = 0"));
+
+                ClickBill(form, 0);
+                Ui.Get<MemoEdit>(form, "reRemark").Text = "再次";
+                Assert.Contains("保存成功！", Ui.Messages(save.PerformClick).First());
+                Assert.Equal("再次", store.Scalar("SELECT Remark FROM tbCTFBill"));
             }
         }
 
