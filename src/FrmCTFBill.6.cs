@@ -632,6 +632,7 @@ namespace LANVELIN.WinClient
             {
                 cedlsc.Checked = false;
                 this.cbAgentmadestring.Visible = false;
+                this.cbAgentmadestring.Text = "";
                 show();
              
             }

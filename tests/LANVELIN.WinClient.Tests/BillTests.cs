@@ -322,6 +322,7 @@ namespace LANVELIN.WinClient.Tests
             {
                 store.Exec("INSERT INTO tbCTFType (CTFTypeCode,CTFTypeName,Type,Quality,IsNeedAudit) VALUES ('05','卫生许可证',1,1,1)");
                 store.AddCertificate("S001", "", 0, "05", "MADE-1", 8, null, "某乳业");
+                store.AddCertificate("S001", "", 0, "01", "OWN-1", 8);
                 using (FrmCTFBill form = Open())
                 {
                     Ui.Get<BarButtonItem>(form, "bbisupp").PerformClick();
@@ -342,6 +343,10 @@ namespace LANVELIN.WinClient.Tests
                     Assert.Contains("05", Cards(form).Select(c => c.CTFTypeCode));
                     Assert.Equal("MADE-1", Cards(form).Single(c => c.CTFTypeCode == "05").CTFCode);
                     Assert.True(made.Checked && name.Visible);
+
+                    own.Checked = true;
+                    Assert.Equal("", name.Text);
+                    Assert.Equal("OWN-1", Cards(form).Single(c => c.CTFTypeCode == "01").CTFCode);
                 }
             }
         }
