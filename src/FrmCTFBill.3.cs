@@ -31,20 +31,20 @@ namespace LANVELIN.WinClient
             // Any exception is rethrown unchanged, so the caller's handler shows it to the user.
             try
             {
+                if (cesc.Checked == true)
+                {
+                    // EnterpriseNature is 0 when the cesc box is checked and 1 otherwise;
+                    // ChangeUpdateBill reads it back the same way to set cesc and cedl.
+                    ctfinfo.EnterpriseNature = 0;
+                }
+                else
+                {
+                    ctfinfo.EnterpriseNature = 1;
+                }
                 // When the rule is "0", the bill is saved without the required certificate type
                 // check below.
                 if (SUPINPUTCTFRULE == "0")
                 {
-                    if (cesc.Checked == true)
-                    {
-                        // EnterpriseNature is 0 when the cesc box is checked and 1 otherwise;
-                        // ChangeUpdateBill reads it back the same way to set cesc and cedl.
-                        ctfinfo.EnterpriseNature = 0;
-                    }
-                    else
-                    {
-                        ctfinfo.EnterpriseNature = 1;
-                    }
                     for (int j = 0; j < ctfinfo.Detail.Count; j++)
                     {
                         CTFBillDetailInfo detailinfo = ctfinfo.Detail[j] as CTFBillDetailInfo;

@@ -385,6 +385,7 @@ namespace LANVELIN.WinClient.Tests
                 Assert.Equal(new[] { "YY-1", TestStore.Day(300) }, new[] { card.CTFCode, card.CTFEndDate });
                 Assert.NotNull(card.Pic);
                 Assert.Equal("首次", Ui.Get<MemoEdit>(form, "reRemark").Text);
+                Assert.True(Ui.Get<CheckEdit>(form, "cedl").Checked && !Ui.Get<CheckEdit>(form, "cesc").Checked);
                 Ui.ClickCell(Ui.Get<GridControl>(form, "gcDetail2"), Ui.Get<GridColumn>(form, "colCTFCode"), 0).Text = "YY-2";
                 Ui.Get<DevExpress.XtraGrid.Views.Layout.LayoutView>(form, "gvDetail").CloseEditor();
                 Assert.Contains("保存成功！", Ui.Messages(save.PerformClick).First());
