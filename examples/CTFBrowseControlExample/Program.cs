@@ -17,7 +17,7 @@ namespace CTFBrowseControlExample
             browse.bsGoods.Add(new CTFInfo { Good = "G001 纯牛奶", GoodsCode = "G001", GoodsName = "纯牛奶", CTFTypeCode = "04", CtfTypeName = "检验报告", CTFEndDate = "20270630", OverdueDate = 195 });
             browse.bsGoods.Add(new CTFInfo { Good = "G003 可乐", GoodsCode = "G003", GoodsName = "可乐", CTFTypeCode = "04", CtfTypeName = "检验报告", CTFEndDate = "20270101", OverdueDate = 15 });
             browse.bsSuppiers.Add(new CTFInfo { SupplierCode = "S001", SupplierName = "华联食品", CTFTypeCode = "01", CtfTypeName = "营业执照", CTFEndDate = "20280101", OverdueDate = 745 });
-            Form form = new Form { Text = "CTFBrowseControl", Width = 800, Height = 500 };
+            Form form = new Form { Text = "CTFBrowseControl", ClientSize = browse.Size };
             form.Controls.Add(browse);
             Application.Run(form);
         }
