@@ -10,7 +10,8 @@ namespace DevExpress.XtraEditors
     /// <summary>
     /// A date editor: a date is typed (yyyyMMdd, or as the culture writes dates) or picked from the
     /// calendar its button drops. EditValue is a DateTime or null (blank); a value set as yyyyMMdd text
-    /// is taken as that date. Text that is not (yet) a date within MinValue..MaxValue leaves EditValue as it is.
+    /// is taken as that date. Typed text is taken when the editor is left or Enter is pressed, not while
+    /// it is typed. Text that is not a date within MinValue..MaxValue leaves EditValue as it is.
     /// </summary>
     public class DateEdit : ButtonEdit
     {
@@ -51,6 +52,43 @@ namespace DevExpress.XtraEditors
                 }
                 base.EditValue = value is string ? null : value;
             }
+        }
+
+        /// <summary>Typing does not change EditValue: the text is taken on leaving or Enter.</summary>
+        protected override void OnTextBoxTextChanged(object sender, EventArgs e)
+        {
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (e.KeyData == Keys.Enter)
+            {
+                TakeText();
+            }
+            base.OnKeyDown(e);
+        }
+
+        /// <summary>Tab takes the text before it moves on (a grid writes the cell as its current cell moves).</summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if ((keyData & Keys.KeyCode) == Keys.Tab)
+            {
+                TakeText();
+            }
+            return base.ProcessDialogKey(keyData);
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            TakeText();
+            base.OnLeave(e);
+        }
+
+        /// <summary>Makes the typed text EditValue when it is a date (or blank), then shows EditValue again.</summary>
+        private void TakeText()
+        {
+            EditValue = EditorControl.Text;
+            RefreshEditor();
         }
 
         private bool InRange(DateTime date)

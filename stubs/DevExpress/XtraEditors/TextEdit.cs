@@ -69,7 +69,8 @@ namespace DevExpress.XtraEditors
             base.Text = text;
         }
 
-        private void OnTextBoxTextChanged(object sender, EventArgs e)
+        /// <summary>The text box's text changed: unless it is being refreshed, the text becomes EditValue.</summary>
+        protected virtual void OnTextBoxTextChanged(object sender, EventArgs e)
         {
             if (!IsRefreshing)
             {
