@@ -230,6 +230,34 @@ namespace LANVELIN.WinClient.Tests
             }
         }
 
+        /// <summary>A date typed into a date box as the box shows dates is taken on Enter, not while typing; text that is no date is not taken.</summary>
+        [Fact]
+        public void ADateTypedIntoADateBoxIsTakenOnEnter()
+        {
+            using (new TestStore().Seed())
+            using (FrmSelectCTF form = Ui.Show(new FrmSelectCTF()))
+            {
+                DateEdit de1 = Editor<DateEdit>(form, "de1");
+                TextBox box = de1.Controls.OfType<TextBox>().Single();
+                string text = new DateTime(2025, 11, 1).ToString("d");
+                for (int i = 1; i <= text.Length; i++)
+                {
+                    box.Text = text.Substring(0, i);
+                    Assert.Equal(text.Substring(0, i), box.Text);
+                    Assert.Equal(DateTime.Today, de1.EditValue);
+                }
+                Ui.Key(box, Keys.Enter);
+                Assert.Equal(new DateTime(2025, 11, 1), de1.EditValue);
+
+                box.Text = "no date";
+                Ui.Key(box, Keys.Enter);
+                Assert.Equal(new DateTime(2025, 11, 1), de1.EditValue);
+                Assert.Equal(text, box.Text);
+                Query(form);
+                Assert.Equal("20251101", Conditions(form)[0].ConditionValue);
+            }
+        }
+
         /// <summary>Defaults: macros explained by the service, an empty date sent as its macro, the preset and listed editors.</summary>
         [Fact]
         public void DefaultsAndMacros()
