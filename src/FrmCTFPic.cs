@@ -116,6 +116,7 @@ namespace LANVELIN.WinClient
             }
             grid.DataSource = null;
             grid.DataSource = pictures;
+            pictures.ResetBindings(false);
         }
 
         private void ChoosePictures()

@@ -277,6 +277,7 @@ namespace LANVELIN.WinClient.Tests
                 FrmCTFPic pictures = OpenPictures(form);
                 pictures.AddPictures("pictures/a.png");
                 DataGridView list = pictures.Controls.OfType<DataGridView>().Single();
+                Assert.NotNull(pictures.Controls.OfType<PictureBox>().Single().Image);
                 Assert.Equal("1", list.Rows[0].Cells[0].FormattedValue);
                 list.Rows[0].Cells[1].Value = "正面";
                 pictures.Close();
