@@ -83,10 +83,10 @@ namespace LANVELIN.WinClient
             }
         }
 
-        /// <summary>Editing the bill's remark marks an existing bill changed, as editing a card does.</summary>
+        /// <summary>The user's edit of the bill's remark (not the binding showing it) marks an existing bill changed, as editing a card does.</summary>
         private void reRemark_EditValueChanged(object sender, EventArgs e)
         {
-            if (!gInsertSign)
+            if (!gInsertSign && reRemark.ContainsFocus)
             {
                 gChangeSign = true;
             }

@@ -109,6 +109,7 @@ namespace LANVELIN.WinClient.Tests
                 store.Exec("INSERT INTO tbCTFBillPic VALUES ('2024010001',1,1,'p1.png','副本')");
                 using (FrmCTFBill form = Open())
                 {
+                    ClickBill(form, 0);
                     DockManager docks = Ui.Get<DockManager>(form, "dockManager1");
                     foreach (string item in new[] { "bbiCard", "bbidpCTFSub", "bbiRemark", "bbiOptRemark", "bbiHelp" })
                     {
@@ -117,8 +118,8 @@ namespace LANVELIN.WinClient.Tests
                         Assert.Equal(menu.Caption, docks.ActivePanel.Text);
                         Assert.True(docks.ActivePanel.Visible);
                     }
+                    Assert.Empty(Ui.Messages(Ui.Get<BarButtonItem>(form, "bbiSave").PerformClick));
 
-                    ClickBill(form, 0);
                     BindingSource cards = Ui.Get<BindingSource>(form, "bsCTFBillDetail");
                     Assert.Equal(2, Ui.Get<BindingSource>(form, "bsCTFBillSubJionInfoDetail").Count);
                     Assert.Equal(0, Ui.Get<BindingSource>(form, "bsCTFBillPicDetail").Count);
@@ -394,6 +395,7 @@ namespace LANVELIN.WinClient.Tests
                 Assert.Equal("YY-2", store.Scalar("SELECT CTFCode FROM tbCTFBillDetail WHERE InsideID = 0"));
 
                 ClickBill(form, 0);
+                Ui.Get<MemoEdit>(form, "reRemark").Focus();
                 Ui.Get<MemoEdit>(form, "reRemark").Text = "再次";
                 Assert.Contains("保存成功！", Ui.Messages(save.PerformClick).First());
                 Assert.Equal("再次", store.Scalar("SELECT Remark FROM tbCTFBill"));

@@ -230,9 +230,13 @@ namespace LANVELIN.WinClient.Tests
             }
         }
 
-        /// <summary>A date typed into a date box as the box shows dates is taken on Enter, not while typing; text that is no date is not taken.</summary>
+        /// <summary>
+        /// A date typed into a date box is taken once whole (as the box shows dates, or yyyyMMdd) without
+        /// rewriting the text, so 查询 sends it straight away; another date form is taken on Enter; text that
+        /// is no date is not taken.
+        /// </summary>
         [Fact]
-        public void ADateTypedIntoADateBoxIsTakenOnEnter()
+        public void ADateTypedIntoADateBoxIsTakenOnceWholeOrOnEnter()
         {
             using (new TestStore().Seed())
             using (FrmSelectCTF form = Ui.Show(new FrmSelectCTF()))
@@ -244,17 +248,22 @@ namespace LANVELIN.WinClient.Tests
                 {
                     box.Text = text.Substring(0, i);
                     Assert.Equal(text.Substring(0, i), box.Text);
-                    Assert.Equal(DateTime.Today, de1.EditValue);
+                    Assert.Equal(i < text.Length ? DateTime.Today : new DateTime(2025, 11, 1), de1.EditValue);
                 }
-                Ui.Key(box, Keys.Enter);
-                Assert.Equal(new DateTime(2025, 11, 1), de1.EditValue);
-
-                box.Text = "no date";
-                Ui.Key(box, Keys.Enter);
-                Assert.Equal(new DateTime(2025, 11, 1), de1.EditValue);
-                Assert.Equal(text, box.Text);
                 Query(form);
                 Assert.Equal("20251101", Conditions(form)[0].ConditionValue);
+                box.Text = "20251103";
+                Assert.Equal(new DateTime(2025, 11, 3), de1.EditValue);
+                Assert.Equal("20251103", box.Text);
+
+                box.Text = "2025-11-2";
+                Assert.Equal(new DateTime(2025, 11, 3), de1.EditValue);
+                Ui.Key(box, Keys.Enter);
+                Assert.Equal(new DateTime(2025, 11, 2), de1.EditValue);
+                box.Text = "no date";
+                Ui.Key(box, Keys.Enter);
+                Assert.Equal(new DateTime(2025, 11, 2), de1.EditValue);
+                Assert.Equal(new DateTime(2025, 11, 2).ToString("d"), box.Text);
             }
         }
 

@@ -68,7 +68,7 @@ namespace LANVELIN.WinClient.Common.AssociateControl
             Rows = rows;
             list.DataSource = rows;
             Location = editor.PointToScreen(new Point(0, editor.Height));
-            Height = Math.Min(180, list.ColumnHeadersHeight + rows.Rows.Count * list.RowTemplate.Height + 4);
+            Height = Math.Min(180, list.ColumnHeadersHeight + rows.Rows.Count * list.RowTemplate.Height + SystemInformation.HorizontalScrollBarHeight + 4);
             if (!Visible)
             {
                 Form owner = editor.FindForm();

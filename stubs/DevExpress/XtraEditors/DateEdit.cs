@@ -10,13 +10,14 @@ namespace DevExpress.XtraEditors
     /// <summary>
     /// A date editor: a date is typed (yyyyMMdd, or as the culture writes dates) or picked from the
     /// calendar its button drops. EditValue is a DateTime or null (blank); a value set as yyyyMMdd text
-    /// is taken as that date. Typed text is taken when the editor is left or Enter is pressed, not while
-    /// it is typed. Text that is not a date within MinValue..MaxValue leaves EditValue as it is.
+    /// is taken as that date. Typed text is taken once it is a whole date, and when the editor is left or
+    /// Enter or Tab is pressed. Text that is not a date within MinValue..MaxValue leaves EditValue as it is.
     /// </summary>
     public class DateEdit : ButtonEdit
     {
         private readonly MonthCalendar calendar = new MonthCalendar { MaxSelectionCount = 1 };
         private readonly ToolStripDropDown dropDown = new ToolStripDropDown { Padding = Padding.Empty };
+        private bool typing;
 
         public DateEdit()
             : this(new RepositoryItemDateEdit())
@@ -54,9 +55,30 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        /// <summary>Typing does not change EditValue: the text is taken on leaving or Enter.</summary>
+        /// <summary>Typed text becomes EditValue once it is a whole date (as the box shows dates, or yyyyMMdd); the text stays as typed.</summary>
         protected override void OnTextBoxTextChanged(object sender, EventArgs e)
         {
+            DateTime date;
+            if (!IsRefreshing && DateTime.TryParseExact(EditorControl.Text, new[] { "yyyyMMdd", "d" }, CultureInfo.CurrentCulture, DateTimeStyles.None, out date) && InRange(date))
+            {
+                typing = true;
+                try
+                {
+                    EditValue = date;
+                }
+                finally
+                {
+                    typing = false;
+                }
+            }
+        }
+
+        protected override void UpdateEditorControl()
+        {
+            if (!typing)
+            {
+                base.UpdateEditorControl();
+            }
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
