@@ -182,7 +182,7 @@ namespace LANVELIN.WinClient
             // Example: with 30 warning days, d3 is today plus 30 days and d2 is that day one year
             // earlier. A certificate matches if it has already ended, ends within 30 days, or its
             // yearly audit date is on or before d2.
-            DateTime d3 = now.AddDays(Convert.ToDouble(warningDays));
+            DateTime d3 = now.AddDays(string.IsNullOrEmpty(warningDays) ? 0 : Convert.ToDouble(warningDays));
             DateTime d2 = d3.AddYears(-1);
             string minvalisdate = d3.ToString("yyyyMMdd");
             string maxconsignmentdate = d2.ToString("yyyyMMdd");
@@ -345,12 +345,17 @@ namespace LANVELIN.WinClient
                                     {
                                         byte[] adjunct = (byte[])hashtable[pic.PicSequence];
                                         pic.Bt = adjunct;
-                                        Stream stream = new MemoryStream(pic.Bt);
-                                        Bitmap image2 = new Bitmap(stream);
-                                        // Each picture is scaled to 170×156 for the picture grid.
-                                        // This size does not depend on the source image's size.
-                                        Image image3 = new Bitmap(image2, 170, 156);
-                                        pic.Pic = image3;
+                                        if (pic.Bt != null)
+                                        {
+                                            Stream stream = new MemoryStream(pic.Bt);
+                                            Bitmap image2 = new Bitmap(stream);
+                                            // Each picture is scaled to 170×156 for the picture grid.
+                                            // This size does not depend on the source image's size.
+                                            Image image3 = new Bitmap(image2, 170, 156);
+                                            pic.Pic = image3;
+                                            image2.Dispose();
+                                            stream.Dispose();
+                                        }
                                         pic.IsNewPic = false;
                                     }
                                 }
@@ -369,6 +374,8 @@ namespace LANVELIN.WinClient
                                         Bitmap image2 = new Bitmap(stream);
                                         Image image3 = new Bitmap(image2, 100, 60);
                                         cTFBillDetailInfo.Pic = image3;
+                                        image2.Dispose();
+                                        stream.Dispose();
                                     }
                                 }
                                 else if (bsCTFBillPicDetail.List.Count > 1)

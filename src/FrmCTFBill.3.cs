@@ -438,21 +438,23 @@ namespace LANVELIN.WinClient
         {
             try
             {
-                FileStream fileStream = new FileStream(filename, FileMode.Open, FileAccess.Read);
-                if (fileStream.CanRead)//验证文件 
+                using (FileStream fileStream = new FileStream(filename, FileMode.Open, FileAccess.Read))
                 {
-                    // Convert.ToInt32 throws OverflowException for files of 2 GB or more.
-                    int size = Convert.ToInt32(fileStream.Length);
-                    byte[] bytes = new byte[size];
-                    // The whole file is read with one Read call into a buffer the size of the
-                    // file.
-                    fileStream.Read(bytes, 0, size);
-                    return bytes;
-                }
-                else
-                {
-                    // A stream that cannot be read gives null instead of bytes.
-                    return null;
+                    if (fileStream.CanRead)//验证文件 
+                    {
+                        // Convert.ToInt32 throws OverflowException for files of 2 GB or more.
+                        int size = Convert.ToInt32(fileStream.Length);
+                        byte[] bytes = new byte[size];
+                        // The whole file is read with one Read call into a buffer the size of the
+                        // file.
+                        fileStream.Read(bytes, 0, size);
+                        return bytes;
+                    }
+                    else
+                    {
+                        // A stream that cannot be read gives null instead of bytes.
+                        return null;
+                    }
                 }
             }
             catch (System.Exception ex)
@@ -699,6 +701,8 @@ namespace LANVELIN.WinClient
                                 Bitmap bitmap = new Bitmap(stream);
                                 Image img = new Bitmap(bitmap, 100, 60);
                                 ctfdetailinfo.Pic = img;
+                                bitmap.Dispose();
+                                stream.Dispose();
                             }
                         }
                         else if (ctfdetailinfo.PicDetail.Count > 1)
@@ -767,7 +771,7 @@ namespace LANVELIN.WinClient
                                 string cont = ctfs.ControlDefaultData;
                                 // ControlDefaultData is a list of "code,text" pairs split by ';'.
                                 // For example, "1,合格;2,不合格;" gives the items 合格 and 不合格. An item
-                                // without a comma throws IndexOutOfRangeException.
+                                // without a comma is its own text.
                                 string[] list = cont.Split(';');
                                 RepositoryItemComboBox objCombo = new RepositoryItemComboBox();
                                 // With the text editor disabled, only values from the list can be
@@ -778,7 +782,8 @@ namespace LANVELIN.WinClient
                                 {
                                     if (item != "")
                                     {
-                                        objCombo.Items.Add(item.Split(',')[1]);
+                                        string[] pair = item.Split(',');
+                                        objCombo.Items.Add(pair[pair.Length > 1 ? 1 : 0]);
                                     }
                                 }
                             }

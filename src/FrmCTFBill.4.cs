@@ -41,12 +41,15 @@ namespace LANVELIN.WinClient
                 // view uses gvDetail, the category view uses layoutView3, and the goods view (the
                 // fallback) uses layoutView1.
                 LayoutViewHitInfo h = new LayoutViewHitInfo();
+                ColumnView view = this.layoutView1;
                 if (bbisupp.Down)
                 {
+                    view = gvDetail;
                     h = gvDetail.CalcHitInfo(new Point(e.X, e.Y));
                 }
                 else if (bbiCategory.Down)
                 {
+                    view = this.layoutView3;
                     h = this.layoutView3.CalcHitInfo(new Point(e.X, e.Y));
                 }
                 else
@@ -58,7 +61,7 @@ namespace LANVELIN.WinClient
                 // flags keep whatever the previously clicked row set.
                 if (h.RowHandle >= 0)
                 {
-                    CTFBillDetailInfo detailInfo = bsCTFBillDetail[h.RowHandle] as CTFBillDetailInfo;
+                    CTFBillDetailInfo detailInfo = view.GetRow(h.RowHandle) as CTFBillDetailInfo;
                     // The reviewed-row prompt only appears while num is non-zero. Setting num to 0
                     // before the question means it is asked at most once until num is set again
                     // elsewhere.
@@ -78,7 +81,7 @@ namespace LANVELIN.WinClient
                                 }
                                 else
                                 {
-                                    bsCTFBillDetail.RemoveAt(h.RowHandle);
+                                    bsCTFBillDetail.Remove(detailInfo);
                                 }
                             }
                             // This refresh runs whether or not a row was removed, so the view
@@ -170,6 +173,9 @@ namespace LANVELIN.WinClient
                         colCTFTypeName2.OptionsColumn.ReadOnly = true;
                         colGoodsCode1.OptionsColumn.ReadOnly = true;
                         colGoodsName1.OptionsColumn.ReadOnly = true;
+                        layoutViewColumn37.OptionsColumn.ReadOnly = true;
+                        layoutViewColumn38.OptionsColumn.ReadOnly = true;
+                        layoutViewColumn36.OptionsColumn.ReadOnly = true;
                     }
                     else
                     {
@@ -264,9 +270,8 @@ namespace LANVELIN.WinClient
                     }
                     else
                     {
-                        // If this throws, the catch below shows the error, but the line that hooks
-                        // the event back on is skipped. gvDetail edits then stop marking the bill
-                        // as changed until the handler is attached again.
+                        // If this throws, the catch below shows the error and the event is hooked
+                        // back on in finally.
                         throw new Exception(result.ReturnInfo.ToString());
                     }
 
@@ -330,13 +335,15 @@ namespace LANVELIN.WinClient
                         }
                     }
                 }
-
-                //监听明细gvDetail单元格值变化的事件方法gvDetail_CellValueChanged，重新绑定
-                this.gvDetail.CellValueChanged += new CellValueChangedEventHandler(gvDetail_CellValueChanged);
             }
             catch (Exception ex)
             {
                 XtraMessageBox.Show(ex);
+            }
+            finally
+            {
+                //监听明细gvDetail单元格值变化的事件方法gvDetail_CellValueChanged，重新绑定
+                this.gvDetail.CellValueChanged += new CellValueChangedEventHandler(gvDetail_CellValueChanged);
             }
         }
 

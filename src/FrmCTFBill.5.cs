@@ -161,12 +161,12 @@ namespace LANVELIN.WinClient
                                   // The default data is a ';'-separated list of "key,text" pairs,
                                   // for example "1,Yes;2,No"; the first pair's text becomes the
                                   // default, and every non-empty pair adds its text as a dropdown
-                                  // item.
+                                  // item; a pair without a comma is its own text.
                                   String[] split2 = str2.Split(";".ToCharArray());
                                   string defaultStr = "";
                                   string str = split2[0].ToString();
                                   string[] split = str.Split(",".ToCharArray());
-                                  defaultStr = split[1];
+                                  defaultStr = split[split.Length > 1 ? 1 : 0];
                                   RepositoryItemComboBox item2 = new RepositoryItemComboBox();
                                   item2.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
                                   colInfoData.ColumnEdit = item2;
@@ -180,7 +180,8 @@ namespace LANVELIN.WinClient
                                           // Only the text after the first comma is shown and
                                           // stored, so InfoData holds display text rather than the
                                           // key.
-                                          item2.Items.Add(strValue.Split(",".ToCharArray())[1]);
+                                          string[] pair = strValue.Split(",".ToCharArray());
+                                          item2.Items.Add(pair[pair.Length > 1 ? 1 : 0]);
                                       }
                                   }
                                   detailInfo.InfoData = defaultStr;
@@ -261,13 +262,18 @@ namespace LANVELIN.WinClient
                                                 //整体数据
                                                 billPic.Bt = b;
                                                 //整体图片
-                                                Stream stream = new MemoryStream(billPic.Bt);
-                                                Bitmap bitmap = new Bitmap(stream);
-                                                // Grid thumbnails are scaled to 170 by 156 whatever
-                                                // the source size; the flag is cleared so later
-                                                // passes do not rebuild them.
-                                                Image image = new Bitmap(bitmap, 170, 156);
-                                                billPic.Pic = image;
+                                                if (billPic.Bt != null)
+                                                {
+                                                    Stream stream = new MemoryStream(billPic.Bt);
+                                                    Bitmap bitmap = new Bitmap(stream);
+                                                    // Grid thumbnails are scaled to 170 by 156 whatever
+                                                    // the source size; the flag is cleared so later
+                                                    // passes do not rebuild them.
+                                                    Image image = new Bitmap(bitmap, 170, 156);
+                                                    billPic.Pic = image;
+                                                    bitmap.Dispose();
+                                                    stream.Dispose();
+                                                }
                                                 billPic.IsNewPic = false;
                                             }
                                         }
@@ -290,6 +296,8 @@ namespace LANVELIN.WinClient
                                                 Bitmap bitmap = new Bitmap(stream);
                                                 Image image = new Bitmap(bitmap, 100, 60);
                                                 cBillDetailInfo.Pic = image;
+                                                bitmap.Dispose();
+                                                stream.Dispose();
                                             }
                                         }
                                         else if (bsCTFBillPicDetail.List.Count > 1)
@@ -453,7 +461,7 @@ namespace LANVELIN.WinClient
                 colBaseBarCode.ColumnEdit = associateBaseBarCode;
 
                 colGoodsCode1.ColumnEdit = associateGoodsCode;
-                colGoodsCode1.ColumnEdit = associateGoodsCode;
+                colGoodsName1.ColumnEdit = associateGoodsName;
 
 
             }

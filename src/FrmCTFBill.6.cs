@@ -167,7 +167,7 @@ namespace LANVELIN.WinClient
                             // The warning horizon is today plus the warning days. For example,
                             // with today 20240110 and 30 warning days, ends = 20240209 and
                             // yauditDate = 20230209.
-                            DateTime dfend = df.AddDays(Convert.ToDouble(a1));      //当前日期加上预警天数
+                            DateTime dfend = df.AddDays(string.IsNullOrEmpty(a1) ? 0 : Convert.ToDouble(a1));      //当前日期加上预警天数
                             // An annual audit counts as due when it was done on or before one year
                             // back from the horizon.
                             DateTime dfendYear = dfend.AddYears(-1);               //当前日期加上预警天数减去一年
@@ -206,9 +206,8 @@ namespace LANVELIN.WinClient
                                     for (int i = 0; i < dt.Rows.Count; i++)
                                     {
                                         CTFBillDetailInfo ctfDetail = new CTFBillDetailInfo();
-                                        // This compares a boxed object with a string by reference,
-                                        // so it is not an actual check on the value.
-                                        if (dt.Rows[i]["CTFTypeCode"] != "")
+                                        // Rows without a certificate type code are skipped.
+                                        if (dt.Rows[i]["CTFTypeCode"].ToString() != "")
                                         {
                                             ctfDetail.CTFTypeCode = dt.Rows[i]["CTFTypeCode"].ToString();
                                             ctfDetail.CTFTypeName = dt.Rows[i]["CTFTypeName"].ToString();
@@ -398,10 +397,15 @@ namespace LANVELIN.WinClient
                                                      {
                                                          byte[] data = (byte[])h[b.PicSequence];
                                                          b.Bt = data;
-                                                         System.IO.Stream stream = new System.IO.MemoryStream(b.Bt);
-                                                         Bitmap bitmap = new Bitmap(stream);
-                                                         System.Drawing.Image image = new Bitmap(bitmap, 170, 156);
-                                                         b.Pic = image;
+                                                         if (b.Bt != null)
+                                                         {
+                                                             System.IO.Stream stream = new System.IO.MemoryStream(b.Bt);
+                                                             Bitmap bitmap = new Bitmap(stream);
+                                                             System.Drawing.Image image = new Bitmap(bitmap, 170, 156);
+                                                             b.Pic = image;
+                                                             bitmap.Dispose();
+                                                             stream.Dispose();
+                                                         }
                                                          b.IsNewPic = false;
                                                      }
                                                  }
@@ -422,6 +426,8 @@ namespace LANVELIN.WinClient
                                                          Bitmap bitmap = new Bitmap(stream);
                                                          System.Drawing.Image image = new Bitmap(bitmap, 100, 60);
                                                          ctfDetail.Pic = image;
+                                                         bitmap.Dispose();
+                                                         stream.Dispose();
                                                      }
                                                  }
                                                  else if (this.bsCTFBillPicDetail.List.Count > 1)
@@ -564,8 +570,9 @@ namespace LANVELIN.WinClient
                 FrmCTFPic frm = FrmCTFPic.getInstance();               
                 frm.CTFBillDetail = ctfBillDetail;
                 frm.b = newly;
-                // A handler is added each time the link is clicked, so CTFPicCallBack can run more
-                // than once for a single save.
+                // The handler is removed before it is added, so CTFPicCallBack runs once however
+                // often the link is clicked.
+                frm.BillEvent -= new FrmCTFPic.CTFBillEventHandler(CTFPicCallBack);
                 frm.BillEvent += new FrmCTFPic.CTFBillEventHandler(CTFPicCallBack);
                 frm.Show();
                 frm.Activate();

@@ -174,7 +174,11 @@ namespace LANVELIN.WinClient
                         picture.Bt = (byte[])bytes[picture.PicSequence];
                         if (picture.Bt != null)
                         {
-                            picture.Pic = new Bitmap(new Bitmap(new MemoryStream(picture.Bt)), 170, 156);
+                            using (MemoryStream stream = new MemoryStream(picture.Bt))
+                            using (Bitmap full = new Bitmap(stream))
+                            {
+                                picture.Pic = new Bitmap(full, 170, 156);
+                            }
                             picture.IsNewPic = false;
                         }
                     }
@@ -223,7 +227,8 @@ namespace LANVELIN.WinClient
                 }
                 else if (field.ControlType == CTFControlTypeEnum.下拉列表)
                 {
-                    value.InfoData = field.ControlDefaultData.Split(';')[0].Split(',')[1];
+                    string[] pair = field.ControlDefaultData.Split(';')[0].Split(',');
+                    value.InfoData = pair[pair.Length > 1 ? 1 : 0];
                 }
                 card.SJdetail.Add(value);
             }

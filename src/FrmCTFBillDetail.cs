@@ -179,13 +179,13 @@ namespace LANVELIN.WinClient
                                     CTFTypeSubJionInfo ct = this.cTFBillManager.LoadCTFTypeInfo(selCeritifyInfo.CTFTypeCode, temp.InfoID);
                                     // ControlDefaultData holds entries separated by ';', each
                                     // shaped "key,text". For example, "1,A;2,B" gives the items A
-                                    // and B with A as the default. An entry without a comma throws
-                                    // here, and the outer catch reports it.
+                                    // and B with A as the default. An entry without a comma is its
+                                    // own text.
                                     string[] text = ct.ControlDefaultData.Split(';');
                                     string txtData = "";
                                     string str = text[0].ToString();
                                     string[] strDefault = str.Split(',');
-                                    txtData = strDefault[1];
+                                    txtData = strDefault[strDefault.Length > 1 ? 1 : 0];
                                     RepositoryItemComboBox cboPaybankCode = new RepositoryItemComboBox();
                                     cboPaybankCode.TextEditStyle = TextEditStyles.DisableTextEditor;
                                     colInfoData.ColumnEdit = cboPaybankCode;
@@ -195,7 +195,10 @@ namespace LANVELIN.WinClient
                                         // blank item. The first entry, however, is read before
                                         // this check.
                                         if (!String.IsNullOrEmpty(ss))
-                                            cboPaybankCode.Items.Add(ss.Split(',')[1]);
+                                        {
+                                            string[] pair = ss.Split(',');
+                                            cboPaybankCode.Items.Add(pair[pair.Length > 1 ? 1 : 0]);
+                                        }
                                     }
                                     temp.InfoData = txtData;
                                 }
@@ -278,11 +281,16 @@ namespace LANVELIN.WinClient
                                                 {
                                                     byte[] b1 = (byte[])htsmallws[tempsm.PicSequence];
                                                     tempsm.Bt = b1;
-                                                    Stream s1 = new System.IO.MemoryStream(tempsm.Bt);
-                                                    Bitmap tempbit1 = new Bitmap(s1);
-                                                    // Pictures in the picture list are shown at 170x156.
-                                                    Image img = new Bitmap(tempbit1, 170, 156);
-                                                    tempsm.Pic = img;
+                                                    if (tempsm.Bt != null)
+                                                    {
+                                                        Stream s1 = new System.IO.MemoryStream(tempsm.Bt);
+                                                        Bitmap tempbit1 = new Bitmap(s1);
+                                                        // Pictures in the picture list are shown at 170x156.
+                                                        Image img = new Bitmap(tempbit1, 170, 156);
+                                                        tempsm.Pic = img;
+                                                        tempbit1.Dispose();
+                                                        s1.Dispose();
+                                                    }
                                                     tempsm.IsNewPic = false;
 
                                                 }
@@ -304,6 +312,8 @@ namespace LANVELIN.WinClient
                                                     Bitmap tempbit = new Bitmap(s);
                                                     Image im = new Bitmap(tempbit, 100, 60);
                                                     Detail.Pic = im;
+                                                    tempbit.Dispose();
+                                                    s.Dispose();
                                                 }
                                             }
                                             else if (bsCTFBillPicDetail.List.Count > 1)
@@ -523,6 +533,8 @@ namespace LANVELIN.WinClient
                                     Bitmap tempbit = new Bitmap(s);
                                     Image im = new Bitmap(tempbit, 100, 60);
                                     detail.Pic = im;
+                                    tempbit.Dispose();
+                                    s.Dispose();
                                 }
                             }
                         }
@@ -549,6 +561,8 @@ namespace LANVELIN.WinClient
                                     Bitmap tempbit = new Bitmap(s);
                                     Image img = new Bitmap(tempbit, 170, 156);
                                     temp.Pic = img;
+                                    tempbit.Dispose();
+                                    s.Dispose();
                                     temp.IsNewPic = false;
                                     PicPath.Add(temp.PicPath);
                                     PicRemark.Add(temp.PicRemark);

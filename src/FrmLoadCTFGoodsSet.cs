@@ -116,7 +116,7 @@ namespace LANVELIN.WinClient
                     myItem.GoodsNo = "";
                     myItem.GoodsName = "";
                     myItem.GoodsCode = "";
-                    this.bscurrentCTF.Add(myItem);
+                    this.bscurrentCTF.ResetCurrentItem();
                     var Cdr = e.CurrentDataRow;
                     if (Cdr == null)
                     {
@@ -180,7 +180,7 @@ namespace LANVELIN.WinClient
                 strWhere += "c.SupplierCode='" + txtSupplierCode.Text.Replace("'", "''") + "')";
                 //获取索证预警天数
                 string TypeConditions = WaringDay();
-                string ends = currentDate.AddDays(Convert.ToDouble(TypeConditions)).ToString("yyyyMMdd");
+                string ends = currentDate.AddDays(string.IsNullOrEmpty(TypeConditions) ? 0 : Convert.ToDouble(TypeConditions)).ToString("yyyyMMdd");
                 //过期天数
                 string strPastdue = string.Empty;
                 if (cePass.Checked)

@@ -180,7 +180,7 @@ namespace LANVELIN.WinClient.Tests
             {
                 store.Exec("INSERT INTO tbCTFTypeMapping (CTFTypeCode,IsGoods,CategoryCode,Quality,IsNeedAudit) VALUES ('03',0,'C01',0,1),('03',1,'C01',0,1),('04',1,'',1,0),('04',0,'',1,0)");
                 store.AddCertificate("S001", "C01", 0, "04", "CAT-04", 5);
-                store.AddCertificate("S001", "G001", 1, "04", "G-04", -1);
+                store.Exec("INSERT INTO tbCTFPic VALUES (@id,1,'gone.png','')", "@id", store.AddCertificate("S001", "G001", 1, "04", "G-04", -1));
                 using (FrmCTFBill form = Open())
                 {
                     PopupContainerEdit header = Ui.Get<PopupContainerEdit>(form, "peCategoryCode");
@@ -196,6 +196,7 @@ namespace LANVELIN.WinClient.Tests
                     Assert.Equal(new[] { "03", "04" }, Cards(form).Select(c => c.CTFTypeCode));
                     Assert.All(Cards(form), c => Assert.Equal("纯牛奶", c.GoodsName));
                     Assert.Equal("G-04", Cards(form)[1].CTFCode);
+                    Assert.Null(((CTFBillPicDetailInfo)Assert.Single(Cards(form)[1].PicDetail)).Pic);
                 }
             }
         }
@@ -206,7 +207,7 @@ namespace LANVELIN.WinClient.Tests
             using (TestStore store = new TestStore().Seed())
             {
                 store.Exec("INSERT INTO tbCTFType (CTFTypeCode,CTFTypeName,Type,Quality,IsNeedAudit) VALUES ('05','卫生许可证',1,1,0)");
-                store.Exec("INSERT INTO tbCTFTypeSubJion VALUES (4,'05','发证机关',0,1,'卫生局'),(5,'05','级别',2,2,'A,甲级;B,乙级;')");
+                store.Exec("INSERT INTO tbCTFTypeSubJion VALUES (4,'05','发证机关',0,1,'卫生局'),(5,'05','级别',2,2,'A,甲级;B,乙级;'),(6,'05','等级',2,3,'')");
                 int stored = store.AddCertificate("S001", "", 0, "05", "WS-9", 500);
                 store.Exec("INSERT INTO tbCTFSubJion VALUES (@id,4,'市卫生局',1)", "@id", stored);
                 using (FrmCTFBill form = Open())
@@ -214,15 +215,21 @@ namespace LANVELIN.WinClient.Tests
                     Ui.Get<BarButtonItem>(form, "bbisupp").PerformClick();
                     Ui.Get<BarButtonItem>(form, "bbiAddRow").PerformClick();
                     GridControl grid = Ui.Get<GridControl>(form, "gcDetail2");
-                    Ui.Lookup(Ui.ClickCell(grid, Ui.Get<GridColumn>(form, "colCTFTypeName"), 2), "卫生");
+                    Assert.Empty(Ui.Messages(() => Ui.Lookup(Ui.ClickCell(grid, Ui.Get<GridColumn>(form, "colCTFTypeName"), 2), "卫生")));
                     CTFBillDetailInfo card = Cards(form)[2];
                     Assert.Equal(new object[] { "05", "卫生许可证", 1, 0, "WS-9" }, new object[] { card.CTFTypeCode, card.CTFTypeName, card.Quality, card.IsNeedAudit, card.CTFCode });
-                    Assert.Equal(new[] { "市卫生局", "甲级" }, card.SJdetail.Cast<CTFBillSubDetailInfo>().Select(f => f.InfoData));
+                    Assert.Equal(new[] { "市卫生局", "甲级", "" }, card.SJdetail.Cast<CTFBillSubDetailInfo>().Select(f => f.InfoData));
 
                     Ui.Get<BarButtonItem>(form, "bbiAddRow").PerformClick();
                     Control edit = Ui.ClickCell(grid, Ui.Get<GridColumn>(form, "colCTFTypeName"), 3);
                     Assert.Contains("该索证已存在，请重新联想！", Ui.Messages(() => Ui.Lookup(edit, "营业")).Single());
                     Assert.Equal("", Cards(form)[3].CTFTypeCode);
+
+                    store.Exec("INSERT INTO tbCTFTypeMapping (CTFTypeCode,IsGoods,CategoryCode,Quality,IsNeedAudit) VALUES ('05',0,'',1,0)");
+                    Ui.Get<BarButtonItem>(form, "bbiCategory").PerformClick();
+                    Ui.Lookup(Ui.ClickCell(Ui.Get<GridControl>(form, "gcDetail3"), Ui.Get<GridColumn>(form, "layoutViewColumn37"), 0), "C02");
+                    Ui.Lookup(Ui.ClickCell(Ui.Get<GridControl>(form, "gcDetail3"), Ui.Get<GridColumn>(form, "layoutViewColumn36"), 0), "卫生");
+                    Assert.Equal(new[] { "卫生局", "甲级", "" }, Cards(form)[0].SJdetail.Cast<CTFBillSubDetailInfo>().Select(f => f.InfoData));
                 }
             }
         }
@@ -399,6 +406,14 @@ namespace LANVELIN.WinClient.Tests
                 Ui.Get<MemoEdit>(form, "reRemark").Text = "再次";
                 Assert.Contains("保存成功！", Ui.Messages(save.PerformClick).First());
                 Assert.Equal("再次", store.Scalar("SELECT Remark FROM tbCTFBill"));
+
+                ClickBill(form, 0);
+                store.Exec("DELETE FROM tbSystemParameter WHERE SystemParameterCode = 'CURRENTYM'");
+                Assert.Single(Ui.Messages(() => ClickBill(form, 0)));
+                Ui.ClickCell(Ui.Get<GridControl>(form, "gcDetail2"), Ui.Get<GridColumn>(form, "colCTFCode"), 0).Text = "YY-3";
+                Ui.Get<DevExpress.XtraGrid.Views.Layout.LayoutView>(form, "gvDetail").CloseEditor();
+                Assert.Contains("保存成功！", Ui.Messages(save.PerformClick).First());
+                Assert.Equal("YY-3", store.Scalar("SELECT CTFCode FROM tbCTFBillDetail WHERE InsideID = 0"));
             }
         }
 
