@@ -199,7 +199,8 @@ namespace LANVELIN.WinClient
                     b = "";
                 }
                 object c = lueOper.EditValue;
-                object d = txtFieldValue.EditValue;
+                // An empty value box is compared as "", the value a row stores for it.
+                object d = txtFieldValue.EditValue ?? "";
                 object e1 = lueRelation.EditValue;
                 // Rejects a row whose field, sub-field, operator, value and relation all equal an
                 // existing row. Only these five columns are compared.

@@ -48,9 +48,11 @@ namespace LANVELIN.WinClient.Tests
                     Ui.Click(Ui.Get<SimpleButton>(conditions, "btnDel"));
                     Assert.Equal(0, rows.Rows[0]["序号"]);
                     AddCondition(conditions, "CTFTypeCode", 0, "04");
+                    AddCondition(conditions, "GoodsName", 6, null);
+                    AddCondition(conditions, "GoodsName", 6, null);
                     Ui.Click(Ui.Get<SimpleButton>(conditions, "btnOk"));
                 });
-                Assert.Equal(new[] { "与上一行重复" }, messages);
+                Assert.Equal(new[] { "与上一行重复", "与上一行重复" }, messages);
                 Assert.Equal(new[] { "MILK" }, Shown(form));
             }
         }
