@@ -489,14 +489,14 @@ namespace LANVELIN.WinClient
                             break;
                         case "12":
                             sb.Append(" between '");
-                            // The value must hold a comma. Text before the first comma is the
-                            // lower bound and text after it is the upper bound, and anything after
-                            // a second comma is ignored. For example, "10,20" gives between '10'
-                            // and '20'.
+                            // Text before the first comma is the lower bound and text after it is
+                            // the upper bound, and anything after a second comma is ignored. For
+                            // example, "10,20" gives between '10' and '20'. A value without a comma
+                            // is both bounds: "10" gives between '10' and '10'.
                             string[] betweenfield = dr["字段值"].ToString().Split(',');
                             sb.Append(SqlValue(betweenfield[0]));
                             sb.Append("' and '");
-                            sb.Append(SqlValue(betweenfield[1]));
+                            sb.Append(SqlValue(betweenfield[Math.Min(1, betweenfield.Length - 1)]));
                             sb.Append("'");
                             sb.Append(")");
                             break;
@@ -628,10 +628,11 @@ namespace LANVELIN.WinClient
                             break;
                         case "12":
                             sb.Append(" between '");
+                            // A value without a comma is both bounds, as in the sub-field branch.
                             string[] betweenfield = dr["字段值"].ToString().Split(',');
                             sb.Append(SqlValue(betweenfield[0]));
                             sb.Append("' and '");
-                            sb.Append(SqlValue(betweenfield[1]));
+                            sb.Append(SqlValue(betweenfield[Math.Min(1, betweenfield.Length - 1)]));
                             sb.Append("'");
                             break;
                         case "13":

@@ -71,6 +71,7 @@ namespace LANVELIN.WinClient.Tests
         [InlineData("LastModManName", 10, "三", "(ctf.LastModManName like '%三%')", "CATEGORY COLA MILK")]
         [InlineData("CategoryName", 11, "乳", "(gc.CategoryName not like '%乳%')", "COLA")]
         [InlineData("GoodsCode", 12, "G001,G003", "(ctf.GoodsCode between 'G001' and 'G003')", "COLA MILK")]
+        [InlineData("GoodsCode", 12, "G001", "(ctf.GoodsCode between 'G001' and 'G001')", "MILK")]
         [InlineData("GoodsCode", 13, "G001,C01", "(ctf.GoodsCode in ('G001','C01'))", "CATEGORY MILK")]
         [InlineData("GoodsCode", 14, "G001,C01", "(ctf.GoodsCode not in ('G001','C01'))", "COLA")]
         public void EachOperatorGivesItsFragmentAndTheQueryKeepsItsRows(string field, int op, string value, string fragment, string codes)
