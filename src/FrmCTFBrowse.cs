@@ -259,6 +259,8 @@ namespace LANVELIN.WinClient
                                 // its width and one fifth of its height.
                                 Image img = new Bitmap(res, new Size(170, 156));
                                 picinfo.Pic = img;                                
+                                res.Dispose();
+                                stream.Dispose();
                             }
                             this.bsPic.Add(picinfo);
                         }
@@ -491,6 +493,9 @@ namespace LANVELIN.WinClient
                         frm.ShowDialog();
                     }
                     Image img = new Bitmap(res, new Size(170, 156));
+                    img.Dispose();
+                    res.Dispose();
+                    stream.Dispose();
                 }
                 else
                 {
@@ -803,6 +808,9 @@ namespace LANVELIN.WinClient
                                 {
                                     img.Save(sfd.FileName);
                                 }
+                                img.Dispose();
+                                res.Dispose();
+                                stream.Dispose();
                             }
                         }
                         // Shown whenever the list was not empty, even if every dialog was
