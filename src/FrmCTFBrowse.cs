@@ -705,7 +705,7 @@ namespace LANVELIN.WinClient
                     Image img = new Bitmap(res);
                     picinfo.Pic = img;
                     SaveFileDialog sfd = new SaveFileDialog();
-                    sfd.Filter = "图片文件(.jepg.jpg.bmp)|*.jepg,*.jpg,*.bmp";
+                    sfd.Filter = "图片文件(*.jpeg;*.jpg;*.bmp)|*.jpeg;*.jpg;*.bmp";
                     if (sfd.ShowDialog() == DialogResult.OK)
                     {
                         // Image.Save without a format argument picks the encoder from the image's
@@ -803,7 +803,7 @@ namespace LANVELIN.WinClient
                                 // One save dialog opens per picture; cancelling one only skips
                                 // that picture.
                                 SaveFileDialog sfd = new SaveFileDialog();
-                                sfd.Filter = "图片文件(.jepg.jpg.bmp)|*.jepg,*.jpg,*.bmp";
+                                sfd.Filter = "图片文件(*.jpeg;*.jpg;*.bmp)|*.jpeg;*.jpg;*.bmp";
                                 if (sfd.ShowDialog() == DialogResult.OK)
                                 {
                                     img.Save(sfd.FileName);
