@@ -722,12 +722,12 @@ namespace LANVELIN.WinClient
             {
                 SaveFileDialog saveFileDialog = new SaveFileDialog();
                 saveFileDialog.Title = "导出";
-                saveFileDialog.Filter = "文本文件(*.txt)|*.txt|Excel文件(*.xls)|*.xls|XML文件(*.xml)|*.xml";
+                saveFileDialog.Filter = "文本文件(*.txt)|*.txt|Excel文件(*.xls)|*.xls|HTML文件(*.html)|*.html";
                 saveFileDialog.RestoreDirectory = true;
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     string str = saveFileDialog.FileName;
-                    // FilterIndex is 1-based: 1 is text, 2 is xls, and anything else (the xml
+                    // FilterIndex is 1-based: 1 is text, 2 is xls, and anything else (the html
                     // entry) goes through ExportToHtml.
                     if (saveFileDialog.FilterIndex == 1)
                     {
