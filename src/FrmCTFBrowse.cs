@@ -779,8 +779,8 @@ namespace LANVELIN.WinClient
                 if (_ctfInfo != null)
                 {
                     IList info = _ctfInfo.PicDetail;
-                    // The picture pane is cleared here and not refilled, so exporting empties the
-                    // on-screen pictures.
+                    // The picture pane is cleared here and refilled with this licence's pictures
+                    // after the export.
                     this.bsPic.Clear();
                     if (info.Count != 0 && info != null)
                     {
@@ -813,6 +813,7 @@ namespace LANVELIN.WinClient
                                 stream.Dispose();
                             }
                         }
+                        DisplayPicInfo(ctfInfo);
                         // Shown whenever the list was not empty, even if every dialog was
                         // cancelled or no bytes came back.
                         XtraMessageBox.ShowSuccessMessage("导出成功!"); 
