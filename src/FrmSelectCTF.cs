@@ -265,6 +265,13 @@ namespace LANVELIN.WinClient
                             }
                             LabelControl lb = new LabelControl();
                             
+                            lb.Name = "lb" + condition.ConditionID.ToString();
+                            // The star of an earlier 查询 goes first, so one star shows while the
+                            // field is empty and none once it is filled.
+                            foreach (Control star in grcResearchQuery.Controls.Find(lb.Name, false))
+                            {
+                                star.Dispose();
+                            }
                             // A required, empty text field gets a red star placed just to the
                             // right of its editor, and the result becomes false.
                             if (condition.CanBlank == 0 && string.IsNullOrEmpty(te.Text))
