@@ -305,7 +305,7 @@ namespace LANVELIN.WinClient
                             break;
                         case ControlTypeEnum.数据源输入框:
                             LookUpEdit lue = (LookUpEdit)this.Controls.Find("lue" + condition.ConditionID.ToString(), true)[0];
-                            condition.ConditionValue = lue.EditValue.ToString();
+                            condition.ConditionValue = Convert.ToString(lue.EditValue);
                             break;
                         case ControlTypeEnum.复选框:
                             CheckEdit ce = (CheckEdit)this.Controls.Find("ce" + condition.ConditionID.ToString(), true)[0];
@@ -582,7 +582,10 @@ namespace LANVELIN.WinClient
                                             }
 
                                         }
-                                        ((LookUpEdit)lue).EditValue = row["Key"];
+                                        if (row != null)
+                                        {
+                                            ((LookUpEdit)lue).EditValue = row["Key"];
+                                        }
                                         lue.Properties.ReadOnly = true;
                                     }
                                 }
