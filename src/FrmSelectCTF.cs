@@ -893,6 +893,8 @@ namespace LANVELIN.WinClient
                                 Stream sream = new MemoryStream(cpic.Bt);
                                 Bitmap bmp = new Bitmap(sream);
                                 Image img = new Bitmap(bmp, 170, 156);
+                                bmp.Dispose();
+                                sream.Dispose();
                                 cpic.Pic = img;
                                 cpic.IsNewPic = false; 
                                 dDetail.PicDetail.Add(cpic);
