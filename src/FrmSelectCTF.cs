@@ -1002,6 +1002,7 @@ namespace LANVELIN.WinClient
                 form.Activate();
                 form.ShowInTaskbar = true;
                 Bitmap bmp = new Bitmap(bmpOrg, 170, 156);
+                bmp.Dispose();
             }
         }
 
