@@ -259,6 +259,8 @@ namespace LANVELIN.WinClient
                                 // its width and one fifth of its height.
                                 Image img = new Bitmap(res, new Size(170, 156));
                                 picinfo.Pic = img;                                
+                                res.Dispose();
+                                stream.Dispose();
                             }
                             this.bsPic.Add(picinfo);
                         }
@@ -491,6 +493,9 @@ namespace LANVELIN.WinClient
                         frm.ShowDialog();
                     }
                     Image img = new Bitmap(res, new Size(170, 156));
+                    img.Dispose();
+                    res.Dispose();
+                    stream.Dispose();
                 }
                 else
                 {
@@ -700,7 +705,7 @@ namespace LANVELIN.WinClient
                     Image img = new Bitmap(res);
                     picinfo.Pic = img;
                     SaveFileDialog sfd = new SaveFileDialog();
-                    sfd.Filter = "图片文件(.jepg.jpg.bmp)|*.jepg,*.jpg,*.bmp";
+                    sfd.Filter = "图片文件(*.jpeg;*.jpg;*.bmp)|*.jpeg;*.jpg;*.bmp";
                     if (sfd.ShowDialog() == DialogResult.OK)
                     {
                         // Image.Save without a format argument picks the encoder from the image's
@@ -717,12 +722,12 @@ namespace LANVELIN.WinClient
             {
                 SaveFileDialog saveFileDialog = new SaveFileDialog();
                 saveFileDialog.Title = "导出";
-                saveFileDialog.Filter = "文本文件(*.txt)|*.txt|Excel文件(*.xls)|*.xls|XML文件(*.xml)|*.xml";
+                saveFileDialog.Filter = "文本文件(*.txt)|*.txt|Excel文件(*.xls)|*.xls|HTML文件(*.html)|*.html";
                 saveFileDialog.RestoreDirectory = true;
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     string str = saveFileDialog.FileName;
-                    // FilterIndex is 1-based: 1 is text, 2 is xls, and anything else (the xml
+                    // FilterIndex is 1-based: 1 is text, 2 is xls, and anything else (the html
                     // entry) goes through ExportToHtml.
                     if (saveFileDialog.FilterIndex == 1)
                     {
@@ -774,8 +779,8 @@ namespace LANVELIN.WinClient
                 if (_ctfInfo != null)
                 {
                     IList info = _ctfInfo.PicDetail;
-                    // The picture pane is cleared here and not refilled, so exporting empties the
-                    // on-screen pictures.
+                    // The picture pane is cleared here and refilled with this licence's pictures
+                    // after the export.
                     this.bsPic.Clear();
                     if (info.Count != 0 && info != null)
                     {
@@ -798,13 +803,17 @@ namespace LANVELIN.WinClient
                                 // One save dialog opens per picture; cancelling one only skips
                                 // that picture.
                                 SaveFileDialog sfd = new SaveFileDialog();
-                                sfd.Filter = "图片文件(.jepg.jpg.bmp)|*.jepg,*.jpg,*.bmp";
+                                sfd.Filter = "图片文件(*.jpeg;*.jpg;*.bmp)|*.jpeg;*.jpg;*.bmp";
                                 if (sfd.ShowDialog() == DialogResult.OK)
                                 {
                                     img.Save(sfd.FileName);
                                 }
+                                img.Dispose();
+                                res.Dispose();
+                                stream.Dispose();
                             }
                         }
+                        DisplayPicInfo(ctfInfo);
                         // Shown whenever the list was not empty, even if every dialog was
                         // cancelled or no bytes came back.
                         XtraMessageBox.ShowSuccessMessage("导出成功!"); 

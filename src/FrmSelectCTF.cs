@@ -265,6 +265,13 @@ namespace LANVELIN.WinClient
                             }
                             LabelControl lb = new LabelControl();
                             
+                            lb.Name = "lb" + condition.ConditionID.ToString();
+                            // The star of an earlier 查询 goes first, so one star shows while the
+                            // field is empty and none once it is filled.
+                            foreach (Control star in grcResearchQuery.Controls.Find(lb.Name, false))
+                            {
+                                star.Dispose();
+                            }
                             // A required, empty text field gets a red star placed just to the
                             // right of its editor, and the result becomes false.
                             if (condition.CanBlank == 0 && string.IsNullOrEmpty(te.Text))
@@ -298,7 +305,7 @@ namespace LANVELIN.WinClient
                             break;
                         case ControlTypeEnum.数据源输入框:
                             LookUpEdit lue = (LookUpEdit)this.Controls.Find("lue" + condition.ConditionID.ToString(), true)[0];
-                            condition.ConditionValue = lue.EditValue.ToString();
+                            condition.ConditionValue = Convert.ToString(lue.EditValue);
                             break;
                         case ControlTypeEnum.复选框:
                             CheckEdit ce = (CheckEdit)this.Controls.Find("ce" + condition.ConditionID.ToString(), true)[0];
@@ -575,7 +582,10 @@ namespace LANVELIN.WinClient
                                             }
 
                                         }
-                                        ((LookUpEdit)lue).EditValue = row["Key"];
+                                        if (row != null)
+                                        {
+                                            ((LookUpEdit)lue).EditValue = row["Key"];
+                                        }
                                         lue.Properties.ReadOnly = true;
                                     }
                                 }
@@ -883,6 +893,8 @@ namespace LANVELIN.WinClient
                                 Stream sream = new MemoryStream(cpic.Bt);
                                 Bitmap bmp = new Bitmap(sream);
                                 Image img = new Bitmap(bmp, 170, 156);
+                                bmp.Dispose();
+                                sream.Dispose();
                                 cpic.Pic = img;
                                 cpic.IsNewPic = false; 
                                 dDetail.PicDetail.Add(cpic);
@@ -990,6 +1002,7 @@ namespace LANVELIN.WinClient
                 form.Activate();
                 form.ShowInTaskbar = true;
                 Bitmap bmp = new Bitmap(bmpOrg, 170, 156);
+                bmp.Dispose();
             }
         }
 
