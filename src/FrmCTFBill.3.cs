@@ -782,8 +782,7 @@ namespace LANVELIN.WinClient
                                 {
                                     if (item != "")
                                     {
-                                        string[] pair = item.Split(',');
-                                        objCombo.Items.Add(pair[pair.Length > 1 ? 1 : 0]);
+                                        objCombo.Items.Add(ListItemText(item));
                                     }
                                 }
                             }

@@ -180,8 +180,7 @@ namespace LANVELIN.WinClient
                                           // Only the text after the first comma is shown and
                                           // stored, so InfoData holds display text rather than the
                                           // key.
-                                          string[] pair = strValue.Split(",".ToCharArray());
-                                          item2.Items.Add(pair[pair.Length > 1 ? 1 : 0]);
+                                          item2.Items.Add(ListItemText(strValue));
                                       }
                                   }
                                   detailInfo.InfoData = defaultStr;

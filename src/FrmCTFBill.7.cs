@@ -227,11 +227,17 @@ namespace LANVELIN.WinClient
                 }
                 else if (field.ControlType == CTFControlTypeEnum.下拉列表)
                 {
-                    string[] pair = field.ControlDefaultData.Split(';')[0].Split(',');
-                    value.InfoData = pair[pair.Length > 1 ? 1 : 0];
+                    value.InfoData = ListItemText(field.ControlDefaultData.Split(';')[0]);
                 }
                 card.SJdetail.Add(value);
             }
+        }
+
+        /// <summary>The text of a list field's "key,text" entry: what follows its first comma, or the whole entry without one.</summary>
+        private static string ListItemText(string entry)
+        {
+            string[] pair = entry.Split(',');
+            return pair[pair.Length > 1 ? 1 : 0];
         }
     }
 }

@@ -195,10 +195,7 @@ namespace LANVELIN.WinClient
                                         // blank item. The first entry, however, is read before
                                         // this check.
                                         if (!String.IsNullOrEmpty(ss))
-                                        {
-                                            string[] pair = ss.Split(',');
-                                            cboPaybankCode.Items.Add(pair[pair.Length > 1 ? 1 : 0]);
-                                        }
+                                            cboPaybankCode.Items.Add(ListItemText(ss));
                                     }
                                     temp.InfoData = txtData;
                                 }
