@@ -747,11 +747,11 @@ namespace LANVELIN.WinClient
             this.bbiAdd.ImageIndex = 0;
             this.bbiAdd.Name = "bbiAdd";
             this.bbiAdd.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
-            this.InitializeComponentPart6();
+            this.InitializePanels();
+            this.InitializeSupplierView();
+            this.InitializeCategoryView();
+            this.InitializeGoodsView();
+            this.InitializeGoodsCard();
         }
 
         #endregion

@@ -13,7 +13,7 @@ namespace LANVELIN.WinClient
 {
     public partial class FrmCTFBill
     {
-        private void InitializeComponentPart4()
+        private void InitializeCategoryView()
         {
             this.layoutView3.HiddenItems.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.layoutViewField_layoutViewColumn6,

@@ -2,7 +2,7 @@ namespace LANVELIN.WinClient
 {
     partial class FrmCTFBill
     {
-        private void InitializeComponentPart5()
+        private void InitializeGoodsView()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmCTFBill));
             this.layoutViewField_layoutViewColumn48.EditorPreferredWidth = 20;

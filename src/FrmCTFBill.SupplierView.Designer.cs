@@ -2,7 +2,7 @@ namespace LANVELIN.WinClient
 {
     partial class FrmCTFBill
     {
-        private void InitializeComponentPart3()
+        private void InitializeSupplierView()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmCTFBill));
             this.gvDetail.OptionsView.CardArrangeRule = DevExpress.XtraGrid.Views.Layout.LayoutCardArrangeRule.AllowPartialCards;

@@ -11,8 +11,8 @@ using Galvilix.Model.QSM;
 namespace LANVELIN.WinClient
 {
     /// <summary>
-    /// The handlers the designer wires that the other parts lack (删除, Enter on the manufacturer
-    /// name and the bill's remark), the cards 调入 adds, and the extra fields of auto-filled cards.
+    /// 删除, Enter on the manufacturer name and the bill's remark, the cards 调入 adds, and the
+    /// extra fields of auto-filled cards.
     /// </summary>
     public partial class FrmCTFBill : BaseForm
     {

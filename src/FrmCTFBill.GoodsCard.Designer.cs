@@ -26,7 +26,7 @@ namespace LANVELIN.WinClient
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-        private void InitializeComponentPart6()
+        private void InitializeGoodsCard()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmCTFBill));
             this.colCTFRemark1.Name = "colCTFRemark1";

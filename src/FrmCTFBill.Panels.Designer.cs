@@ -1,6 +1,6 @@
 namespace LANVELIN.WinClient {
     public partial class FrmCTFBill : LANVELIN.WinClient.BaseForm {
-        private void InitializeComponentPart2() {
+        private void InitializePanels() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmCTFBill));
             this.bbiAdd.Visibility=DevExpress.XtraBars.BarItemVisibility.Never;
             this.bbiAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiAdd_ItemClick);
