@@ -187,43 +187,43 @@ namespace LANVELIN.WinClient
             // value is allowed and is stored as "".
             if (lueField.EditValue != null && lueOper.EditValue != null && lueRelation.EditValue != null)
             {
-                bool flag = false;
-                object a = lueField.Text;
-                object b;
+                bool isDuplicate = false;
+                object field = lueField.Text;
+                object subField;
                 if (lueSunField.Visible)
                 {
-                    b = lueSunField.Text;
+                    subField = lueSunField.Text;
                 }
                 else
                 {
-                    b = "";
+                    subField = "";
                 }
-                object c = lueOper.EditValue;
+                object oper = lueOper.EditValue;
                 // An empty value box is compared as "", the value a row stores for it.
-                object d = txtFieldValue.EditValue ?? "";
-                object e1 = lueRelation.EditValue;
+                object fieldValue = txtFieldValue.EditValue ?? "";
+                object relation = lueRelation.EditValue;
                 // Rejects a row whose field, sub-field, operator, value and relation all equal an
                 // existing row. Only these five columns are compared.
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    if (ColumnEqual(a, dt.Rows[i]["字段"])
-                        && ColumnEqual(b, dt.Rows[i]["子字段"])
-                        && ColumnEqual(c, dt.Rows[i]["操作符"])
-                        && ColumnEqual(d, dt.Rows[i]["字段值"])
-                        && ColumnEqual(e1, dt.Rows[i]["与上一条件关系"]))
+                    if (ColumnEqual(field, dt.Rows[i]["字段"])
+                        && ColumnEqual(subField, dt.Rows[i]["子字段"])
+                        && ColumnEqual(oper, dt.Rows[i]["操作符"])
+                        && ColumnEqual(fieldValue, dt.Rows[i]["字段值"])
+                        && ColumnEqual(relation, dt.Rows[i]["与上一条件关系"]))
                     {
-                        flag = true;
+                        isDuplicate = true;
                         break;
                     }
                 }
 
-                // With no rows there is nothing to duplicate, so the flag is cleared whatever the
+                // With no rows there is nothing to duplicate, so isDuplicate is cleared whatever the
                 // loop found.
                 if (dt == null || dt.Rows.Count == 0)
                 {
-                    flag = false;
+                    isDuplicate = false;
                 }
-                if (!flag)
+                if (!isDuplicate)
                 {
                     if (!lueSunField.Visible)
                     {
