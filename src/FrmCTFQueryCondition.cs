@@ -15,7 +15,7 @@ namespace LANVELIN.WinClient
         /// Set to true only by btnOk_Click, so the caller can tell a confirmed dialog from one that
         /// was closed.
         /// </summary>
-        private bool tag;
+        private bool confirmed;
         //索证管理接口
         private IManagerCTFBrowse cTFBrowseManager;
         public IManagerCTFBrowse CTFBrowseManager
@@ -69,8 +69,8 @@ namespace LANVELIN.WinClient
 
         public bool SelectTag
         {
-            get { return tag; }
-            set { tag = value; }
+            get { return confirmed; }
+            set { confirmed = value; }
         }
 
         /// <summary>
@@ -683,7 +683,7 @@ namespace LANVELIN.WinClient
             // leaves it empty, or unchanged if it was set from outside.
             detailConditions = sb.ToString();
             DialogResult = DialogResult.OK;
-            tag = true;
+            confirmed = true;
             Close();
         }
 
