@@ -4,6 +4,7 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using LANVELIN.WinClient.Common;
 using Galvilix.IManager.QSM;
 
@@ -291,7 +292,7 @@ namespace LANVELIN.WinClient
             // The focused row handle is used directly as a DataTable index. This relies on the
             // grid columns having sorting and filtering turned off, so grid order and table order
             // stay the same.
-            if (dt.Rows.Count == 0 || gvPrefixCondition.FocusedRowHandle == -999999)
+            if (dt.Rows.Count == 0 || gvPrefixCondition.FocusedRowHandle == GridControl.InvalidRowHandle)
                 return;
 
             // Only the operator, value and relation change. The field and sub-field of the row are
@@ -319,7 +320,7 @@ namespace LANVELIN.WinClient
         {
             try
             {
-                if (dt.Rows.Count == 0 || gvPrefixCondition.FocusedRowHandle == -999999)
+                if (dt.Rows.Count == 0 || gvPrefixCondition.FocusedRowHandle == GridControl.InvalidRowHandle)
                     return;
 
                 // Renumber afterwards so 序号 stays 0..n-1. The string written here is converted to
@@ -338,7 +339,7 @@ namespace LANVELIN.WinClient
 
         private void gvPrefixCondition_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
-            if (gvPrefixCondition.FocusedRowHandle != -999999)
+            if (gvPrefixCondition.FocusedRowHandle != GridControl.InvalidRowHandle)
             {
                 try
                 {
