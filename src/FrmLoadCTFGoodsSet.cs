@@ -179,8 +179,8 @@ namespace LANVELIN.WinClient
                 strWhere = "and ( c.GoodsCode='" + txtGoodsCode.Text.Replace("'", "''") + "' and ";
                 strWhere += "c.SupplierCode='" + txtSupplierCode.Text.Replace("'", "''") + "')";
                 //获取索证预警天数
-                string TypeConditions = WaringDay();
-                string ends = currentDate.AddDays(string.IsNullOrEmpty(TypeConditions) ? 0 : Convert.ToDouble(TypeConditions)).ToString("yyyyMMdd");
+                string warningDays = WaringDay();
+                string ends = currentDate.AddDays(string.IsNullOrEmpty(warningDays) ? 0 : Convert.ToDouble(warningDays)).ToString("yyyyMMdd");
                 //过期天数
                 string strPastdue = string.Empty;
                 if (cePass.Checked)
@@ -323,26 +323,26 @@ namespace LANVELIN.WinClient
         {
             try 
             {
-                string summer = string.Empty;
-                string typeConditions=string.Empty ;
+                string message = string.Empty;
+                string warningDays=string.Empty ;
 
-                IList parameterCenterCode = new ArrayList(1); //参数名称列表
+                IList parameterNames = new ArrayList(1); //参数名称列表
               
-                parameterCenterCode.Add("CTFWARNINGDAY");
+                parameterNames.Add("CTFWARNINGDAY");
                 ISystemParametersLANVELINManager manager = ObjectFactory.GetInstance<ISystemParametersLANVELINManager>();
-                var returnResult = manager.GetSystemParameters("QSM", parameterCenterCode);
+                var returnResult = manager.GetSystemParameters("QSM", parameterNames);
                 if (returnResult.ReturnCode == (int)ExecuteResult.Success)
                 {
                     IDictionary parameters = returnResult.ReturnInfo as IDictionary;
-                    typeConditions = (parameters["CTFWARNINGDAY"] as SystemParameterInfo).SystemParameterValue;
-                    if (string.IsNullOrEmpty(typeConditions))
+                    warningDays = (parameters["CTFWARNINGDAY"] as SystemParameterInfo).SystemParameterValue;
+                    if (string.IsNullOrEmpty(warningDays))
                     {
-                        summer = "预警天数未设置!";
-                        DevExpress.XtraEditors.XtraMessageBox.Show(summer);
+                        message = "预警天数未设置!";
+                        DevExpress.XtraEditors.XtraMessageBox.Show(message);
                     }
 
                 }
-                return typeConditions;
+                return warningDays;
             }
             catch (Exception ex)
             {
