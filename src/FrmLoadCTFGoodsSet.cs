@@ -239,12 +239,12 @@ namespace LANVELIN.WinClient
                 try
                 {
                    
-                    IDepartmentLANVELINManager manager1 = ObjectFactory.GetInstance<IDepartmentLANVELINManager>();
+                    IDepartmentLANVELINManager departmentManager = ObjectFactory.GetInstance<IDepartmentLANVELINManager>();
                     NodeInfo CurrentNode = new NodeInfo();
                     CurrentNode.Code = Global.CurrentNode.Code;
-                    DetailQueryInfo info = manager1.LoadDetailQuery("QSM", "5001");
+                    DetailQueryInfo info = departmentManager.LoadDetailQuery("QSM", "5001");
                     if (info != null)
-                     Dt = manager1.ExecuteDetailQSMQuery(CurrentNode, strWhere, info, false).Tables[0];
+                     Dt = departmentManager.ExecuteDetailQSMQuery(CurrentNode, strWhere, info, false).Tables[0];
                     this.DialogResult = DialogResult.OK;
                 }
                 catch (Exception ex)
