@@ -4,6 +4,7 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using LANVELIN.WinClient.Common;
 using Galvilix.IManager.QSM;
 
@@ -15,7 +16,7 @@ namespace LANVELIN.WinClient
         /// Set to true only by btnOk_Click, so the caller can tell a confirmed dialog from one that
         /// was closed.
         /// </summary>
-        private bool tag;
+        private bool confirmed;
         //索证管理接口
         private IManagerCTFBrowse cTFBrowseManager;
         public IManagerCTFBrowse CTFBrowseManager
@@ -69,8 +70,8 @@ namespace LANVELIN.WinClient
 
         public bool SelectTag
         {
-            get { return tag; }
-            set { tag = value; }
+            get { return confirmed; }
+            set { confirmed = value; }
         }
 
         /// <summary>
@@ -187,43 +188,43 @@ namespace LANVELIN.WinClient
             // value is allowed and is stored as "".
             if (lueField.EditValue != null && lueOper.EditValue != null && lueRelation.EditValue != null)
             {
-                bool flag = false;
-                object a = lueField.Text;
-                object b;
+                bool isDuplicate = false;
+                object field = lueField.Text;
+                object subField;
                 if (lueSunField.Visible)
                 {
-                    b = lueSunField.Text;
+                    subField = lueSunField.Text;
                 }
                 else
                 {
-                    b = "";
+                    subField = "";
                 }
-                object c = lueOper.EditValue;
+                object oper = lueOper.EditValue;
                 // An empty value box is compared as "", the value a row stores for it.
-                object d = txtFieldValue.EditValue ?? "";
-                object e1 = lueRelation.EditValue;
+                object fieldValue = txtFieldValue.EditValue ?? "";
+                object relation = lueRelation.EditValue;
                 // Rejects a row whose field, sub-field, operator, value and relation all equal an
                 // existing row. Only these five columns are compared.
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    if (ColumnEqual(a, dt.Rows[i]["字段"])
-                        && ColumnEqual(b, dt.Rows[i]["子字段"])
-                        && ColumnEqual(c, dt.Rows[i]["操作符"])
-                        && ColumnEqual(d, dt.Rows[i]["字段值"])
-                        && ColumnEqual(e1, dt.Rows[i]["与上一条件关系"]))
+                    if (ColumnEqual(field, dt.Rows[i]["字段"])
+                        && ColumnEqual(subField, dt.Rows[i]["子字段"])
+                        && ColumnEqual(oper, dt.Rows[i]["操作符"])
+                        && ColumnEqual(fieldValue, dt.Rows[i]["字段值"])
+                        && ColumnEqual(relation, dt.Rows[i]["与上一条件关系"]))
                     {
-                        flag = true;
+                        isDuplicate = true;
                         break;
                     }
                 }
 
-                // With no rows there is nothing to duplicate, so the flag is cleared whatever the
+                // With no rows there is nothing to duplicate, so isDuplicate is cleared whatever the
                 // loop found.
                 if (dt == null || dt.Rows.Count == 0)
                 {
-                    flag = false;
+                    isDuplicate = false;
                 }
-                if (!flag)
+                if (!isDuplicate)
                 {
                     if (!lueSunField.Visible)
                     {
@@ -291,7 +292,7 @@ namespace LANVELIN.WinClient
             // The focused row handle is used directly as a DataTable index. This relies on the
             // grid columns having sorting and filtering turned off, so grid order and table order
             // stay the same.
-            if (dt.Rows.Count == 0 || gvPrefixCondition.FocusedRowHandle == -999999)
+            if (dt.Rows.Count == 0 || gvPrefixCondition.FocusedRowHandle == GridControl.InvalidRowHandle)
                 return;
 
             // Only the operator, value and relation change. The field and sub-field of the row are
@@ -319,7 +320,7 @@ namespace LANVELIN.WinClient
         {
             try
             {
-                if (dt.Rows.Count == 0 || gvPrefixCondition.FocusedRowHandle == -999999)
+                if (dt.Rows.Count == 0 || gvPrefixCondition.FocusedRowHandle == GridControl.InvalidRowHandle)
                     return;
 
                 // Renumber afterwards so 序号 stays 0..n-1. The string written here is converted to
@@ -338,7 +339,7 @@ namespace LANVELIN.WinClient
 
         private void gvPrefixCondition_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
-            if (gvPrefixCondition.FocusedRowHandle != -999999)
+            if (gvPrefixCondition.FocusedRowHandle != GridControl.InvalidRowHandle)
             {
                 try
                 {
@@ -683,7 +684,7 @@ namespace LANVELIN.WinClient
             // leaves it empty, or unchanged if it was set from outside.
             detailConditions = sb.ToString();
             DialogResult = DialogResult.OK;
-            tag = true;
+            confirmed = true;
             Close();
         }
 
