@@ -43,7 +43,7 @@ namespace LANVELIN.WinClient
         /// Picture bytes from the last DisplayPicInfo call, keyed by PicSequence. The double-click
         /// preview reads from here, so it only works for pictures of the row last clicked.
         /// </summary>
-        private Hashtable ht = new Hashtable();
+        private Hashtable picBytes = new Hashtable();
         private bool isgoodsRelationCtf;//商品关联证照
         private bool iscategoryRelationCtf;//品类关联供应商/商品证照
         private IManagerCTFType ctfTypeManager;
@@ -242,14 +242,14 @@ namespace LANVELIN.WinClient
 
                         // The cache is replaced rather than merged, so it only ever holds the
                         // current licence's pictures.
-                        ht = new Hashtable();
-                         ht = this.ctfBrowseManager.Pictable(info);
+                        picBytes = new Hashtable();
+                         picBytes = this.ctfBrowseManager.Pictable(info);
                         for (int i = 0; i < info.Count; i++)
                         {
                             CTFPicInfo picinfo = info[i] as CTFPicInfo;
                             // A picture with no bytes in the cache is still added to the list,
                             // without a thumbnail.
-                            byte[] bt = ht[picinfo.PicSequence] as byte[];
+                            byte[] bt = picBytes[picinfo.PicSequence] as byte[];
                             if (bt != null)
                             {
                                 Stream stream = new MemoryStream(bt);
@@ -479,7 +479,7 @@ namespace LANVELIN.WinClient
             {
                 // Bytes come from the cache built for the last clicked licence, not from the
                 // server. A missing entry shows the file-server error instead.
-                byte[] bt = ht[picinfo.PicSequence] as byte[];
+                byte[] bt = picBytes[picinfo.PicSequence] as byte[];
                 picinfo.Bt = bt;
                 if (picinfo.Bt != null)
                 {
