@@ -95,22 +95,22 @@ namespace LANVELIN.WinClient
                 iscategoryRelationCtf = ceplgl.Checked;//是否启用品类索证
                 IDictionary ctffl = Getctffl();
                 IDictionary ctfzt = Getctfzt();
-                string dConds_str = dConds[cbedCond.SelectedIndex].ToString();
+                string condField = dConds[cbedCond.SelectedIndex].ToString();
                 string txt = txtDcond.Text;
-                DataTable ctfTypeTable = ctfBrowseManager.Query(ctffl, ctfzt, dConds_str, txt, today, waringDay, detailConditions);
+                DataTable resultTable = ctfBrowseManager.Query(ctffl, ctfzt, condField, txt, today, waringDay, detailConditions);
                 //绑定过滤条件
                 DataTable filteredTable = null;
                 // A result with no columns leaves filteredTable null, which unbinds the grid
                 // instead of showing an empty list.
-                if (ctfTypeTable.Columns.Count > 0)
+                if (resultTable.Columns.Count > 0)
                 {
                     // Rows are narrowed on the client to the logged-in supplier, whatever the
                     // server returned. A quote inside the supplier code would break this filter
                     // expression.
-                    DataRow[] rows = ctfTypeTable.Select("SupplierCode = '" + supplierCode + "'");
+                    DataRow[] rows = resultTable.Select("SupplierCode = '" + supplierCode + "'");
                     // Clone copies the schema only. ImportRow then copies each matching row, so
                     // the grid gets a table detached from the query result.
-                    filteredTable = ctfTypeTable.Clone();
+                    filteredTable = resultTable.Clone();
                     foreach (DataRow filterRow in rows)
                     {
                         filteredTable.ImportRow(filterRow);
@@ -146,19 +146,19 @@ namespace LANVELIN.WinClient
             iscategoryRelationCtf = ceplgl.Checked;//是否启用品类索证
             IDictionary ctffl = Getctffl();
             IDictionary ctfzt = Getctfzt();
-            string dConds_str = dConds[cbedCond.SelectedIndex].ToString();
+            string condField = dConds[cbedCond.SelectedIndex].ToString();
             string txt = txtDcond.Text;
             // The wait dialog is disposed when the using block ends, including when the query
             // throws.
             using (WaitDialogForm dlg = new WaitDialogForm("正在查询，请稍后...", "请等待..."))
             {
-                DataTable ctfTypeTable = ctfBrowseManager.Query(ctffl, ctfzt, dConds_str, txt, today, waringDay, detailConditions);
+                DataTable resultTable = ctfBrowseManager.Query(ctffl, ctfzt, condField, txt, today, waringDay, detailConditions);
                 //绑定过滤条件
                 DataTable filteredTable = null;
-                if (ctfTypeTable.Columns.Count > 0)
+                if (resultTable.Columns.Count > 0)
                 {
-                    DataRow[] rows = ctfTypeTable.Select("SupplierCode = '" + supplierCode + "'");
-                    filteredTable = ctfTypeTable.Clone();
+                    DataRow[] rows = resultTable.Select("SupplierCode = '" + supplierCode + "'");
+                    filteredTable = resultTable.Clone();
                     foreach (DataRow filterRow in rows)
                     {
                         filteredTable.ImportRow(filterRow);
