@@ -203,12 +203,12 @@ namespace LANVELIN.WinClient
                     {
                         for (int i = 0; i < info.Count; i++)
                         {
-                            CTFSubInfo strinfo = info[i] as CTFSubInfo;
+                            CTFSubInfo subInfo = info[i] as CTFSubInfo;
                             // Each detail row's display name is looked up one call at a time, so a
                             // licence with n detail rows costs n extra calls.
-                            string infoname = ctfBrowseManager.LoadCtfInfoName(strinfo.InfoID);
-                            strinfo.InfoName = infoname;
-                            this.bsCTFInfo.Add(strinfo);
+                            string infoname = ctfBrowseManager.LoadCtfInfoName(subInfo.InfoID);
+                            subInfo.InfoName = infoname;
+                            this.bsCTFInfo.Add(subInfo);
                             
                         }
                     }
@@ -253,13 +253,13 @@ namespace LANVELIN.WinClient
                             if (bt != null)
                             {
                                 Stream stream = new MemoryStream(bt);
-                                Bitmap res = new Bitmap(stream);
+                                Bitmap bitmap = new Bitmap(stream);
                                 // Thumbnails are scaled to a fixed 170×156 regardless of aspect
                                 // ratio. For example, a 1700×780 scan is squeezed to one tenth of
                                 // its width and one fifth of its height.
-                                Image img = new Bitmap(res, new Size(170, 156));
+                                Image img = new Bitmap(bitmap, new Size(170, 156));
                                 picinfo.Pic = img;                                
-                                res.Dispose();
+                                bitmap.Dispose();
                                 stream.Dispose();
                             }
                             this.bsPic.Add(picinfo);
@@ -484,17 +484,17 @@ namespace LANVELIN.WinClient
                 if (picinfo.Bt != null)
                 {
                     Stream stream = new MemoryStream(picinfo.Bt);
-                    Bitmap res = new Bitmap(stream);
+                    Bitmap bitmap = new Bitmap(stream);
                     
                     // The full-size bitmap is shown modally; the thumbnail shown in the list is
                     // not changed.
-                    using (Frmimg frm = new Frmimg(res))
+                    using (Frmimg frm = new Frmimg(bitmap))
                     {
                         frm.ShowDialog();
                     }
-                    Image img = new Bitmap(res, new Size(170, 156));
+                    Image img = new Bitmap(bitmap, new Size(170, 156));
                     img.Dispose();
-                    res.Dispose();
+                    bitmap.Dispose();
                     stream.Dispose();
                 }
                 else
@@ -701,8 +701,8 @@ namespace LANVELIN.WinClient
                 if (bt != null)
                 {
                     Stream stream = new MemoryStream(bt);
-                    Bitmap res = new Bitmap(stream);
-                    Image img = new Bitmap(res);
+                    Bitmap bitmap = new Bitmap(stream);
+                    Image img = new Bitmap(bitmap);
                     picinfo.Pic = img;
                     SaveFileDialog sfd = new SaveFileDialog();
                     sfd.Filter = "图片文件(*.jpeg;*.jpg;*.bmp)|*.jpeg;*.jpg;*.bmp";
@@ -797,8 +797,8 @@ namespace LANVELIN.WinClient
                             if (bt != null)
                             {
                                 Stream stream = new MemoryStream(bt);
-                                Bitmap res = new Bitmap(stream);
-                                Image img = new Bitmap(res);
+                                Bitmap bitmap = new Bitmap(stream);
+                                Image img = new Bitmap(bitmap);
                                 picinfo.Pic = img;
                                 // One save dialog opens per picture; cancelling one only skips
                                 // that picture.
@@ -809,7 +809,7 @@ namespace LANVELIN.WinClient
                                     img.Save(sfd.FileName);
                                 }
                                 img.Dispose();
-                                res.Dispose();
+                                bitmap.Dispose();
                                 stream.Dispose();
                             }
                         }
