@@ -537,17 +537,17 @@ namespace LANVELIN.WinClient
             //年审预警
             else if(!string.IsNullOrEmpty(yearAudit))
             {
-                DateTime time;
-                // If parsing fails, time stays DateTime.MinValue and the check below counts as
+                DateTime auditDate;
+                // If parsing fails, auditDate stays DateTime.MinValue and the check below counts as
                 // due, so an unreadable audit date colours the row orange.
-                DateTime.TryParseExact(yearAudit,"yyyyMMdd",null, System.Globalization.DateTimeStyles.None,out time);
+                DateTime.TryParseExact(yearAudit,"yyyyMMdd",null, System.Globalization.DateTimeStyles.None,out auditDate);
                 string currenttime = this.CurrentTime();
-                DateTime cTime;
-                DateTime.TryParseExact(currenttime, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out cTime);
+                DateTime currentDate;
+                DateTime.TryParseExact(currenttime, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out currentDate);
                 // Orange once the audit anniversary (audit date plus 365 days) falls on or before
                 // today plus the warning days. With 30 warning days, this starts 30 days before
                 // the anniversary and stays on after it.
-                if(time.AddDays(365) <= cTime.AddDays(waringDay))
+                if(auditDate.AddDays(365) <= currentDate.AddDays(waringDay))
                 {
                     e.Appearance.ForeColor = Color.FromArgb(255,153,0);
                 }
@@ -726,20 +726,20 @@ namespace LANVELIN.WinClient
                 saveFileDialog.RestoreDirectory = true;
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    string str = saveFileDialog.FileName;
+                    string fileName = saveFileDialog.FileName;
                     // FilterIndex is 1-based: 1 is text, 2 is xls, and anything else (the html
                     // entry) goes through ExportToHtml.
                     if (saveFileDialog.FilterIndex == 1)
                     {
-                        this.gcCtfInfo.ExportToText(str);
+                        this.gcCtfInfo.ExportToText(fileName);
                     }
                     else if (saveFileDialog.FilterIndex == 2)
                     {
-                        this.gcCtfInfo.ExportToXls(str);
+                        this.gcCtfInfo.ExportToXls(fileName);
                     }
                     else
                     {
-                        this.gcCtfInfo.ExportToHtml(str);
+                        this.gcCtfInfo.ExportToHtml(fileName);
                     }
                     XtraMessageBox.ShowSuccessMessage("导出成功!");
                 }
