@@ -206,8 +206,7 @@ namespace LANVELIN.WinClient
                             CTFSubInfo subInfo = info[i] as CTFSubInfo;
                             // Each detail row's display name is looked up one call at a time, so a
                             // licence with n detail rows costs n extra calls.
-                            string infoname = ctfBrowseManager.LoadCtfInfoName(subInfo.InfoID);
-                            subInfo.InfoName = infoname;
+                            subInfo.InfoName = ctfBrowseManager.LoadCtfInfoName(subInfo.InfoID);
                             this.bsCTFInfo.Add(subInfo);
                             
                         }
@@ -257,8 +256,7 @@ namespace LANVELIN.WinClient
                                 // Thumbnails are scaled to a fixed 170×156 regardless of aspect
                                 // ratio. For example, a 1700×780 scan is squeezed to one tenth of
                                 // its width and one fifth of its height.
-                                Image img = new Bitmap(bitmap, new Size(170, 156));
-                                picinfo.Pic = img;                                
+                                picinfo.Pic = new Bitmap(bitmap, new Size(170, 156));
                                 bitmap.Dispose();
                                 stream.Dispose();
                             }
@@ -336,8 +334,7 @@ namespace LANVELIN.WinClient
         {
             // Server time as text. RowStyle parses it as yyyyMMdd, so that format is what the row
             // colouring relies on.
-            string today = ctfBrowseManager.CurrentTime();
-            return today;
+            return ctfBrowseManager.CurrentTime();
         }
         #endregion
 
@@ -479,8 +476,7 @@ namespace LANVELIN.WinClient
             {
                 // Bytes come from the cache built for the last clicked licence, not from the
                 // server. A missing entry shows the file-server error instead.
-                byte[] bt = picBytes[picinfo.PicSequence] as byte[];
-                picinfo.Bt = bt;
+                picinfo.Bt = picBytes[picinfo.PicSequence] as byte[];
                 if (picinfo.Bt != null)
                 {
                     Stream stream = new MemoryStream(picinfo.Bt);
@@ -642,8 +638,7 @@ namespace LANVELIN.WinClient
         /// <param name="e"></param>
         private void cbedCond_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int index = this.cbedCond.SelectedIndex;
-            switch (index)
+            switch (this.cbedCond.SelectedIndex)
             {
                 // Index 0 (code) is the only condition that allows category relation, and only
                 // while goods relation is off.
