@@ -43,7 +43,7 @@ namespace LANVELIN.WinClient
         /// Picture bytes from the last DisplayPicInfo call, keyed by PicSequence. The double-click
         /// preview reads from here, so it only works for pictures of the row last clicked.
         /// </summary>
-        private Hashtable ht = new Hashtable();
+        private Hashtable picBytes = new Hashtable();
         private bool isgoodsRelationCtf;//商品关联证照
         private bool iscategoryRelationCtf;//品类关联供应商/商品证照
         private IManagerCTFType ctfTypeManager;
@@ -95,22 +95,22 @@ namespace LANVELIN.WinClient
                 iscategoryRelationCtf = ceplgl.Checked;//是否启用品类索证
                 IDictionary ctffl = Getctffl();
                 IDictionary ctfzt = Getctfzt();
-                string dConds_str = dConds[cbedCond.SelectedIndex].ToString();
+                string condField = dConds[cbedCond.SelectedIndex].ToString();
                 string txt = txtDcond.Text;
-                DataTable ctfTypeTable = ctfBrowseManager.Query(ctffl, ctfzt, dConds_str, txt, today, waringDay, detailConditions);
+                DataTable resultTable = ctfBrowseManager.Query(ctffl, ctfzt, condField, txt, today, waringDay, detailConditions);
                 //绑定过滤条件
                 DataTable filteredTable = null;
                 // A result with no columns leaves filteredTable null, which unbinds the grid
                 // instead of showing an empty list.
-                if (ctfTypeTable.Columns.Count > 0)
+                if (resultTable.Columns.Count > 0)
                 {
                     // Rows are narrowed on the client to the logged-in supplier, whatever the
                     // server returned. A quote inside the supplier code would break this filter
                     // expression.
-                    DataRow[] rows = ctfTypeTable.Select("SupplierCode = '" + supplierCode + "'");
+                    DataRow[] rows = resultTable.Select("SupplierCode = '" + supplierCode + "'");
                     // Clone copies the schema only. ImportRow then copies each matching row, so
                     // the grid gets a table detached from the query result.
-                    filteredTable = ctfTypeTable.Clone();
+                    filteredTable = resultTable.Clone();
                     foreach (DataRow filterRow in rows)
                     {
                         filteredTable.ImportRow(filterRow);
@@ -146,19 +146,19 @@ namespace LANVELIN.WinClient
             iscategoryRelationCtf = ceplgl.Checked;//是否启用品类索证
             IDictionary ctffl = Getctffl();
             IDictionary ctfzt = Getctfzt();
-            string dConds_str = dConds[cbedCond.SelectedIndex].ToString();
+            string condField = dConds[cbedCond.SelectedIndex].ToString();
             string txt = txtDcond.Text;
             // The wait dialog is disposed when the using block ends, including when the query
             // throws.
             using (WaitDialogForm dlg = new WaitDialogForm("正在查询，请稍后...", "请等待..."))
             {
-                DataTable ctfTypeTable = ctfBrowseManager.Query(ctffl, ctfzt, dConds_str, txt, today, waringDay, detailConditions);
+                DataTable resultTable = ctfBrowseManager.Query(ctffl, ctfzt, condField, txt, today, waringDay, detailConditions);
                 //绑定过滤条件
                 DataTable filteredTable = null;
-                if (ctfTypeTable.Columns.Count > 0)
+                if (resultTable.Columns.Count > 0)
                 {
-                    DataRow[] rows = ctfTypeTable.Select("SupplierCode = '" + supplierCode + "'");
-                    filteredTable = ctfTypeTable.Clone();
+                    DataRow[] rows = resultTable.Select("SupplierCode = '" + supplierCode + "'");
+                    filteredTable = resultTable.Clone();
                     foreach (DataRow filterRow in rows)
                     {
                         filteredTable.ImportRow(filterRow);
@@ -203,12 +203,11 @@ namespace LANVELIN.WinClient
                     {
                         for (int i = 0; i < info.Count; i++)
                         {
-                            CTFSubInfo strinfo = info[i] as CTFSubInfo;
+                            CTFSubInfo subInfo = info[i] as CTFSubInfo;
                             // Each detail row's display name is looked up one call at a time, so a
                             // licence with n detail rows costs n extra calls.
-                            string infoname = ctfBrowseManager.LoadCtfInfoName(strinfo.InfoID);
-                            strinfo.InfoName = infoname;
-                            this.bsCTFInfo.Add(strinfo);
+                            subInfo.InfoName = ctfBrowseManager.LoadCtfInfoName(subInfo.InfoID);
+                            this.bsCTFInfo.Add(subInfo);
                             
                         }
                     }
@@ -242,24 +241,23 @@ namespace LANVELIN.WinClient
 
                         // The cache is replaced rather than merged, so it only ever holds the
                         // current licence's pictures.
-                        ht = new Hashtable();
-                         ht = this.ctfBrowseManager.Pictable(info);
+                        picBytes = new Hashtable();
+                         picBytes = this.ctfBrowseManager.Pictable(info);
                         for (int i = 0; i < info.Count; i++)
                         {
                             CTFPicInfo picinfo = info[i] as CTFPicInfo;
                             // A picture with no bytes in the cache is still added to the list,
                             // without a thumbnail.
-                            byte[] bt = ht[picinfo.PicSequence] as byte[];
+                            byte[] bt = picBytes[picinfo.PicSequence] as byte[];
                             if (bt != null)
                             {
                                 Stream stream = new MemoryStream(bt);
-                                Bitmap res = new Bitmap(stream);
+                                Bitmap bitmap = new Bitmap(stream);
                                 // Thumbnails are scaled to a fixed 170×156 regardless of aspect
                                 // ratio. For example, a 1700×780 scan is squeezed to one tenth of
                                 // its width and one fifth of its height.
-                                Image img = new Bitmap(res, new Size(170, 156));
-                                picinfo.Pic = img;                                
-                                res.Dispose();
+                                picinfo.Pic = new Bitmap(bitmap, new Size(170, 156));
+                                bitmap.Dispose();
                                 stream.Dispose();
                             }
                             this.bsPic.Add(picinfo);
@@ -336,8 +334,7 @@ namespace LANVELIN.WinClient
         {
             // Server time as text. RowStyle parses it as yyyyMMdd, so that format is what the row
             // colouring relies on.
-            string today = ctfBrowseManager.CurrentTime();
-            return today;
+            return ctfBrowseManager.CurrentTime();
         }
         #endregion
 
@@ -479,22 +476,21 @@ namespace LANVELIN.WinClient
             {
                 // Bytes come from the cache built for the last clicked licence, not from the
                 // server. A missing entry shows the file-server error instead.
-                byte[] bt = ht[picinfo.PicSequence] as byte[];
-                picinfo.Bt = bt;
+                picinfo.Bt = picBytes[picinfo.PicSequence] as byte[];
                 if (picinfo.Bt != null)
                 {
                     Stream stream = new MemoryStream(picinfo.Bt);
-                    Bitmap res = new Bitmap(stream);
+                    Bitmap bitmap = new Bitmap(stream);
                     
                     // The full-size bitmap is shown modally; the thumbnail shown in the list is
                     // not changed.
-                    using (Frmimg frm = new Frmimg(res))
+                    using (Frmimg frm = new Frmimg(bitmap))
                     {
                         frm.ShowDialog();
                     }
-                    Image img = new Bitmap(res, new Size(170, 156));
+                    Image img = new Bitmap(bitmap, new Size(170, 156));
                     img.Dispose();
-                    res.Dispose();
+                    bitmap.Dispose();
                     stream.Dispose();
                 }
                 else
@@ -537,17 +533,17 @@ namespace LANVELIN.WinClient
             //年审预警
             else if(!string.IsNullOrEmpty(yearAudit))
             {
-                DateTime time;
-                // If parsing fails, time stays DateTime.MinValue and the check below counts as
+                DateTime auditDate;
+                // If parsing fails, auditDate stays DateTime.MinValue and the check below counts as
                 // due, so an unreadable audit date colours the row orange.
-                DateTime.TryParseExact(yearAudit,"yyyyMMdd",null, System.Globalization.DateTimeStyles.None,out time);
+                DateTime.TryParseExact(yearAudit,"yyyyMMdd",null, System.Globalization.DateTimeStyles.None,out auditDate);
                 string currenttime = this.CurrentTime();
-                DateTime cTime;
-                DateTime.TryParseExact(currenttime, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out cTime);
+                DateTime currentDate;
+                DateTime.TryParseExact(currenttime, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out currentDate);
                 // Orange once the audit anniversary (audit date plus 365 days) falls on or before
                 // today plus the warning days. With 30 warning days, this starts 30 days before
                 // the anniversary and stays on after it.
-                if(time.AddDays(365) <= cTime.AddDays(waringDay))
+                if(auditDate.AddDays(365) <= currentDate.AddDays(waringDay))
                 {
                     e.Appearance.ForeColor = Color.FromArgb(255,153,0);
                 }
@@ -642,8 +638,7 @@ namespace LANVELIN.WinClient
         /// <param name="e"></param>
         private void cbedCond_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int index = this.cbedCond.SelectedIndex;
-            switch (index)
+            switch (this.cbedCond.SelectedIndex)
             {
                 // Index 0 (code) is the only condition that allows category relation, and only
                 // while goods relation is off.
@@ -701,8 +696,8 @@ namespace LANVELIN.WinClient
                 if (bt != null)
                 {
                     Stream stream = new MemoryStream(bt);
-                    Bitmap res = new Bitmap(stream);
-                    Image img = new Bitmap(res);
+                    Bitmap bitmap = new Bitmap(stream);
+                    Image img = new Bitmap(bitmap);
                     picinfo.Pic = img;
                     SaveFileDialog sfd = new SaveFileDialog();
                     sfd.Filter = "图片文件(*.jpeg;*.jpg;*.bmp)|*.jpeg;*.jpg;*.bmp";
@@ -726,20 +721,20 @@ namespace LANVELIN.WinClient
                 saveFileDialog.RestoreDirectory = true;
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    string str = saveFileDialog.FileName;
+                    string fileName = saveFileDialog.FileName;
                     // FilterIndex is 1-based: 1 is text, 2 is xls, and anything else (the html
                     // entry) goes through ExportToHtml.
                     if (saveFileDialog.FilterIndex == 1)
                     {
-                        this.gcCtfInfo.ExportToText(str);
+                        this.gcCtfInfo.ExportToText(fileName);
                     }
                     else if (saveFileDialog.FilterIndex == 2)
                     {
-                        this.gcCtfInfo.ExportToXls(str);
+                        this.gcCtfInfo.ExportToXls(fileName);
                     }
                     else
                     {
-                        this.gcCtfInfo.ExportToHtml(str);
+                        this.gcCtfInfo.ExportToHtml(fileName);
                     }
                     XtraMessageBox.ShowSuccessMessage("导出成功!");
                 }
@@ -797,8 +792,8 @@ namespace LANVELIN.WinClient
                             if (bt != null)
                             {
                                 Stream stream = new MemoryStream(bt);
-                                Bitmap res = new Bitmap(stream);
-                                Image img = new Bitmap(res);
+                                Bitmap bitmap = new Bitmap(stream);
+                                Image img = new Bitmap(bitmap);
                                 picinfo.Pic = img;
                                 // One save dialog opens per picture; cancelling one only skips
                                 // that picture.
@@ -809,7 +804,7 @@ namespace LANVELIN.WinClient
                                     img.Save(sfd.FileName);
                                 }
                                 img.Dispose();
-                                res.Dispose();
+                                bitmap.Dispose();
                                 stream.Dispose();
                             }
                         }
