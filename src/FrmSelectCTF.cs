@@ -201,21 +201,21 @@ namespace LANVELIN.WinClient
         {
             try
             {
-                string s = ConditionValue;
+                string text = ConditionValue;
                 if (glist != null && !string.IsNullOrEmpty(gConditionName) && (string.Compare(ConditionName, gConditionName)) == 0)
                 {
 
-                    foreach (string c in glist)
+                    foreach (string entry in glist)
                     {
                         // Each glist entry is "value,text"; an entry with no comma would throw
                         // here, because Split gives a single element and index 1 is read.
-                        if ((string.Compare(c.Split(',')[0].ToString(), ConditionValue)) == 0)
+                        if ((string.Compare(entry.Split(',')[0].ToString(), ConditionValue)) == 0)
                         {
-                            s = c.Split(',')[1].ToString();
+                            text = entry.Split(',')[1].ToString();
                         }
                     }
                 }
-                return s;
+                return text;
             }
             catch (Exception ex)
             {
@@ -573,11 +573,11 @@ namespace LANVELIN.WinClient
                                         // Selects the row whose Key equals the supplier code and
                                         // makes the editor read-only, so the supplier can't pick
                                         // another supplier's data.
-                                        foreach (DataRow ikey in newTable.Rows)
+                                        foreach (DataRow listRow in newTable.Rows)
                                         {
-                                            if (ikey["Key"].ToString() == Global.Supplier.SupplierCode)
+                                            if (listRow["Key"].ToString() == Global.Supplier.SupplierCode)
                                             {
-                                                row = ikey;
+                                                row = listRow;
                                                 break;
                                             }
 
@@ -602,14 +602,14 @@ namespace LANVELIN.WinClient
                                     gConditionName = condition.ConditionName;
                                     string defaultValue = "";
                                     defaultValue = glist[0].ToString().Split(',')[0];
-                                    foreach (string s in glist)
+                                    foreach (string entry in glist)
                                     {
-                                        string[] al = s.ToString().Split(',');
-                                        if (!string.IsNullOrEmpty(al[0]))
+                                        string[] pair = entry.ToString().Split(',');
+                                        if (!string.IsNullOrEmpty(pair[0]))
                                         {
                                             // SortedList.Add throws on a duplicate value, so each
                                             // value may appear only once in the list data.
-                                            skList.Add(al[0], al[1]);
+                                            skList.Add(pair[0], pair[1]);
                                         }
                                     }
                                     BindingSource bsList = new BindingSource();
@@ -659,7 +659,7 @@ namespace LANVELIN.WinClient
 
                                 break;
                             case ControlTypeEnum.下拉多选框:
-                                string strDefaultList = "";
+                                string listData = "";
                                 CheckCBE cbe = null;
 
                                 if (condition.ListSource)
@@ -687,9 +687,9 @@ namespace LANVELIN.WinClient
                                     // Static multi-select lists are built from ListData with
                                     // DefaultValue as the preset checks; DefaultValue must not be
                                     // null here.
-                                    strDefaultList = condition.ListData.ToString();
+                                    listData = condition.ListData.ToString();
                                     DefaultValue = condition.DefaultValue.ToString();
-                                    cbe = new CheckCBE(strDefaultList, DefaultValue, true, null);
+                                    cbe = new CheckCBE(listData, DefaultValue, true, null);
                                     cbe.Name = "cbe" + condition.ConditionID.ToString();
                                     cbe.Left = condition.Left + lbl.Width + 2;
                                     cbe.Top = condition.Top;
