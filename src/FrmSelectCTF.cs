@@ -231,10 +231,10 @@ namespace LANVELIN.WinClient
         {
             try
             {
-                bool isReturn = true;
+                bool allRequiredFilled = true;
                 if (detailQuery == null || detailQuery.Conditions == null)
                 {
-                    return isReturn;
+                    return allRequiredFilled;
                 }
                 for (int i = 0; i < detailQuery.Conditions.Count; i++)
                 {
@@ -282,7 +282,7 @@ namespace LANVELIN.WinClient
                                 lb.Size = new Size(70, 14);
                                 lb.Text = "*";
                                 grcResearchQuery.Controls.Add(lb);
-                                isReturn = false;
+                                allRequiredFilled = false;
                             }
                             break;
                         case ControlTypeEnum.日期控件:
@@ -334,7 +334,7 @@ namespace LANVELIN.WinClient
                             break;
                     }
                 }
-                return isReturn;
+                return allRequiredFilled;
             }
             catch (Exception ex)
             {
