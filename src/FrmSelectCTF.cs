@@ -775,13 +775,13 @@ namespace LANVELIN.WinClient
                     DateTime dt = smanager.GetCurrentDate("QSM");
                     IList listpara = new ArrayList();
                     listpara.Add("CURRENTYM");
-                    OperateReturnInfo retusysinfo = smanager.GetSystemParameters("QSM", listpara);
-                    if ((int)retusysinfo.ReturnCode != 9998)
+                    OperateReturnInfo parametersInfo = smanager.GetSystemParameters("QSM", listpara);
+                    if ((int)parametersInfo.ReturnCode != 9998)
                     {
-                        throw new Exception(retusysinfo.ReturnInfo.ToString());
+                        throw new Exception(parametersInfo.ReturnInfo.ToString());
                     }
 
-                    CTFBillInfo bymaininfo = bsCTFBill.Current as CTFBillInfo;
+                    CTFBillInfo currentBill = bsCTFBill.Current as CTFBillInfo;
                     // The bill year-month is the first 6 characters of the bill number; a bill
                     // number shorter than 6 characters throws.
                     dDetail.BillYM = dDetail.BillNumber.Substring(0, 6);
@@ -812,10 +812,10 @@ namespace LANVELIN.WinClient
                                  CTFTypeSubJionInfo cTypeSubInfo = list[i] as CTFTypeSubJionInfo;//时时补充列表
                                  for (int j = 0; j < detailsj.Count; j++)
                                  {
-                                     CTFBillSubDetailInfo Consessionsj = detailsj[j] as CTFBillSubDetailInfo;
-                                     if (cTypeSubInfo.InfoID == Consessionsj.InfoID)
+                                     CTFBillSubDetailInfo copiedInfo = detailsj[j] as CTFBillSubDetailInfo;
+                                     if (cTypeSubInfo.InfoID == copiedInfo.InfoID)
                                      {
-                                         cInfo.InfoData = Consessionsj.InfoData;
+                                         cInfo.InfoData = copiedInfo.InfoData;
                                      }
                                  }
                                  cInfo.InfoName = cTypeSubInfo.InfoName;
@@ -838,10 +838,10 @@ namespace LANVELIN.WinClient
                                  CTFTypeSubJionInfo cTypeSubInfo = list[i] as CTFTypeSubJionInfo;//时时补充列表
                                  for (int j = 0; j < detailsj.Count; j++)
                                  {
-                                     CTFBillSubDetailInfo Consessionsj = detailsj[j] as CTFBillSubDetailInfo;
-                                     if (cTypeSubInfo.InfoID == Consessionsj.InfoID)
+                                     CTFBillSubDetailInfo copiedInfo = detailsj[j] as CTFBillSubDetailInfo;
+                                     if (cTypeSubInfo.InfoID == copiedInfo.InfoID)
                                      {
-                                         cInfo.InfoData = Consessionsj.InfoData;
+                                         cInfo.InfoData = copiedInfo.InfoData;
                                      }
                                  }
                                  cInfo.InfoName = cTypeSubInfo.InfoName;
