@@ -921,11 +921,11 @@ namespace LANVELIN.WinClient
         {
             try
             {
-                PrintClass ctfbill = new PrintClass();
+                PrintClass printer = new PrintClass();
                 // Preview needs a completed query; dt is set only after a successful search.
                 if (this.dt != null)
                 {
-                    ctfbill.printGrid(false, dt, gvDetails, this.Controls);
+                    printer.printGrid(false, dt, gvDetails, this.Controls);
                                                               
                 }
 
@@ -966,11 +966,11 @@ namespace LANVELIN.WinClient
         {
             try
             {
-                PrintClass ctfbill = new PrintClass();
+                PrintClass printer = new PrintClass();
 
                 // Same print routine as the preview, with true as the first argument in place of
                 // false.
-                ctfbill.printGrid(true, dt, gvDetails, this.Controls);
+                printer.printGrid(true, dt, gvDetails, this.Controls);
             }
 
             catch (Exception ex)
