@@ -375,7 +375,7 @@ namespace LANVELIN.WinClient
                     // 9998 is the success code the service returns, also checked in
                     // gvDetails_FocusedRowChanged; any other code shows the info and leaves the
                     // grid unchanged.
-                    if ((int)info.ReturnCode == 9998)
+                    if (info.ReturnCode == 9998)
                     {
                         this.dataset = ((info.ReturnInfo) as DataSet);
                     }
@@ -584,7 +584,7 @@ namespace LANVELIN.WinClient
                                         }
                                         if (row != null)
                                         {
-                                            ((LookUpEdit)lue).EditValue = row["Key"];
+                                            lue.EditValue = row["Key"];
                                         }
                                         lue.Properties.ReadOnly = true;
                                     }
@@ -617,7 +617,7 @@ namespace LANVELIN.WinClient
                                     lue.Properties.DataSource = bsList;
                                     lue.Properties.DisplayMember = "Value";
                                     lue.Properties.ValueMember = "Key";
-                                    ((LookUpEdit)lue).EditValue = defaultValue;
+                                    lue.EditValue = defaultValue;
                                 }
                                 grcResearchQuery.Controls.Add(lue);
                                 break;
@@ -776,7 +776,7 @@ namespace LANVELIN.WinClient
                     IList listpara = new ArrayList();
                     listpara.Add("CURRENTYM");
                     OperateReturnInfo parametersInfo = smanager.GetSystemParameters("QSM", listpara);
-                    if ((int)parametersInfo.ReturnCode != 9998)
+                    if (parametersInfo.ReturnCode != 9998)
                     {
                         throw new Exception(parametersInfo.ReturnInfo.ToString());
                     }
