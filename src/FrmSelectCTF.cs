@@ -375,7 +375,7 @@ namespace LANVELIN.WinClient
                     // 9998 is the success code the service returns, also checked in
                     // gvDetails_FocusedRowChanged; any other code shows the info and leaves the
                     // grid unchanged.
-                    if (info.ReturnCode == 9998)
+                    if (info.ReturnCode == (int)ExecuteResult.Success)
                     {
                         this.dataset = ((info.ReturnInfo) as DataSet);
                     }
@@ -776,7 +776,7 @@ namespace LANVELIN.WinClient
                     IList listpara = new ArrayList();
                     listpara.Add("CURRENTYM");
                     OperateReturnInfo parametersInfo = smanager.GetSystemParameters("QSM", listpara);
-                    if (parametersInfo.ReturnCode != 9998)
+                    if (parametersInfo.ReturnCode != (int)ExecuteResult.Success)
                     {
                         throw new Exception(parametersInfo.ReturnInfo.ToString());
                     }
