@@ -309,9 +309,8 @@ namespace LANVELIN.WinClient
                             break;
                         case ControlTypeEnum.复选框:
                             CheckEdit ce = (CheckEdit)this.Controls.Find("ce" + condition.ConditionID.ToString(), true)[0];
-                            bool isBoolen = ce.Checked;
                             // A checkbox is sent as "1" or "0".
-                            condition.ConditionValue = Convert.ToInt16(isBoolen).ToString();
+                            condition.ConditionValue = Convert.ToInt16(ce.Checked).ToString();
                             break;
                         case ControlTypeEnum.数据源多选框:
                             CheckedList clist = (CheckedList)this.Controls.Find("clist" + condition.ConditionID.ToString(), true)[0];
