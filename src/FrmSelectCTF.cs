@@ -201,21 +201,21 @@ namespace LANVELIN.WinClient
         {
             try
             {
-                string s = ConditionValue;
+                string text = ConditionValue;
                 if (glist != null && !string.IsNullOrEmpty(gConditionName) && (string.Compare(ConditionName, gConditionName)) == 0)
                 {
 
-                    foreach (string c in glist)
+                    foreach (string entry in glist)
                     {
                         // Each glist entry is "value,text"; an entry with no comma would throw
                         // here, because Split gives a single element and index 1 is read.
-                        if ((string.Compare(c.Split(',')[0].ToString(), ConditionValue)) == 0)
+                        if ((string.Compare(entry.Split(',')[0].ToString(), ConditionValue)) == 0)
                         {
-                            s = c.Split(',')[1].ToString();
+                            text = entry.Split(',')[1].ToString();
                         }
                     }
                 }
-                return s;
+                return text;
             }
             catch (Exception ex)
             {
@@ -231,10 +231,10 @@ namespace LANVELIN.WinClient
         {
             try
             {
-                bool isReturn = true;
+                bool allRequiredFilled = true;
                 if (detailQuery == null || detailQuery.Conditions == null)
                 {
-                    return isReturn;
+                    return allRequiredFilled;
                 }
                 for (int i = 0; i < detailQuery.Conditions.Count; i++)
                 {
@@ -282,7 +282,7 @@ namespace LANVELIN.WinClient
                                 lb.Size = new Size(70, 14);
                                 lb.Text = "*";
                                 grcResearchQuery.Controls.Add(lb);
-                                isReturn = false;
+                                allRequiredFilled = false;
                             }
                             break;
                         case ControlTypeEnum.日期控件:
@@ -309,9 +309,8 @@ namespace LANVELIN.WinClient
                             break;
                         case ControlTypeEnum.复选框:
                             CheckEdit ce = (CheckEdit)this.Controls.Find("ce" + condition.ConditionID.ToString(), true)[0];
-                            bool isBoolen = ce.Checked;
                             // A checkbox is sent as "1" or "0".
-                            condition.ConditionValue = Convert.ToInt16(isBoolen).ToString();
+                            condition.ConditionValue = Convert.ToInt16(ce.Checked).ToString();
                             break;
                         case ControlTypeEnum.数据源多选框:
                             CheckedList clist = (CheckedList)this.Controls.Find("clist" + condition.ConditionID.ToString(), true)[0];
@@ -334,7 +333,7 @@ namespace LANVELIN.WinClient
                             break;
                     }
                 }
-                return isReturn;
+                return allRequiredFilled;
             }
             catch (Exception ex)
             {
@@ -375,7 +374,7 @@ namespace LANVELIN.WinClient
                     // 9998 is the success code the service returns, also checked in
                     // gvDetails_FocusedRowChanged; any other code shows the info and leaves the
                     // grid unchanged.
-                    if ((int)info.ReturnCode == 9998)
+                    if (info.ReturnCode == (int)ExecuteResult.Success)
                     {
                         this.dataset = ((info.ReturnInfo) as DataSet);
                     }
@@ -573,18 +572,18 @@ namespace LANVELIN.WinClient
                                         // Selects the row whose Key equals the supplier code and
                                         // makes the editor read-only, so the supplier can't pick
                                         // another supplier's data.
-                                        foreach (DataRow ikey in newTable.Rows)
+                                        foreach (DataRow listRow in newTable.Rows)
                                         {
-                                            if (ikey["Key"].ToString() == Global.Supplier.SupplierCode)
+                                            if (listRow["Key"].ToString() == Global.Supplier.SupplierCode)
                                             {
-                                                row = ikey;
+                                                row = listRow;
                                                 break;
                                             }
 
                                         }
                                         if (row != null)
                                         {
-                                            ((LookUpEdit)lue).EditValue = row["Key"];
+                                            lue.EditValue = row["Key"];
                                         }
                                         lue.Properties.ReadOnly = true;
                                     }
@@ -602,14 +601,14 @@ namespace LANVELIN.WinClient
                                     gConditionName = condition.ConditionName;
                                     string defaultValue = "";
                                     defaultValue = glist[0].ToString().Split(',')[0];
-                                    foreach (string s in glist)
+                                    foreach (string entry in glist)
                                     {
-                                        string[] al = s.ToString().Split(',');
-                                        if (!string.IsNullOrEmpty(al[0]))
+                                        string[] pair = entry.ToString().Split(',');
+                                        if (!string.IsNullOrEmpty(pair[0]))
                                         {
                                             // SortedList.Add throws on a duplicate value, so each
                                             // value may appear only once in the list data.
-                                            skList.Add(al[0], al[1]);
+                                            skList.Add(pair[0], pair[1]);
                                         }
                                     }
                                     BindingSource bsList = new BindingSource();
@@ -617,7 +616,7 @@ namespace LANVELIN.WinClient
                                     lue.Properties.DataSource = bsList;
                                     lue.Properties.DisplayMember = "Value";
                                     lue.Properties.ValueMember = "Key";
-                                    ((LookUpEdit)lue).EditValue = defaultValue;
+                                    lue.EditValue = defaultValue;
                                 }
                                 grcResearchQuery.Controls.Add(lue);
                                 break;
@@ -659,7 +658,7 @@ namespace LANVELIN.WinClient
 
                                 break;
                             case ControlTypeEnum.下拉多选框:
-                                string strDefaultList = "";
+                                string listData = "";
                                 CheckCBE cbe = null;
 
                                 if (condition.ListSource)
@@ -687,9 +686,9 @@ namespace LANVELIN.WinClient
                                     // Static multi-select lists are built from ListData with
                                     // DefaultValue as the preset checks; DefaultValue must not be
                                     // null here.
-                                    strDefaultList = condition.ListData.ToString();
+                                    listData = condition.ListData.ToString();
                                     DefaultValue = condition.DefaultValue.ToString();
-                                    cbe = new CheckCBE(strDefaultList, DefaultValue, true, null);
+                                    cbe = new CheckCBE(listData, DefaultValue, true, null);
                                     cbe.Name = "cbe" + condition.ConditionID.ToString();
                                     cbe.Left = condition.Left + lbl.Width + 2;
                                     cbe.Top = condition.Top;
@@ -775,13 +774,13 @@ namespace LANVELIN.WinClient
                     DateTime dt = smanager.GetCurrentDate("QSM");
                     IList listpara = new ArrayList();
                     listpara.Add("CURRENTYM");
-                    OperateReturnInfo retusysinfo = smanager.GetSystemParameters("QSM", listpara);
-                    if ((int)retusysinfo.ReturnCode != 9998)
+                    OperateReturnInfo parametersInfo = smanager.GetSystemParameters("QSM", listpara);
+                    if (parametersInfo.ReturnCode != (int)ExecuteResult.Success)
                     {
-                        throw new Exception(retusysinfo.ReturnInfo.ToString());
+                        throw new Exception(parametersInfo.ReturnInfo.ToString());
                     }
 
-                    CTFBillInfo bymaininfo = bsCTFBill.Current as CTFBillInfo;
+                    CTFBillInfo currentBill = bsCTFBill.Current as CTFBillInfo;
                     // The bill year-month is the first 6 characters of the bill number; a bill
                     // number shorter than 6 characters throws.
                     dDetail.BillYM = dDetail.BillNumber.Substring(0, 6);
@@ -812,10 +811,10 @@ namespace LANVELIN.WinClient
                                  CTFTypeSubJionInfo cTypeSubInfo = list[i] as CTFTypeSubJionInfo;//时时补充列表
                                  for (int j = 0; j < detailsj.Count; j++)
                                  {
-                                     CTFBillSubDetailInfo Consessionsj = detailsj[j] as CTFBillSubDetailInfo;
-                                     if (cTypeSubInfo.InfoID == Consessionsj.InfoID)
+                                     CTFBillSubDetailInfo copiedInfo = detailsj[j] as CTFBillSubDetailInfo;
+                                     if (cTypeSubInfo.InfoID == copiedInfo.InfoID)
                                      {
-                                         cInfo.InfoData = Consessionsj.InfoData;
+                                         cInfo.InfoData = copiedInfo.InfoData;
                                      }
                                  }
                                  cInfo.InfoName = cTypeSubInfo.InfoName;
@@ -838,10 +837,10 @@ namespace LANVELIN.WinClient
                                  CTFTypeSubJionInfo cTypeSubInfo = list[i] as CTFTypeSubJionInfo;//时时补充列表
                                  for (int j = 0; j < detailsj.Count; j++)
                                  {
-                                     CTFBillSubDetailInfo Consessionsj = detailsj[j] as CTFBillSubDetailInfo;
-                                     if (cTypeSubInfo.InfoID == Consessionsj.InfoID)
+                                     CTFBillSubDetailInfo copiedInfo = detailsj[j] as CTFBillSubDetailInfo;
+                                     if (cTypeSubInfo.InfoID == copiedInfo.InfoID)
                                      {
-                                         cInfo.InfoData = Consessionsj.InfoData;
+                                         cInfo.InfoData = copiedInfo.InfoData;
                                      }
                                  }
                                  cInfo.InfoName = cTypeSubInfo.InfoName;
@@ -921,11 +920,11 @@ namespace LANVELIN.WinClient
         {
             try
             {
-                PrintClass ctfbill = new PrintClass();
+                PrintClass printer = new PrintClass();
                 // Preview needs a completed query; dt is set only after a successful search.
                 if (this.dt != null)
                 {
-                    ctfbill.printGrid(false, dt, gvDetails, this.Controls);
+                    printer.printGrid(false, dt, gvDetails, this.Controls);
                                                               
                 }
 
@@ -966,11 +965,11 @@ namespace LANVELIN.WinClient
         {
             try
             {
-                PrintClass ctfbill = new PrintClass();
+                PrintClass printer = new PrintClass();
 
                 // Same print routine as the preview, with true as the first argument in place of
                 // false.
-                ctfbill.printGrid(true, dt, gvDetails, this.Controls);
+                printer.printGrid(true, dt, gvDetails, this.Controls);
             }
 
             catch (Exception ex)
