@@ -371,9 +371,8 @@ namespace LANVELIN.WinClient
                     }
                     OperateReturnInfo info = dapm.ExecuteQSMDetailQuery(nodeinfo, getDetailCondition, detailQuery, false, busSource, false);
                     
-                    // 9998 is the success code the service returns, also checked in
-                    // gvDetails_FocusedRowChanged; any other code shows the info and leaves the
-                    // grid unchanged.
+                    // Success is also checked in gvDetails_FocusedRowChanged; any other code
+                    // shows the info and leaves the grid unchanged.
                     if (info.ReturnCode == (int)ExecuteResult.Success)
                     {
                         this.dataset = ((info.ReturnInfo) as DataSet);
