@@ -680,7 +680,7 @@ namespace LANVELIN.WinClient
             if(associateGoods !=null)
 			{
 				associateGoods.CurrentValue = string.Empty;
-				GoodsAssociate(dates);
+				GoodsAssociate(moduleFlags);
                 SetGoodsAssociateConditions(peSuppCode.Text);
                 associateGoods.CurrentConditions[AssociateConditionEnum.SupplierCode.ToString()] = peSuppCode.Text;		
             }

@@ -29,7 +29,7 @@ namespace LANVELIN.WinClient
         IList PicPath = new ArrayList();
         IList PicRemark = new ArrayList();
         IList deletes = new ArrayList();
-        IList dates = new ArrayList();//保存供应商类别对应的商品类别
+        IList moduleFlags = new ArrayList();//保存供应商类别对应的商品类别
         string frmType = string.Empty;
         string date = string.Empty;
         string SUPINPUTCTFRULE = string.Empty;//录入证件规则
@@ -88,7 +88,7 @@ namespace LANVELIN.WinClient
                     bbiGoods.ButtonStyle = BarButtonStyle.Check;
                     bbiCategory.ButtonStyle = BarButtonStyle.Check;
                     //获取供应商对应的商品类别
-                    dates = Tabletime();
+                    moduleFlags = Tabletime();
                     //获取供应商信息
                     peSuppCode.Text = Global.Supplier.SupplierCode;
                     peSuppName.Text = Global.Supplier.SupplierName;
@@ -147,7 +147,7 @@ namespace LANVELIN.WinClient
             //初始化供应商证件类型关联
             SupplierCTFTypeAssociate();
             //初始化商品编码关联
-            GoodsAssociate(dates);
+            GoodsAssociate(moduleFlags);
             frmType = "1";
             //录入证件信息的规则是全部还是简略
             IList sysList = new ArrayList();

@@ -342,8 +342,8 @@ namespace LANVELIN.WinClient
         /// <summary>
         /// 定义商品联想条件集
         /// </summary>
-        /// <param name="dates">定义了数组长度为6</param>
-        private void GoodsAssociate(IList dates)
+        /// <param name="moduleFlags">定义了数组长度为6</param>
+        private void GoodsAssociate(IList moduleFlags)
         {
             // Any mode text other than "商品" uses the certificate item lookups, which have code and
             // name only and report to AbstractassociatecateEventHandler.
@@ -358,20 +358,20 @@ namespace LANVELIN.WinClient
                 associateGoodsName.BaseAssociate.Associated += new AssociateBase.AssociateEventHandler(AbstractassociatecateEventHandler);
 
                 associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.关键字.ToString(), string.Empty);
-                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), dates[0].ToString());
-                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), dates[1].ToString());
-                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), dates[2].ToString());
-                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), dates[3].ToString());
-                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), dates[4].ToString());
-                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), dates[5].ToString());
+                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), moduleFlags[0].ToString());
+                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), moduleFlags[1].ToString());
+                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), moduleFlags[2].ToString());
+                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), moduleFlags[3].ToString());
+                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), moduleFlags[4].ToString());
+                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), moduleFlags[5].ToString());
 
                 associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.关键字.ToString(), string.Empty);
-                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), dates[0].ToString());
-                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), dates[1].ToString());
-                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), dates[2].ToString());
-                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), dates[3].ToString());
-                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), dates[4].ToString());
-                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), dates[5].ToString());
+                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), moduleFlags[0].ToString());
+                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), moduleFlags[1].ToString());
+                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), moduleFlags[2].ToString());
+                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), moduleFlags[3].ToString());
+                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), moduleFlags[4].ToString());
+                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), moduleFlags[5].ToString());
 
                 // The same code and name editors are shared by both grids and the layout view, so
                 // all of them report to the same handlers.
@@ -386,12 +386,12 @@ namespace LANVELIN.WinClient
                 associateGoods = new EditAssociate("QSM", "peCategoryCode", AssociateManager, AssociateModeEnum.简码配置索证物品选择, this.peCategoryCode, null);
                 associateGoods.BaseAssociate.Associated += new AssociateBase.AssociateEventHandler(AbstractassociateGoods);
                 associateGoods.CurrentConditions.Add(AssociateConditionEnum.关键字.ToString(), string.Empty);
-                associateGoods.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), dates[0].ToString());
-                associateGoods.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), dates[1].ToString());
-                associateGoods.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), dates[2].ToString());
-                associateGoods.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), dates[3].ToString());
-                associateGoods.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), dates[4].ToString());
-                associateGoods.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), dates[5].ToString());
+                associateGoods.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), moduleFlags[0].ToString());
+                associateGoods.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), moduleFlags[1].ToString());
+                associateGoods.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), moduleFlags[2].ToString());
+                associateGoods.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), moduleFlags[3].ToString());
+                associateGoods.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), moduleFlags[4].ToString());
+                associateGoods.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), moduleFlags[5].ToString());
 
             }
             else
@@ -400,12 +400,12 @@ namespace LANVELIN.WinClient
                 associateGoods = new EditAssociate("QSM", "peCategoryCode", AssociateManager, AssociateModeEnum.简码配置物品选择, this.peCategoryCode, null);
                 associateGoods.BaseAssociate.Associated += new AssociateBase.AssociateEventHandler(AbstractassociateGoods);
                 associateGoods.CurrentConditions.Add(AssociateConditionEnum.关键字.ToString(), string.Empty);
-                associateGoods.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), dates[0].ToString());
-                associateGoods.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), dates[1].ToString());
-                associateGoods.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), dates[2].ToString());
-                associateGoods.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), dates[3].ToString());
-                associateGoods.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), dates[4].ToString());
-                associateGoods.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), dates[5].ToString());
+                associateGoods.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), moduleFlags[0].ToString());
+                associateGoods.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), moduleFlags[1].ToString());
+                associateGoods.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), moduleFlags[2].ToString());
+                associateGoods.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), moduleFlags[3].ToString());
+                associateGoods.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), moduleFlags[4].ToString());
+                associateGoods.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), moduleFlags[5].ToString());
 
 
 
@@ -428,32 +428,32 @@ namespace LANVELIN.WinClient
                 associateBaseBarCode.BaseAssociate.Associated += new AssociateBase.AssociateEventHandler(AbstractassociateGoodsEventHandler);
 
                 associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.关键字.ToString(), string.Empty);
-                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), dates[0].ToString());
-                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), dates[1].ToString());
-                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), dates[2].ToString());
-                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), dates[3].ToString());
-                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), dates[4].ToString());
-                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), dates[5].ToString());
+                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), moduleFlags[0].ToString());
+                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), moduleFlags[1].ToString());
+                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), moduleFlags[2].ToString());
+                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), moduleFlags[3].ToString());
+                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), moduleFlags[4].ToString());
+                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), moduleFlags[5].ToString());
 
                 associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.关键字.ToString(), string.Empty);
-                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), dates[0].ToString());
-                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), dates[1].ToString());
-                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), dates[2].ToString());
-                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), dates[3].ToString());
-                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), dates[4].ToString());
-                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), dates[5].ToString());
+                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), moduleFlags[0].ToString());
+                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), moduleFlags[1].ToString());
+                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), moduleFlags[2].ToString());
+                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), moduleFlags[3].ToString());
+                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), moduleFlags[4].ToString());
+                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), moduleFlags[5].ToString());
 
                 // The goods-number lookup gets only the keyword condition, unlike the other
                 // lookups, which also get the six module conditions.
                 associateGoodsNo.CurrentConditions.Add(AssociateConditionEnum.关键字.ToString(), string.Empty);
 
                 associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.关键字.ToString(), string.Empty);
-                associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), dates[0].ToString());
-                associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), dates[1].ToString());
-                associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), dates[2].ToString());
-                associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), dates[3].ToString());
-                associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), dates[4].ToString());
-                associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), dates[5].ToString());
+                associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), moduleFlags[0].ToString());
+                associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), moduleFlags[1].ToString());
+                associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), moduleFlags[2].ToString());
+                associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), moduleFlags[3].ToString());
+                associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), moduleFlags[4].ToString());
+                associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), moduleFlags[5].ToString());
 
                 colGoodsCode.ColumnEdit = associateGoodsCode;
                 colGoodsName.ColumnEdit = associateGoodsName;

@@ -622,7 +622,7 @@ namespace LANVELIN.WinClient
                 this.cedlsc.Visible = false;
                 this.cbAgentmadestring.Visible = false;
 
-                GoodsAssociate(dates);
+                GoodsAssociate(moduleFlags);
                 SetGoodsAssociateConditions(peSuppCode.Text);
                 associateGoods.CurrentConditions[AssociateConditionEnum.SupplierCode.ToString()] = peSuppCode.Text;
 
@@ -663,7 +663,7 @@ namespace LANVELIN.WinClient
                 this.labelControl5.Visible = false;
                 this.cedl.Visible = false;
                 this.cesc.Visible = false;
-                GoodsAssociate(dates);
+                GoodsAssociate(moduleFlags);
                 SetGoodsAssociateConditions(peSuppCode.Text);
                 this.associateGoods.CurrentConditions[AssociateConditionEnum.SupplierCode.ToString()] = peSuppCode.Text;
 
