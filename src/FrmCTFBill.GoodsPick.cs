@@ -133,9 +133,9 @@ namespace LANVELIN.WinClient
                                     CTFBillDetailInfo CTF = CTFCode[0] as CTFBillDetailInfo;
                                     associateGoodsCTFTypeCode.CurrentConditions[AssociateConditionEnum.GoodsCode.ToString()] = ctfDetailInfo.GoodsCode;									
                                     Ctfs = cTFBillManager.LoadCTFTypeMaps(0, 0, CTF.CategoryCode,ctfDetailInfo.GoodsCode, ctfInfo.SupplierCode, cbAgentmadestring.Text);
-                                    // deletes is loaded with the same query as Ctfs but kept as a
+                                    // requiredCTFTypes is loaded with the same query as Ctfs but kept as a
                                     // separate list, so adding to Ctfs below does not change it.
-                                    deletes = cTFBillManager.LoadCTFTypeMaps(0, 0, CTF.CategoryCode, ctfDetailInfo.GoodsCode, ctfInfo.SupplierCode, cbAgentmadestring.Text);
+                                    requiredCTFTypes = cTFBillManager.LoadCTFTypeMaps(0, 0, CTF.CategoryCode, ctfDetailInfo.GoodsCode, ctfInfo.SupplierCode, cbAgentmadestring.Text);
                                 }
                                
                             }                            
@@ -147,7 +147,7 @@ namespace LANVELIN.WinClient
  									associateGoodsCTFTypeCode.CurrentConditions[AssociateConditionEnum.GoodsCode.ToString()] = ctfDetailInfo.GoodsCode;
 								}
                                 Ctfs = cTFBillManager.LoadCTFTypeMaps(0, 1, ctfDetailInfo.GoodsCode, ctfDetailInfo.GoodsCode, ctfInfo.SupplierCode, cbAgentmadestring.Text);
-                                deletes = cTFBillManager.LoadCTFTypeMaps(0, 1, ctfDetailInfo.GoodsCode, ctfDetailInfo.GoodsCode, ctfInfo.SupplierCode, cbAgentmadestring.Text);
+                                requiredCTFTypes = cTFBillManager.LoadCTFTypeMaps(0, 1, ctfDetailInfo.GoodsCode, ctfDetailInfo.GoodsCode, ctfInfo.SupplierCode, cbAgentmadestring.Text);
                             }
                             //控制预警周期
 						    string t = string.Empty;

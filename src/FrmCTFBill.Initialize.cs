@@ -28,7 +28,7 @@ namespace LANVELIN.WinClient
         #region"参数"
         IList PicPath = new ArrayList();
         IList PicRemark = new ArrayList();
-        IList deletes = new ArrayList();
+        IList requiredCTFTypes = new ArrayList();
         IList moduleFlags = new ArrayList();//保存供应商类别对应的商品类别
         string frmType = string.Empty;
         string date = string.Empty;
@@ -173,7 +173,7 @@ namespace LANVELIN.WinClient
             IList commCTFTypeMaps = new ArrayList();
             //加载供应商公有证件详细及明细子项
             commCTFTypeMaps = cTFBillManager.LoadCTFTypeMaps(1, 0, "", "", peSuppCode.Text, cbAgentmadestring.Text);
-            deletes = cTFBillManager.LoadCTFTypeMaps(1, 0, "", "", peSuppCode.Text, cbAgentmadestring.Text);
+            requiredCTFTypes = cTFBillManager.LoadCTFTypeMaps(1, 0, "", "", peSuppCode.Text, cbAgentmadestring.Text);
             string today = string.Empty;
             DateTime now = managerSys.GetCurrentDate("QSM");
             today = now.ToString("yyyyMMdd");

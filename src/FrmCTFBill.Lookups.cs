@@ -593,7 +593,7 @@ namespace LANVELIN.WinClient
         {
             // Changing the goods mode resets the deletion list, so deletions queued under the old
             // mode are dropped.
-            deletes = new ArrayList();
+            requiredCTFTypes = new ArrayList();
             // Labels and the barcode column change only when frmType is "0"; with "1" the mode
             // text has no effect here.
             if (frmType == "0")

@@ -845,12 +845,12 @@ namespace LANVELIN.WinClient
                 {
                     // 必备未作的索证不能删除
                     CTFBillDetailInfo current = bsCTFBillDetail.Current as CTFBillDetailInfo;
-                    // Rows whose type appears in deletes cannot be removed. The match is on
+                    // Rows whose type appears in requiredCTFTypes cannot be removed. The match is on
                     // CTFTypeCode only.
-                    for (int i = 0; i < deletes.Count; i++)
+                    for (int i = 0; i < requiredCTFTypes.Count; i++)
                     {
-                        CTFBillDetailInfo deleteCTField = deletes[i] as CTFBillDetailInfo;
-                        if (current.CTFTypeCode == deleteCTField.CTFTypeCode)
+                        CTFBillDetailInfo requiredType = requiredCTFTypes[i] as CTFBillDetailInfo;
+                        if (current.CTFTypeCode == requiredType.CTFTypeCode)
                         {
                             XtraMessageBox.Show("该证书属于必备未作，不能删除！");
                             return;
