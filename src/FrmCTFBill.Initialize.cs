@@ -33,9 +33,9 @@ namespace LANVELIN.WinClient
         string frmType = string.Empty;
         string date = string.Empty;
         string SUPINPUTCTFRULE = string.Empty;//录入证件规则
-        Hashtable hs = new Hashtable();
+        Hashtable newPicBytes = new Hashtable();
         int num = 2;
-        Hashtable hta = new Hashtable();//保存隐藏值
+        Hashtable loadedPicBytes = new Hashtable();//保存隐藏值
         #endregion
 
         #region"service"

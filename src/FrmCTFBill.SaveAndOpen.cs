@@ -153,7 +153,7 @@ namespace LANVELIN.WinClient
                         // no success or failure message follows this one.
                         return null;
                     }
-                    OperateReturnInfo optInfo = cTFBillManager.SaveCTFBill(ctfinfo, hs);
+                    OperateReturnInfo optInfo = cTFBillManager.SaveCTFBill(ctfinfo, newPicBytes);
                     if (optInfo.ReturnCode == (int)ExecuteResult.Success)
                     {
                         this.cbAgentmadestring.Text = "";
@@ -189,7 +189,7 @@ namespace LANVELIN.WinClient
                     // Moves focus to the supplier code box before reading the current bill.
                     peSuppCode.Select();
                     CTFBillInfo target = bsCurrentCTFBill.Current as CTFBillInfo;
-                    // Rebuilds target.Detail and the image table hs from the grid before any check
+                    // Rebuilds target.Detail and the image table newPicBytes from the grid before any check
                     // is run.
                     bool suc = CopyRealBillDetailToBill(target);
                     if (suc)
@@ -294,9 +294,9 @@ namespace LANVELIN.WinClient
                                     using (DevExpress.Utils.WaitDialogForm waitingDialog
                                      = new DevExpress.Utils.WaitDialogForm("正在保存，请稍候..."))
                                     {
-                                        // hs was filled by CopyRealBillDetailToBill in the same
+                                        // newPicBytes was filled by CopyRealBillDetailToBill in the same
                                         // click, so the images match the current rows.
-                                        optInfo = SaveCTFBill(target, this.hs);
+                                        optInfo = SaveCTFBill(target, this.newPicBytes);
                                         // A null result means the required type check failed and
                                         // has already been reported.
                                         if (optInfo != null)
@@ -402,15 +402,15 @@ namespace LANVELIN.WinClient
                     }
                     target.Detail.Add(bsCTFBillDetail.List[i]);
                 }
-                // hs maps InsideID to a table of PicSequence and file bytes. For example, row 2
-                // with a new picture at sequence 1 gives hs[2][1] = bytes.
-                hs = new Hashtable();
+                // newPicBytes maps InsideID to a table of PicSequence and file bytes. For example, row 2
+                // with a new picture at sequence 1 gives newPicBytes[2][1] = bytes.
+                newPicBytes = new Hashtable();
 
                 for (int i = 0; i < bsCTFBillDetail.Count; i++)
                 {
                     CTFBillDetailInfo ctfinfo = bsCTFBillDetail.List[i] as CTFBillDetailInfo;
                     // InsideID is the row's index in the grid, counting any row skipped above.
-                    // That keeps the keys in hs aligned with the grid positions.
+                    // That keeps the keys in newPicBytes aligned with the grid positions.
                     ctfinfo.InsideID = i;
                     Hashtable ht = new Hashtable();
                     for (int j = 0; j < ctfinfo.PicDetail.Count; j++)
@@ -425,7 +425,7 @@ namespace LANVELIN.WinClient
                             }
                             bsCTFBillPicDetail.ResetBindings(true);
                     }
-                    hs[ctfinfo.InsideID] = ht;
+                    newPicBytes[ctfinfo.InsideID] = ht;
                 }
                 return true;
             }
@@ -547,10 +547,10 @@ namespace LANVELIN.WinClient
             try
             {
                 ctfinfo = cTFBillManager.LoadBill(ctfinfo);
-                hta = new Hashtable();
-                // hta is keyed by detail index, the same scheme as InsideID in
+                loadedPicBytes = new Hashtable();
+                // loadedPicBytes is keyed by detail index, the same scheme as InsideID in
                 // CopyRealBillDetailToBill. Each entry is a table of PicSequence and bytes.
-                hta = cTFBillManager.PicMintable(ctfinfo);
+                loadedPicBytes = cTFBillManager.PicMintable(ctfinfo);
                 if (ctfinfo != null)
                 {
                     if (ctfinfo.Detail.Count != 0)
@@ -690,9 +690,9 @@ namespace LANVELIN.WinClient
                         if (ctfdetailinfo.PicDetail.Count == 1)
                         {
                             CTFBillPicDetailInfo pic = ctfdetailinfo.PicDetail[0] as CTFBillPicDetailInfo;
-                            // hta[k] relies on the details being in the same order as when the
+                            // loadedPicBytes[k] relies on the details being in the same order as when the
                             // bill was saved.
-                            Hashtable pics = hta[k] as Hashtable;
+                            Hashtable pics = loadedPicBytes[k] as Hashtable;
                             byte[] concent = (byte[])pics[pic.PicSequence];
                             pic.Bt = concent;
                             if (concent != null)

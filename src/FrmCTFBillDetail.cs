@@ -519,9 +519,9 @@ namespace LANVELIN.WinClient
                             CTFBillPicDetailInfo temp = this.bsCTFBillPicDetail.List[0] as CTFBillPicDetailInfo;
                             if (temp.IsNewPic == true)
                             {
-                                // hta is indexed by detail position, so its entries must be in the
+                                // loadedPicBytes is indexed by detail position, so its entries must be in the
                                 // same order as cinfo.Detail.
-                                Hashtable ht = hta[i] as Hashtable;
+                                Hashtable ht = loadedPicBytes[i] as Hashtable;
                                 byte[] b = (byte[])ht[temp.PicSequence];
                                 temp.Bt = b;
                                 if (temp.Bt != null)
@@ -549,7 +549,7 @@ namespace LANVELIN.WinClient
 
                             if (temp.IsNewPic == true)
                             {
-                                Hashtable ht = hta[i] as Hashtable;
+                                Hashtable ht = loadedPicBytes[i] as Hashtable;
                                 byte[] b = (byte[])ht[temp.PicSequence];
                                 temp.Bt = b;
                                 if (temp.Bt != null)
