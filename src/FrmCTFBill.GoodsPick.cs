@@ -302,7 +302,7 @@ namespace LANVELIN.WinClient
                                 // Auto-added rows are marked Isdelete = 1 and change type "修改".
                                 ctfDetail.Isdelete = 1;
                                 BuildSubDetail(ctfDetail);
-                                num = 1;
+                                askIfReviewed = 1;
 								CTFInfo ctf =  cTFBillManager.LoadGoodsCTFInfo(ctfDetail.GoodsCode, ctfDetail.CTFTypeCode);
 								CTFTypeMappingInfo ctfTypeMapping = new CTFTypeMappingInfo(); 
 							    if(frmType =="1")

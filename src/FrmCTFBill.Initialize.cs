@@ -34,7 +34,7 @@ namespace LANVELIN.WinClient
         string date = string.Empty;
         string SUPINPUTCTFRULE = string.Empty;//录入证件规则
         Hashtable newPicBytes = new Hashtable();
-        int num = 2;
+        int askIfReviewed = 2;
         Hashtable loadedPicBytes = new Hashtable();//保存隐藏值
         #endregion
 

@@ -62,14 +62,14 @@ namespace LANVELIN.WinClient
                 if (h.RowHandle >= 0)
                 {
                     CTFBillDetailInfo detailInfo = view.GetRow(h.RowHandle) as CTFBillDetailInfo;
-                    // The reviewed-row prompt only appears while num is non-zero. Setting num to 0
-                    // before the question means it is asked at most once until num is set again
+                    // The reviewed-row prompt only appears while askIfReviewed is non-zero. Setting askIfReviewed to 0
+                    // before the question means it is asked at most once until askIfReviewed is set again
                     // elsewhere.
-                    if (num != 0)
+                    if (askIfReviewed != 0)
                     {
                         if (detailInfo.Istrue)
                         {
-                            num = 0;
+                            askIfReviewed = 0;
                             DialogResult dialogResult = XtraMessageBox.ShowQuestionMessage("该商品证照已做过审核,是否继续？");
                             // Declining the prompt drops the row. When it is the only row, a fresh
                             // bill replaces it instead, so the binding source is never left empty.
