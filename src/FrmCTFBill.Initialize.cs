@@ -179,13 +179,13 @@ namespace LANVELIN.WinClient
             today = now.ToString("yyyyMMdd");
             string warningDays = WaringDay();
             string sql = string.Empty;
-            // Example: with 30 warning days, d3 is today plus 30 days and d2 is that day one year
+            // Example: with 30 warning days, warningEnd is today plus 30 days and auditWarningEnd is that day one year
             // earlier. A certificate matches if it has already ended, ends within 30 days, or its
-            // yearly audit date is on or before d2.
-            DateTime d3 = now.AddDays(string.IsNullOrEmpty(warningDays) ? 0 : Convert.ToDouble(warningDays));
-            DateTime d2 = d3.AddYears(-1);
-            string minvalisdate = d3.ToString("yyyyMMdd");
-            string maxconsignmentdate = d2.ToString("yyyyMMdd");
+            // yearly audit date is on or before auditWarningEnd.
+            DateTime warningEnd = now.AddDays(string.IsNullOrEmpty(warningDays) ? 0 : Convert.ToDouble(warningDays));
+            DateTime auditWarningEnd = warningEnd.AddYears(-1);
+            string minvalisdate = warningEnd.ToString("yyyyMMdd");
+            string maxauditdate = auditWarningEnd.ToString("yyyyMMdd");
             // Single quotes are doubled so the supplier code and agent text stay inside their SQL
             // string literals. GoodsCode='' limits the query to supplier-level certificates that
             // are not tied to any goods.
@@ -194,7 +194,7 @@ namespace LANVELIN.WinClient
             // way as the dates they encode.
             sql = sql + "(('" + today + "' > CTFEndDate )";
             sql = sql + "or('" + minvalisdate + "' >= CTFEndDate)";
-            sql = sql + "or(YAuditDate !='' and '" + maxconsignmentdate + "' >= YAuditDate))";
+            sql = sql + "or(YAuditDate !='' and '" + maxauditdate + "' >= YAuditDate))";
 
             try
             {
@@ -348,12 +348,12 @@ namespace LANVELIN.WinClient
                                         if (pic.Bt != null)
                                         {
                                             Stream stream = new MemoryStream(pic.Bt);
-                                            Bitmap image2 = new Bitmap(stream);
+                                            Bitmap bitmap = new Bitmap(stream);
                                             // Each picture is scaled to 170×156 for the picture grid.
                                             // This size does not depend on the source image's size.
-                                            Image image3 = new Bitmap(image2, 170, 156);
+                                            Image image3 = new Bitmap(bitmap, 170, 156);
                                             pic.Pic = image3;
-                                            image2.Dispose();
+                                            bitmap.Dispose();
                                             stream.Dispose();
                                         }
                                         pic.IsNewPic = false;
@@ -363,18 +363,18 @@ namespace LANVELIN.WinClient
                                 //当图片的数目为一的时候将设为该图片作为主图片的形式展示
                                 if (bsCTFBillPicDetail.List.Count == 1)
                                 {
-                                    CTFBillPicDetailInfo info1 = bsCTFBillPicDetail.List[0] as CTFBillPicDetailInfo;
-                                    byte[] adjunct = (byte[])hashtable[info1.PicSequence];
-                                    info1.Bt = adjunct;
+                                    CTFBillPicDetailInfo pic = bsCTFBillPicDetail.List[0] as CTFBillPicDetailInfo;
+                                    byte[] adjunct = (byte[])hashtable[pic.PicSequence];
+                                    pic.Bt = adjunct;
                                     // A missing byte entry for the sequence leaves the row without
                                     // a thumbnail instead of building a stream from null.
-                                    if (info1.Bt != null)
+                                    if (pic.Bt != null)
                                     {
-                                        Stream stream = new MemoryStream(info1.Bt);
-                                        Bitmap image2 = new Bitmap(stream);
-                                        Image image3 = new Bitmap(image2, 100, 60);
+                                        Stream stream = new MemoryStream(pic.Bt);
+                                        Bitmap bitmap = new Bitmap(stream);
+                                        Image image3 = new Bitmap(bitmap, 100, 60);
                                         cTFBillDetailInfo.Pic = image3;
-                                        image2.Dispose();
+                                        bitmap.Dispose();
                                         stream.Dispose();
                                     }
                                 }
@@ -415,8 +415,8 @@ namespace LANVELIN.WinClient
         {
             try
             {
-                string Yujing = string.Empty;
-                string yujing = string.Empty;
+                string message = string.Empty;
+                string warningDays = string.Empty;
                 IList sysList = new ArrayList(1);
                 sysList.Add("CTFWARNINGDAY");
                 ISystemParametersLANVELINManager managerSys =
@@ -428,14 +428,14 @@ namespace LANVELIN.WinClient
 
                     // This cast assumes the parameter is present in the returned dictionary. When
                     // the call does not succeed, an empty string is returned without a message.
-                    yujing = (dic["CTFWARNINGDAY"] as SystemParameterInfo).SystemParameterValue;
-                    if (string.IsNullOrEmpty(yujing))
+                    warningDays = (dic["CTFWARNINGDAY"] as SystemParameterInfo).SystemParameterValue;
+                    if (string.IsNullOrEmpty(warningDays))
                     {
-                        Yujing = "预警天数未设置!";
-                        DevExpress.XtraEditors.XtraMessageBox.Show(Yujing);
+                        message = "预警天数未设置!";
+                        DevExpress.XtraEditors.XtraMessageBox.Show(message);
                     }
                 }
-                return yujing;
+                return warningDays;
             }
             catch (Exception ex)
             {
