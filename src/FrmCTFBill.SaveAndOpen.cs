@@ -79,74 +79,74 @@ namespace LANVELIN.WinClient
                     IList lisctf = ctfTypeLanvelinManager.LoadAllCTFs();
                     // Required types are those with Type not 0 and Quality 0. Each supplier on the
                     // bill must have a detail for such a type.
-                    IList respositions = new ArrayList();
+                    IList requiredTypes = new ArrayList();
                     for (int i = 0; i < lisctf.Count; i++)
                     {
                          CTFTypeInfo ctftype = lisctf[i] as CTFTypeInfo;
                          if (ctftype.Type != 0 && ctftype.Quality == 0)
                          {
-                             respositions.Add(ctftype);
+                             requiredTypes.Add(ctftype);
                          }
                     }
                     // Only supplier-mode bills are checked for required types. Category and goods
                     // bills pass straight through.
-                    bool bok = true;
+                    bool allRequiredDone = true;
                     if (frmType == "1")
                     {
                         //判断是否未做必备资质 
-                        for (int i = 0; i < respositions.Count; i++)
+                        for (int i = 0; i < requiredTypes.Count; i++)
                         {
-                            CTFTypeInfo ctftype = respositions[i] as CTFTypeInfo;
+                            CTFTypeInfo ctftype = requiredTypes[i] as CTFTypeInfo;
                             // Keys have the form "supplierCode,typeCode". For example, supplier S1
                             // with type T2 gives the key "S1,T2".
-                            IDictionary mhs = new Hashtable();//key为供应商编码,证照编码，value为证照编码，
-                            IDictionary mhs1 = new Hashtable();//key为供应商编码,证照编码，value为证照编码，
-                            IList lis = new ArrayList();
-                            IList lis2 = new ArrayList();
+                            IDictionary billPairs = new Hashtable();//key为供应商编码,证照编码，value为证照编码，
+                            IDictionary requiredPairs = new Hashtable();//key为供应商编码,证照编码，value为证照编码，
+                            IList supplierCodes = new ArrayList();
+                            IList typeCodes = new ArrayList();
                             IList list = new ArrayList();
-                            lis2.Add(ctftype.CTFTypeCode);
+                            typeCodes.Add(ctftype.CTFTypeCode);
                             for (int j = 0; j < ctfinfo.Detail.Count; j++)
                             {
                                 CTFBillDetailInfo ctfdetail = ctfinfo.Detail[j] as CTFBillDetailInfo;
-                                lis.Add(ctfdetail.SupplierCode);
+                                supplierCodes.Add(ctfdetail.SupplierCode);
                                 // Hashtable.Add throws on a duplicate key, so one bill must never
                                 // hold the same supplier and type pair twice.
-                                mhs.Add(ctfdetail.SupplierCode + "," + ctfdetail.CTFTypeCode, ctfdetail.CTFTypeCode);
+                                billPairs.Add(ctfdetail.SupplierCode + "," + ctfdetail.CTFTypeCode, ctfdetail.CTFTypeCode);
                             }
                             // Removes duplicate supplier codes while keeping the first-seen order.
-                            for (int k=0;k< lis.Count; k++)
+                            for (int k=0;k< supplierCodes.Count; k++)
                             {
-                                if (!list.Contains(lis[k]))
+                                if (!list.Contains(supplierCodes[k]))
                                 {
-                                    list.Add(lis[k]);
+                                    list.Add(supplierCodes[k]);
                                 }
                             }
 
-                            for (int j = 0; j < lis2.Count; j++)
+                            for (int j = 0; j < typeCodes.Count; j++)
                             {
                                 for (int k = 0; k < list.Count; k++)
                                 {
                                     // Builds the expected pair for every distinct supplier and the
                                     // current required type.
-                                    mhs1.Add(list[k] + "," + lis2[j], lis2[j]);
+                                    requiredPairs.Add(list[k] + "," + typeCodes[j], typeCodes[j]);
                                 }
                             }
                             
 
                             // If any expected pair has no matching detail, the required
                             // certificate is missing.
-                            foreach (DictionaryEntry dice in mhs1)
+                            foreach (DictionaryEntry entry in requiredPairs)
                             {
-                                if (!mhs.Contains(dice.Key))
+                                if (!billPairs.Contains(entry.Key))
                                 {
-                                    bok = false;
+                                    allRequiredDone = false;
                                     break;
                                 }
                             }
                         }
                     }
 
-                    if (!bok)
+                    if (!allRequiredDone)
                     {
                         XtraMessageBox.Show("有必备未做！", "SRP提示");
                         // Returns null instead of a result. bbiSave_ItemClick checks for null, so
@@ -470,8 +470,8 @@ namespace LANVELIN.WinClient
             IList list = cTFBillManager.LoadCTFCount(Global.Supplier.SupplierCode);
             if (list != null)
             {
-                bool Cpl = false;
-                bool Gds = false;
+                bool hasCategory = false;
+                bool hasGoods = false;
                 for (int i = 0; i < list.Count; i++)
                 {
                     CTFBillInfo ctf = list[i] as CTFBillInfo;
@@ -479,20 +479,20 @@ namespace LANVELIN.WinClient
                     // Matching is by substring of CtfName, so any name containing "品类" or "商品"
                     // counts.
                     if (ctf.CtfName.Contains("品类"))
-                        Cpl = true;
+                        hasCategory = true;
                     if (ctf.CtfName.Contains("商品"))
-                        Gds = true;
+                        hasGoods = true;
                 }
                 // Zero-count rows are added so that both categories always show, but only when the
                 // service returned a list.
-                if (!Cpl)
+                if (!hasCategory)
                 {
                     CTFBillInfo ctf = new CTFBillInfo();
                     ctf.CtfName = "品类";
                     ctf.CtfCount = 0;
                     bsctf.Add(ctf);
                 }
-                if (!Gds)
+                if (!hasGoods)
                 {
                     CTFBillInfo ctf = new CTFBillInfo();
                     ctf.CtfName = "商品";
@@ -507,28 +507,28 @@ namespace LANVELIN.WinClient
             try
             {
                 //以录入模式查询数据库
-                int dy = (int)LANVELIN.IService.CTFBillViewModeEnum.WritMode;
+                int viewMode = (int)LANVELIN.IService.CTFBillViewModeEnum.WritMode;
                 //过滤类型
-                int gl = (int)LANVELIN.IService.CTFFilterEnum.FilterAllCTF;
+                int filter = (int)LANVELIN.IService.CTFFilterEnum.FilterAllCTF;
                 bsCTFBill.Clear();
                 DateTime currentDate = managerSys.GetCurrentDate("QSM");
                 // The query date is passed in yyyyMMdd form, for example 20130321.
                 string date = currentDate.ToString("yyyyMMdd");
                 string supplierCode = Global.CurrentNode.Code;
-                IList list = cTFBillManager.LoadBills(date, dy, gl, supplierCode);
-                IList list3 = new ArrayList();
+                IList list = cTFBillManager.LoadBills(date, viewMode, filter, supplierCode);
+                IList supplierBills = new ArrayList();
                 for (int i = 0; i < list.Count; i++)
                 {
                     CTFBillInfo ctfsum = list[i] as CTFBillInfo;
                     // Only bills whose SupplierCode equals the text in peSuppCode are shown.
                     if (ctfsum.SupplierCode == peSuppCode.Text)
                     {
-                        list3.Add(ctfsum);
+                        supplierBills.Add(ctfsum);
                     }
                 }
-                for (int i = 0; i < list3.Count; i++)
+                for (int i = 0; i < supplierBills.Count; i++)
                 {
-                    CTFBillInfo ctfsum = list3[i] as CTFBillInfo;
+                    CTFBillInfo ctfsum = supplierBills[i] as CTFBillInfo;
                     // Bills loaded from storage are marked as not new, so saving them counts as an
                     // update.
                     ctfsum.IsNewBill = false;
@@ -555,10 +555,10 @@ namespace LANVELIN.WinClient
                 {
                     if (ctfinfo.Detail.Count != 0)
                     {
-                        CTFBillDetailInfo cfb = ctfinfo.Detail[0] as CTFBillDetailInfo;
+                        CTFBillDetailInfo firstDetail = ctfinfo.Detail[0] as CTFBillDetailInfo;
                         // The mode is decided from the first detail only. An empty GoodsCode means
                         // a supplier bill; otherwise IsGood picks goods or category.
-                        if (cfb.GoodsCode == "")
+                        if (firstDetail.GoodsCode == "")
                         {
                             frmType = "1";
                             bbisupp.Down = true;
@@ -586,10 +586,10 @@ namespace LANVELIN.WinClient
                                 lisMatch.Add("");
                                 for (int i = 0; i < list.Count; i++)
                                 {
-                                    CTFInfo ctfpose = list[i] as CTFInfo;
-                                    if (!lisMatch.Contains(ctfpose.Agentmade))
+                                    CTFInfo ctf = list[i] as CTFInfo;
+                                    if (!lisMatch.Contains(ctf.Agentmade))
                                     {
-                                        lisMatch.Add(ctfpose.Agentmade);
+                                        lisMatch.Add(ctf.Agentmade);
                                     }
                                 }
                                 this.cbAgentmadestring.Properties.Items.Clear();
@@ -601,7 +601,7 @@ namespace LANVELIN.WinClient
                                 this.cbAgentmadestring.SelectedIndex = 0;
                             }
                         }
-                        else if (cfb.GoodsCode != "" && ctfinfo.IsGood == true)
+                        else if (firstDetail.GoodsCode != "" && ctfinfo.IsGood == true)
                         {
                             this.labelControl7.Visible = true;
                             this.peCategoryCode.Visible = true;
@@ -621,13 +621,13 @@ namespace LANVELIN.WinClient
                             this.cesc.Checked = false;
                             this.cedl.Checked = true;
                         }
-                        else if (cfb.GoodsCode != "" && ctfinfo.IsGood == false)
+                        else if (firstDetail.GoodsCode != "" && ctfinfo.IsGood == false)
                         {
                             for (int j = 0; j < ctfinfo.Detail.Count; j++)
                             {
-                                CTFBillDetailInfo cfbc = ctfinfo.Detail[j] as CTFBillDetailInfo;
+                                CTFBillDetailInfo detail = ctfinfo.Detail[j] as CTFBillDetailInfo;
                                 // Category bills show the category name in the GoodsName column.
-                                cfbc.GoodsName = cfbc.CategoryName;
+                                detail.GoodsName = detail.CategoryName;
                             }
                             this.labelControl7.Visible = true;
                             this.peCategoryCode.Visible = true;
@@ -764,11 +764,11 @@ namespace LANVELIN.WinClient
                         }
                         if (subDetailInfo.ControlType == CTFControlTypeEnum.下拉列表)
                         {
-                            CTFBillDetailInfo cks = bsCTFBillDetail.Current as CTFBillDetailInfo;
-                            CTFTypeSubJionInfo ctfs = cTFBillManager.LoadCTFTypeInfo(cks.CTFTypeCode, subDetailInfo.InfoID);
-                            if (ctfs != null)
+                            CTFBillDetailInfo currentDetail = bsCTFBillDetail.Current as CTFBillDetailInfo;
+                            CTFTypeSubJionInfo fieldInfo = cTFBillManager.LoadCTFTypeInfo(currentDetail.CTFTypeCode, subDetailInfo.InfoID);
+                            if (fieldInfo != null)
                             {
-                                string cont = ctfs.ControlDefaultData;
+                                string cont = fieldInfo.ControlDefaultData;
                                 // ControlDefaultData is a list of "code,text" pairs split by ';'.
                                 // For example, "1,合格;2,不合格;" gives the items 合格 and 不合格. An item
                                 // without a comma is its own text.
@@ -804,8 +804,8 @@ namespace LANVELIN.WinClient
                 CTFBillPicDetailInfo detailInfo = bsCTFBillPicDetail.Current as CTFBillPicDetailInfo;
                 if (detailInfo != null)
                 {
-                    DialogResult r = DevExpress.XtraEditors.XtraMessageBox.Show("是否要删除该图片", "SRP提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
-                    if (r == DialogResult.OK)
+                    DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show("是否要删除该图片", "SRP提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                    if (result == DialogResult.OK)
                     {
                         // The picture is only removed from the binding source; it is dropped from
                         // storage only when the bill is saved.
