@@ -40,28 +40,28 @@ namespace LANVELIN.WinClient
                 // The view that computes the hit depends on the toggled view button. The supplier
                 // view uses gvDetail, the category view uses layoutView3, and the goods view (the
                 // fallback) uses layoutView1.
-                LayoutViewHitInfo h = new LayoutViewHitInfo();
+                LayoutViewHitInfo hitInfo = new LayoutViewHitInfo();
                 ColumnView view = this.layoutView1;
                 if (bbisupp.Down)
                 {
                     view = gvDetail;
-                    h = gvDetail.CalcHitInfo(new Point(e.X, e.Y));
+                    hitInfo = gvDetail.CalcHitInfo(new Point(e.X, e.Y));
                 }
                 else if (bbiCategory.Down)
                 {
                     view = this.layoutView3;
-                    h = this.layoutView3.CalcHitInfo(new Point(e.X, e.Y));
+                    hitInfo = this.layoutView3.CalcHitInfo(new Point(e.X, e.Y));
                 }
                 else
                 {
-                    h = this.layoutView1.CalcHitInfo(new Point(e.X, e.Y));
+                    hitInfo = this.layoutView1.CalcHitInfo(new Point(e.X, e.Y));
                 }
 
                 // Negative handles (headers, empty space) skip every rule below, so the read-only
                 // flags keep whatever the previously clicked row set.
-                if (h.RowHandle >= 0)
+                if (hitInfo.RowHandle >= 0)
                 {
-                    CTFBillDetailInfo detailInfo = view.GetRow(h.RowHandle) as CTFBillDetailInfo;
+                    CTFBillDetailInfo detailInfo = view.GetRow(hitInfo.RowHandle) as CTFBillDetailInfo;
                     // The reviewed-row prompt only appears while askIfReviewed is non-zero. Setting askIfReviewed to 0
                     // before the question means it is asked at most once until askIfReviewed is set again
                     // elsewhere.
@@ -100,7 +100,7 @@ namespace LANVELIN.WinClient
                         // for this row type wherever the click lands.
                         if (detailInfo.CTFTypeName == "税务登记证")
                         {
-                            if (h.LayoutItem.CustomizationFormText == "证照结束日期" || h.LayoutItem.CustomizationFormText == "有效期至")
+                            if (hitInfo.LayoutItem.CustomizationFormText == "证照结束日期" || hitInfo.LayoutItem.CustomizationFormText == "有效期至")
                             {
                                 DevExpress.XtraEditors.XtraMessageBox.Show("该证照无限期");
                             }
@@ -126,7 +126,7 @@ namespace LANVELIN.WinClient
                             // why.
                             if (detailInfo.IsNeedAudit == 0)
                             {
-                                if (h.LayoutItem.CustomizationFormText == "发证日期" || h.LayoutItem.CustomizationFormText == "年审日期")
+                                if (hitInfo.LayoutItem.CustomizationFormText == "发证日期" || hitInfo.LayoutItem.CustomizationFormText == "年审日期")
                                 {
                                     DevExpress.XtraEditors.XtraMessageBox.Show("该证照不存在年审");
                                 }
@@ -473,10 +473,10 @@ namespace LANVELIN.WinClient
         private void gcPic_MouseDown(object sender, MouseEventArgs e)
         {
             //一定要将GridControl所在的区域范围设置到能点击到列标题的范围（一旦不能点击到还是无法实现外观上的设置）
-            DevExpress.XtraGrid.Views.Layout.ViewInfo.LayoutViewHitInfo hr = lvPic.CalcHitInfo(e.X, e.Y);    //当点击列标题时 hitinfo.rowhandle可取-2147483648（就是所谓的命中到相应区域及列标题）
-            if (hr.Column != null)
+            DevExpress.XtraGrid.Views.Layout.ViewInfo.LayoutViewHitInfo hitInfo = lvPic.CalcHitInfo(e.X, e.Y);    //当点击列标题时 hitinfo.rowhandle可取-2147483648（就是所谓的命中到相应区域及列标题）
+            if (hitInfo.Column != null)
             {
-                if (hr.Column.Caption == "图片说明")
+                if (hitInfo.Column.Caption == "图片说明")
                 {
                     lvPic.OptionsBehavior.Editable = true;
                 }
