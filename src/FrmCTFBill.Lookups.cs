@@ -136,11 +136,11 @@ namespace LANVELIN.WinClient
                                   colInfoData.ColumnEdit = item0;
                                   break;
                               case CTFControlTypeEnum.日期:
-                                  RepositoryItemDateEdit item1 = new RepositoryItemDateEdit();
-                                  colInfoData.ColumnEdit = item1;
-                                  item1.DisplayFormat.FormatString = "yyyyMMdd";
-                                  item1.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-                                  item1.EditFormat.FormatString = "yyyyMMdd";
+                                  RepositoryItemDateEdit dateEdit = new RepositoryItemDateEdit();
+                                  colInfoData.ColumnEdit = dateEdit;
+                                  dateEdit.DisplayFormat.FormatString = "yyyyMMdd";
+                                  dateEdit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+                                  dateEdit.EditFormat.FormatString = "yyyyMMdd";
 
                                   // The default date comes from the QSM server clock, not the
                                   // local machine, and is stored as "yyyy-MM-dd" text even though
@@ -150,28 +150,28 @@ namespace LANVELIN.WinClient
 
                                   break;
                               case CTFControlTypeEnum.下拉列表:
-                                  CTFBillDetailInfo detailInfo2 = bsCTFBillDetail.Current as CTFBillDetailInfo;
+                                  CTFBillDetailInfo currentDetail = bsCTFBillDetail.Current as CTFBillDetailInfo;
                                   // The type definition is reloaded per field because the
                                   // dropdown's pair list lives in ControlDefaultData of that
                                   // definition.
-                                  CTFTypeSubJionInfo jionInfo2 = cTFBillManager.LoadCTFTypeInfo(detailInfo2.CTFTypeCode, detailInfo.InfoID);
+                                  CTFTypeSubJionInfo fieldInfo = cTFBillManager.LoadCTFTypeInfo(currentDetail.CTFTypeCode, detailInfo.InfoID);
 
                                   //源字符串
-                                  String str2 = jionInfo2.ControlDefaultData;
+                                  String source = fieldInfo.ControlDefaultData;
                                   // The default data is a ';'-separated list of "key,text" pairs,
                                   // for example "1,Yes;2,No"; the first pair's text becomes the
                                   // default, and every non-empty pair adds its text as a dropdown
                                   // item; a pair without a comma is its own text.
-                                  String[] split2 = str2.Split(";".ToCharArray());
+                                  String[] entries = source.Split(";".ToCharArray());
                                   string defaultStr = "";
-                                  string str = split2[0].ToString();
-                                  string[] split = str.Split(",".ToCharArray());
-                                  defaultStr = split[split.Length > 1 ? 1 : 0];
-                                  RepositoryItemComboBox item2 = new RepositoryItemComboBox();
-                                  item2.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
-                                  colInfoData.ColumnEdit = item2;
+                                  string firstEntry = entries[0].ToString();
+                                  string[] firstPair = firstEntry.Split(",".ToCharArray());
+                                  defaultStr = firstPair[firstPair.Length > 1 ? 1 : 0];
+                                  RepositoryItemComboBox comboBox = new RepositoryItemComboBox();
+                                  comboBox.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+                                  colInfoData.ColumnEdit = comboBox;
 
-                                  foreach (string strValue in split2)
+                                  foreach (string strValue in entries)
                                   {
                                       // Skips the empty entry left by a trailing ';', so
                                       // "1,Yes;2,No;" still gives two items.
@@ -180,7 +180,7 @@ namespace LANVELIN.WinClient
                                           // Only the text after the first comma is shown and
                                           // stored, so InfoData holds display text rather than the
                                           // key.
-                                          item2.Items.Add(ListItemText(strValue));
+                                          comboBox.Items.Add(ListItemText(strValue));
                                       }
                                   }
                                   detailInfo.InfoData = defaultStr;
@@ -193,14 +193,14 @@ namespace LANVELIN.WinClient
                       // which uses it together with the goods code, type and agent text.
                       cBillDetailInfo.SupplierCode = peSuppCode.Text; bsCTFBillSubJionInfoDetail.ResetBindings(true);
                      
-                        IList aa = cTFBillManager.LoadCTFInfos(cBillDetailInfo.SupplierCode, cBillDetailInfo.GoodsCode, cBillDetailInfo.CTFTypeCode, cbAgentmadestring.Text,cBillInfo.IsGood);
+                        IList ctfInfos = cTFBillManager.LoadCTFInfos(cBillDetailInfo.SupplierCode, cBillDetailInfo.GoodsCode, cBillDetailInfo.CTFTypeCode, cbAgentmadestring.Text,cBillInfo.IsGood);
                         // Every certificate found is applied in order, so when several come back
                         // the last one's dates, remark, code and values win.
-                        if (aa.Count != 0)
+                        if (ctfInfos.Count != 0)
                         {
-                            for (int i = 0; i < aa.Count; i++)
+                            for (int i = 0; i < ctfInfos.Count; i++)
                             {
-                                Galvilix.Model.QSM.CTFInfo cTF = aa[i] as Galvilix.Model.QSM.CTFInfo;
+                                Galvilix.Model.QSM.CTFInfo cTF = ctfInfos[i] as Galvilix.Model.QSM.CTFInfo;
                                 
                                 if (cTF != null)
                                 {
