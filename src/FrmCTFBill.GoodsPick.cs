@@ -72,10 +72,10 @@ namespace LANVELIN.WinClient
                                 // with itself.
                                 if (i != bsCTFBillDetail.Position)
                                 {
-                                    CTFBillDetailInfo ctfDetail123 = bsCTFBillDetail.List[i] as CTFBillDetailInfo;
-                                    if (!insertIds.Contains(ctfDetail123.GoodsCode + ctfDetail123.Agentmade))
+                                    CTFBillDetailInfo other = bsCTFBillDetail.List[i] as CTFBillDetailInfo;
+                                    if (!insertIds.Contains(other.GoodsCode + other.Agentmade))
                                     {
-                                        insertIds.Add(ctfDetail123.GoodsCode + ctfDetail123.CTFTypeCode+ctfDetail123.Agentmade);
+                                        insertIds.Add(other.GoodsCode + other.CTFTypeCode+other.Agentmade);
                                     }
                                 }
                             }
@@ -94,16 +94,16 @@ namespace LANVELIN.WinClient
                             // the entry at SelectedIndex if that index is still in range.
                             if (cbAgentmadestring.Text != "")
                             {
-                                bool j = false;
+                                bool listed = false;
                                 for (int i = 0; i < cbAgentmadestring.Properties.Items.Count; i++)
                                 {
                                     string a = cbAgentmadestring.Properties.Items[i].ToString();
                                     if (a == cbAgentmadestring.Text)
                                     {
-                                        j = true;
+                                        listed = true;
                                     }
                                 }
-                                if (!j)
+                                if (!listed)
                                 {
                                     if (SelectedIndex == 0)
                                     {
@@ -120,22 +120,22 @@ namespace LANVELIN.WinClient
                             peCategoryCode.Text = "";
                             IList insertCTF = new ArrayList();
                             IList Ctfs = new ArrayList();
-                            IList CTFCode;
+                            IList categories;
                             // For goods, the required types come from the category found for that
                             // goods code (mode 0, 0). For a category, the picked code itself is
                             // used as the category (mode 0, 1). If a goods item has no category,
                             // Ctfs stays empty.
                             if (meGoods.Text == "商品")
                             {
-                                CTFCode = cTFBillManager.LoadCTFCategoryCode(ctfDetailInfo.GoodsCode);
-                                if (CTFCode.Count != 0)
+                                categories = cTFBillManager.LoadCTFCategoryCode(ctfDetailInfo.GoodsCode);
+                                if (categories.Count != 0)
                                 {
-                                    CTFBillDetailInfo CTF = CTFCode[0] as CTFBillDetailInfo;
+                                    CTFBillDetailInfo category = categories[0] as CTFBillDetailInfo;
                                     associateGoodsCTFTypeCode.CurrentConditions[AssociateConditionEnum.GoodsCode.ToString()] = ctfDetailInfo.GoodsCode;									
-                                    Ctfs = cTFBillManager.LoadCTFTypeMaps(0, 0, CTF.CategoryCode,ctfDetailInfo.GoodsCode, ctfInfo.SupplierCode, cbAgentmadestring.Text);
+                                    Ctfs = cTFBillManager.LoadCTFTypeMaps(0, 0, category.CategoryCode,ctfDetailInfo.GoodsCode, ctfInfo.SupplierCode, cbAgentmadestring.Text);
                                     // requiredCTFTypes is loaded with the same query as Ctfs but kept as a
                                     // separate list, so adding to Ctfs below does not change it.
-                                    requiredCTFTypes = cTFBillManager.LoadCTFTypeMaps(0, 0, CTF.CategoryCode, ctfDetailInfo.GoodsCode, ctfInfo.SupplierCode, cbAgentmadestring.Text);
+                                    requiredCTFTypes = cTFBillManager.LoadCTFTypeMaps(0, 0, category.CategoryCode, ctfDetailInfo.GoodsCode, ctfInfo.SupplierCode, cbAgentmadestring.Text);
                                 }
                                
                             }                            
@@ -150,12 +150,12 @@ namespace LANVELIN.WinClient
                                 requiredCTFTypes = cTFBillManager.LoadCTFTypeMaps(0, 1, ctfDetailInfo.GoodsCode, ctfDetailInfo.GoodsCode, ctfInfo.SupplierCode, cbAgentmadestring.Text);
                             }
                             //控制预警周期
-						    string t = string.Empty;
+						    string today = string.Empty;
                             // The warning window is based on the server date for QSM, not the
                             // local clock.
                             DateTime df = managerSys.GetCurrentDate("QSM");
-                            t = df.ToString("yyyyMMdd");
-                            string a1 = WaringDay();
+                            today = df.ToString("yyyyMMdd");
+                            string warningDays = WaringDay();
                             string sqlWhere = string.Empty;
                             int IsGoods;
                             if (ctfInfo.IsGood)
@@ -167,7 +167,7 @@ namespace LANVELIN.WinClient
                             // The warning horizon is today plus the warning days. For example,
                             // with today 20240110 and 30 warning days, ends = 20240209 and
                             // yauditDate = 20230209.
-                            DateTime dfend = df.AddDays(string.IsNullOrEmpty(a1) ? 0 : Convert.ToDouble(a1));      //当前日期加上预警天数
+                            DateTime dfend = df.AddDays(string.IsNullOrEmpty(warningDays) ? 0 : Convert.ToDouble(warningDays));      //当前日期加上预警天数
                             // An annual audit counts as due when it was done on or before one year
                             // back from the horizon.
                             DateTime dfendYear = dfend.AddYears(-1);               //当前日期加上预警天数减去一年
@@ -183,14 +183,14 @@ namespace LANVELIN.WinClient
                                 // Dates are compared as yyyyMMdd strings, which sort in the same
                                 // order as the dates they stand for, as long as the stored values
                                 // use the same format.
-                                sqlWhere += "(('" + t + "' > CTFEndDate )";
+                                sqlWhere += "(('" + today + "' > CTFEndDate )";
                                 sqlWhere += "or('" + ends + "' >= CTFEndDate)";
                                 sqlWhere += "or(YAuditDate !='' and '" + yauditDate + "' >= YAuditDate))";
                             }
                             else
                             {
                                 sqlWhere = "and c.GoodsCode='" + EscapeSqlLiteral(ctfDetailInfo.GoodsCode) + "'and  c.IsGoods='" + IsGoods + "' and  ";
-                                sqlWhere += "(('" + t + "' > CTFEndDate )";
+                                sqlWhere += "(('" + today + "' > CTFEndDate )";
                                 sqlWhere += "or('" + ends + "' >= CTFEndDate)";
                                 sqlWhere += "or(YAuditDate !='' and '" + yauditDate + "' >= YAuditDate))";
                             }
@@ -245,18 +245,18 @@ namespace LANVELIN.WinClient
                                             // the warning query.
                                             if (ctfDetail.CTFTypeName != "税务登记证")   //去掉税务登记证项目
                                             {
-                                                bool b = true;
+                                                bool isNewType = true;
                                                 // Types already in the mapping list are not added a
                                                 // second time.
                                                 for (int j = 0; j < Ctfs.Count; j++)    //去掉映射维护里面已经存在的项目
                                                 {
-                                                    CTFBillDetailInfo detaila = Ctfs[j] as CTFBillDetailInfo;
-                                                    if (detaila.CTFTypeCode == ctfDetail.CTFTypeCode)
+                                                    CTFBillDetailInfo mapped = Ctfs[j] as CTFBillDetailInfo;
+                                                    if (mapped.CTFTypeCode == ctfDetail.CTFTypeCode)
                                                     {
-                                                        b = false;
+                                                        isNewType = false;
                                                     }
                                                 }
-                                                if (b)
+                                                if (isNewType)
                                                 {
                                                     Ctfs.Add(ctfDetail);
                                                 }
@@ -345,68 +345,68 @@ namespace LANVELIN.WinClient
                                  // Existing certificates for the supplier, goods, type and agent
                                  // fill in dates, remark, code, extra fields and images. If there
                                  // are several, the last one wins.
-                                 IList ctfs = cTFBillManager.LoadCTFInfos(ctfInfo.SupplierCode, ctfDetail.GoodsCode,ctfDetail.CTFTypeCode, cbAgentmadestring.Text, ctfBillInfo.IsGood);
-                                 if (ctfs.Count != 0)
+                                 IList storedCtfs = cTFBillManager.LoadCTFInfos(ctfInfo.SupplierCode, ctfDetail.GoodsCode,ctfDetail.CTFTypeCode, cbAgentmadestring.Text, ctfBillInfo.IsGood);
+                                 if (storedCtfs.Count != 0)
                                  {
-                                     for (int j = 0; j < ctfs.Count; j++)
+                                     for (int j = 0; j < storedCtfs.Count; j++)
                                      {
-                                         CTFInfo n = ctfs[j] as CTFInfo;
-                                         if (n != null)
+                                         CTFInfo stored = storedCtfs[j] as CTFInfo;
+                                         if (stored != null)
                                          {
                                              ctfDetail.OptTypets = "修改";
-                                             ctfDetail.YAuditDate = n.YAuditDate;
-                                             ctfDetail.CTFEndDate = n.CTFEndDate;
-                                             ctfDetail.CTFRemark = n.CTFRemark;
-                                             ctfDetail.CTFCode = n.CTFCode;
-                                             if (n.SJDetail.Count > 0)
+                                             ctfDetail.YAuditDate = stored.YAuditDate;
+                                             ctfDetail.CTFEndDate = stored.CTFEndDate;
+                                             ctfDetail.CTFRemark = stored.CTFRemark;
+                                             ctfDetail.CTFCode = stored.CTFCode;
+                                             if (stored.SJDetail.Count > 0)
                                              {
                                                  // Only extra-field slots already on the row are
                                                  // filled, matched by InfoID. Stored fields with no
                                                  // matching slot are dropped.
                                                  for (int k = 0; k < ctfDetail.SJdetail.Count; k++)
                                                  {
-                                                     CTFBillSubDetailInfo c = ctfDetail.SJdetail[k] as CTFBillSubDetailInfo;
-                                                     for (int h = 0; h < n.SJDetail.Count; h++)
+                                                     CTFBillSubDetailInfo subInfo = ctfDetail.SJdetail[k] as CTFBillSubDetailInfo;
+                                                     for (int h = 0; h < stored.SJDetail.Count; h++)
                                                      {
-                                                         if (c.InfoID == (n.SJDetail[h] as CTFSubInfo).InfoID)
+                                                         if (subInfo.InfoID == (stored.SJDetail[h] as CTFSubInfo).InfoID)
                                                          {
-                                                             c.InfoData = (n.SJDetail[h] as CTFSubInfo).InfoData;
+                                                             subInfo.InfoData = (stored.SJDetail[h] as CTFSubInfo).InfoData;
                                                              break;
                                                          }
                                                      }
                                                  }
                                              }
-                                             if (n.PicDetail.Count > 0)
+                                             if (stored.PicDetail.Count > 0)
                                              {
                                                  ctfDetail.PicDetail.Clear();
-                                                 foreach (CTFPicInfo c in n.PicDetail)
+                                                 foreach (CTFPicInfo picInfo in stored.PicDetail)
                                                  {
-                                                     CTFBillPicDetailInfo b = new CTFBillPicDetailInfo();
-                                                     b.PicPath = c.PicPath;
-                                                     b.PicRemark = c.PicRemark;
-                                                     b.PicSequence = c.PicSequence;
-                                                     ctfDetail.PicDetail.Add(b);
+                                                     CTFBillPicDetailInfo pic = new CTFBillPicDetailInfo();
+                                                     pic.PicPath = picInfo.PicPath;
+                                                     pic.PicRemark = picInfo.PicRemark;
+                                                     pic.PicSequence = picInfo.PicSequence;
+                                                     ctfDetail.PicDetail.Add(pic);
                                                  }
                                                  // Image bytes are looked up by PicSequence. Each new
                                                  // picture is scaled to 170x156 for the picture grid.
-                                                 Hashtable h = cTFBillManager.PicMinDetail(ctfDetail);
+                                                 Hashtable pictureBytes = cTFBillManager.PicMinDetail(ctfDetail);
                                                  for (int k = 0; k < ctfDetail.PicDetail.Count; k++)
                                                  {
-                                                     CTFBillPicDetailInfo b = ctfDetail.PicDetail[k] as CTFBillPicDetailInfo;
-                                                     if (b.IsNewPic)
+                                                     CTFBillPicDetailInfo pic = ctfDetail.PicDetail[k] as CTFBillPicDetailInfo;
+                                                     if (pic.IsNewPic)
                                                      {
-                                                         byte[] data = (byte[])h[b.PicSequence];
-                                                         b.Bt = data;
-                                                         if (b.Bt != null)
+                                                         byte[] data = (byte[])pictureBytes[pic.PicSequence];
+                                                         pic.Bt = data;
+                                                         if (pic.Bt != null)
                                                          {
-                                                             System.IO.Stream stream = new System.IO.MemoryStream(b.Bt);
+                                                             System.IO.Stream stream = new System.IO.MemoryStream(pic.Bt);
                                                              Bitmap bitmap = new Bitmap(stream);
                                                              System.Drawing.Image image = new Bitmap(bitmap, 170, 156);
-                                                             b.Pic = image;
+                                                             pic.Pic = image;
                                                              bitmap.Dispose();
                                                              stream.Dispose();
                                                          }
-                                                         b.IsNewPic = false;
+                                                         pic.IsNewPic = false;
                                                      }
                                                  }
                                                  this.bsCTFBillPicDetail.DataSource = ctfDetail.PicDetail;
@@ -415,14 +415,14 @@ namespace LANVELIN.WinClient
                                                  // placeholder image.
                                                  if (this.bsCTFBillPicDetail.List.Count == 1)
                                                  {
-                                                     CTFBillPicDetailInfo b = this.bsCTFBillPicDetail.List[0] as CTFBillPicDetailInfo;
-                                                     byte[] data = (byte[])h[b.PicSequence];
-                                                     b.Bt = data;
+                                                     CTFBillPicDetailInfo pic = this.bsCTFBillPicDetail.List[0] as CTFBillPicDetailInfo;
+                                                     byte[] data = (byte[])pictureBytes[pic.PicSequence];
+                                                     pic.Bt = data;
                                                      // A missing byte entry leaves the row without a
                                                      // thumbnail instead of failing to build the bitmap.
-                                                     if (b.Bt != null)
+                                                     if (pic.Bt != null)
                                                      {
-                                                         System.IO.Stream stream = new System.IO.MemoryStream(b.Bt);
+                                                         System.IO.Stream stream = new System.IO.MemoryStream(pic.Bt);
                                                          Bitmap bitmap = new Bitmap(stream);
                                                          System.Drawing.Image image = new Bitmap(bitmap, 100, 60);
                                                          ctfDetail.Pic = image;
@@ -595,8 +595,8 @@ namespace LANVELIN.WinClient
             this.bsCTFBillPicDetail.DataSource = ctfDetail.PicDetail;
             if (ctfDetail.PicDetail.Count == 1)
             {
-                CTFBillPicDetailInfo b = ctfDetail.PicDetail[0] as CTFBillPicDetailInfo;
-                System.Drawing.Image image = new Bitmap(b.Pic, 100, 60);
+                CTFBillPicDetailInfo pic = ctfDetail.PicDetail[0] as CTFBillPicDetailInfo;
+                System.Drawing.Image image = new Bitmap(pic.Pic, 100, 60);
                 ctfBillDetail.Pic = image;
             }
             else if (ctfDetail.PicDetail.Count > 1)
