@@ -58,17 +58,17 @@ namespace LANVELIN.WinClient
                             Detail.Quality = 1;
                         }
                         
-                        bool b = false;
+                        bool isExistRepeat = false;
                         // A duplicate of this supplier and type in the detail list clears the
                         // editor text. It also skips all loading below, so the row keeps the code
                         // and name just assigned.
-                        b = IsExistRepeatSupplierOrGivenGodd(info.SupplierCode, Detail.CTFTypeCode, this.gvDetail.FocusedRowHandle, this.bsCTFBillDetail);
-                        if (b)
+                        isExistRepeat = IsExistRepeatSupplierOrGivenGodd(info.SupplierCode, Detail.CTFTypeCode, this.gvDetail.FocusedRowHandle, this.bsCTFBillDetail);
+                        if (isExistRepeat)
                         {
                             DevExpress.XtraEditors.XtraMessageBox.Show("该索证已存在，请重新联想！");
                             e.CurrentEdit.EditValue = String.Empty;
                         }
-                        if (!b)
+                        if (!isExistRepeat)
                         {
                             IList list = cTFBillManager.FindInfoIDByCTFTypeCode(Detail.CTFTypeCode);
                             CTFTypeMappingInfo mappinfo = new CTFTypeMappingInfo();
@@ -140,23 +140,23 @@ namespace LANVELIN.WinClient
                             // field's control type, and FieldName always ends as "InfoData".
                             for (int i = 0; i < list.Count; i++)
                             {
-                                CTFBillSubDetailInfo temp = new CTFBillSubDetailInfo();
+                                CTFBillSubDetailInfo subDetail = new CTFBillSubDetailInfo();
                                 CTFTypeSubJionInfo sub = list[i] as CTFTypeSubJionInfo;
-                                temp.InfoName = sub.InfoName;
-                                temp.ControlType = sub.ControlType;
-                                temp.BillNumber = Detail.BillNumber;
-                                temp.InsideID = Detail.InsideID;
-                                temp.InfoID = sub.InfoID;
-                                temp.SubJionSequence = sub.SequenceNumber;
-                                temp.InfoData = sub.ControlDefaultData;
-                                Detail.SJdetail.Add(temp);
-                                if (temp.ControlType == CTFControlTypeEnum.文本)
+                                subDetail.InfoName = sub.InfoName;
+                                subDetail.ControlType = sub.ControlType;
+                                subDetail.BillNumber = Detail.BillNumber;
+                                subDetail.InsideID = Detail.InsideID;
+                                subDetail.InfoID = sub.InfoID;
+                                subDetail.SubJionSequence = sub.SequenceNumber;
+                                subDetail.InfoData = sub.ControlDefaultData;
+                                Detail.SJdetail.Add(subDetail);
+                                if (subDetail.ControlType == CTFControlTypeEnum.文本)
                                 {
                                     colInfoData.FieldName = "InfoData";
                                     RepositoryItemTextEdit ree = new RepositoryItemTextEdit();
                                     colInfoData.ColumnEdit = ree;
                                 }
-                                if (temp.ControlType == CTFControlTypeEnum.日期)
+                                if (subDetail.ControlType == CTFControlTypeEnum.日期)
                                 {
                                     colInfoData.FieldName = "Dated";
                                     RepositoryItemDateEdit reDate = new RepositoryItemDateEdit();
@@ -168,36 +168,36 @@ namespace LANVELIN.WinClient
                                     // managerSys. It is stored as "yyyy-MM-dd" text, although the
                                     // editor displays and edits it as "yyyyMMdd".
                                     DateTime dtNowDate = managerSys.GetCurrentDate("QSM");
-                                    temp.InfoData = dtNowDate.ToString("yyyy-MM-dd");
+                                    subDetail.InfoData = dtNowDate.ToString("yyyy-MM-dd");
                                 }
-                                if (temp.ControlType == CTFControlTypeEnum.下拉列表)
+                                if (subDetail.ControlType == CTFControlTypeEnum.下拉列表)
                                 {
                                     colInfoData.FieldName = "InfoData";
                                     CTFBillDetailInfo selCeritifyInfo = bsCTFBillDetail.Current as CTFBillDetailInfo;
                                     // The list options are read from the type's own definition for
                                     // this InfoID, not from the sub row's default.
-                                    CTFTypeSubJionInfo ct = this.cTFBillManager.LoadCTFTypeInfo(selCeritifyInfo.CTFTypeCode, temp.InfoID);
+                                    CTFTypeSubJionInfo fieldInfo = this.cTFBillManager.LoadCTFTypeInfo(selCeritifyInfo.CTFTypeCode, subDetail.InfoID);
                                     // ControlDefaultData holds entries separated by ';', each
                                     // shaped "key,text". For example, "1,A;2,B" gives the items A
                                     // and B with A as the default. An entry without a comma is its
                                     // own text.
-                                    string[] text = ct.ControlDefaultData.Split(';');
-                                    string txtData = "";
-                                    string str = text[0].ToString();
-                                    string[] strDefault = str.Split(',');
-                                    txtData = strDefault[strDefault.Length > 1 ? 1 : 0];
-                                    RepositoryItemComboBox cboPaybankCode = new RepositoryItemComboBox();
-                                    cboPaybankCode.TextEditStyle = TextEditStyles.DisableTextEditor;
-                                    colInfoData.ColumnEdit = cboPaybankCode;
-                                    foreach (string ss in text)
+                                    string[] entries = fieldInfo.ControlDefaultData.Split(';');
+                                    string defaultText = "";
+                                    string firstEntry = entries[0].ToString();
+                                    string[] firstPair = firstEntry.Split(',');
+                                    defaultText = firstPair[firstPair.Length > 1 ? 1 : 0];
+                                    RepositoryItemComboBox comboBox = new RepositoryItemComboBox();
+                                    comboBox.TextEditStyle = TextEditStyles.DisableTextEditor;
+                                    colInfoData.ColumnEdit = comboBox;
+                                    foreach (string entry in entries)
                                     {
                                         // Empty pieces are skipped, so a trailing ';' adds no
                                         // blank item. The first entry, however, is read before
                                         // this check.
-                                        if (!String.IsNullOrEmpty(ss))
-                                            cboPaybankCode.Items.Add(ListItemText(ss));
+                                        if (!String.IsNullOrEmpty(entry))
+                                            comboBox.Items.Add(ListItemText(entry));
                                     }
-                                    temp.InfoData = txtData;
+                                    subDetail.InfoData = defaultText;
                                 }
                                 colInfoData.FieldName = "InfoData";
                             }
@@ -254,41 +254,41 @@ namespace LANVELIN.WinClient
                                             Detail.PicDetail.Clear();
                                             foreach (CTFPicInfo item in ctfinfo.PicDetail)
                                             {
-                                                CTFBillPicDetailInfo temp = new CTFBillPicDetailInfo();
+                                                CTFBillPicDetailInfo pic = new CTFBillPicDetailInfo();
 
-                                                temp.PicPath = item.PicPath;
-                                                temp.PicRemark = item.PicRemark;
-                                                temp.PicSequence = item.PicSequence;
+                                                pic.PicPath = item.PicPath;
+                                                pic.PicRemark = item.PicRemark;
+                                                pic.PicSequence = item.PicSequence;
 
-                                                Detail.PicDetail.Add(temp);
+                                                Detail.PicDetail.Add(pic);
                                             }
 
                                             // The hashtable holds the picture bytes keyed by
                                             // PicSequence, so PicSequence must be copied before
                                             // this call.
-                                            Hashtable htsmallws = cTFBillManager.PicMinDetail(Detail);
+                                            Hashtable pictureBytes = cTFBillManager.PicMinDetail(Detail);
 
                                             for (int j = 0; j < Detail.PicDetail.Count; j++)
                                             {
-                                                CTFBillPicDetailInfo tempsm = Detail.PicDetail[j] as CTFBillPicDetailInfo;
+                                                CTFBillPicDetailInfo pic = Detail.PicDetail[j] as CTFBillPicDetailInfo;
                                                 // Only pictures flagged as new get bytes and an
                                                 // image. The flag is cleared afterwards so they are
                                                 // not decoded again.
-                                                if (tempsm.IsNewPic == true)
+                                                if (pic.IsNewPic == true)
                                                 {
-                                                    byte[] b1 = (byte[])htsmallws[tempsm.PicSequence];
-                                                    tempsm.Bt = b1;
-                                                    if (tempsm.Bt != null)
+                                                    byte[] b1 = (byte[])pictureBytes[pic.PicSequence];
+                                                    pic.Bt = b1;
+                                                    if (pic.Bt != null)
                                                     {
-                                                        Stream s1 = new System.IO.MemoryStream(tempsm.Bt);
-                                                        Bitmap tempbit1 = new Bitmap(s1);
+                                                        Stream stream = new System.IO.MemoryStream(pic.Bt);
+                                                        Bitmap bitmap = new Bitmap(stream);
                                                         // Pictures in the picture list are shown at 170x156.
-                                                        Image img = new Bitmap(tempbit1, 170, 156);
-                                                        tempsm.Pic = img;
-                                                        tempbit1.Dispose();
-                                                        s1.Dispose();
+                                                        Image img = new Bitmap(bitmap, 170, 156);
+                                                        pic.Pic = img;
+                                                        bitmap.Dispose();
+                                                        stream.Dispose();
                                                     }
-                                                    tempsm.IsNewPic = false;
+                                                    pic.IsNewPic = false;
 
                                                 }
                                             }
@@ -298,19 +298,19 @@ namespace LANVELIN.WinClient
                                             // image instead, at the same size.
                                             if (bsCTFBillPicDetail.List.Count == 1)
                                             {
-                                                CTFBillPicDetailInfo tempBS = bsCTFBillPicDetail.List[0] as CTFBillPicDetailInfo;
-                                                byte[] bytes = (byte[])htsmallws[tempBS.PicSequence];
-                                                tempBS.Bt = bytes;
+                                                CTFBillPicDetailInfo pic = bsCTFBillPicDetail.List[0] as CTFBillPicDetailInfo;
+                                                byte[] bytes = (byte[])pictureBytes[pic.PicSequence];
+                                                pic.Bt = bytes;
                                                 // A sequence with no bytes in the hashtable leaves
                                                 // the row picture unchanged.
-                                                if (tempBS.Bt != null)
+                                                if (pic.Bt != null)
                                                 {
-                                                    Stream s = new System.IO.MemoryStream(tempBS.Bt);
-                                                    Bitmap tempbit = new Bitmap(s);
-                                                    Image im = new Bitmap(tempbit, 100, 60);
+                                                    Stream stream = new System.IO.MemoryStream(pic.Bt);
+                                                    Bitmap bitmap = new Bitmap(stream);
+                                                    Image im = new Bitmap(bitmap, 100, 60);
                                                     Detail.Pic = im;
-                                                    tempbit.Dispose();
-                                                    s.Dispose();
+                                                    bitmap.Dispose();
+                                                    stream.Dispose();
                                                 }
                                             }
                                             else if (bsCTFBillPicDetail.List.Count > 1)
@@ -412,7 +412,7 @@ namespace LANVELIN.WinClient
             // without details gets one new empty row.
             try
             {
-                IList subIL = new ArrayList();
+                IList firstSJdetail = new ArrayList();
                 this.bsCTFBillDetail.Clear();
 
                 if (cinfo.Detail != null && cinfo.Detail.Count > 0)
@@ -445,13 +445,13 @@ namespace LANVELIN.WinClient
                         #endregion
 
                         #region 创建CTFDetail对象，并赋值
-                        ICTFBillLANVELINManager ICTFBillLANVELINManager = ObjectFactory.GetInstance<ICTFBillLANVELINManager>();
+                        ICTFBillLANVELINManager manager = ObjectFactory.GetInstance<ICTFBillLANVELINManager>();
 
-                        IList list = ICTFBillLANVELINManager.FindInfoIDByCTFTypeCode(detail.CTFTypeCode);
+                        IList list = manager.FindInfoIDByCTFTypeCode(detail.CTFTypeCode);
                         // The old values are copied before SJdetail is cleared, because the
                         // rebuilt list needs them. Fields whose InfoID no longer exists in the
                         // type are dropped.
-                        IList ilSJd = LANVELIN.WinClient.BaseForm.CreateDeepCopy<IList>(detail.SJdetail);
+                        IList oldSJdetail = LANVELIN.WinClient.BaseForm.CreateDeepCopy<IList>(detail.SJdetail);
                         if (list.Count != 0)
                         {
                             detail.SJdetail.Clear();
@@ -460,9 +460,9 @@ namespace LANVELIN.WinClient
                                 CTFBillSubDetailInfo subInfoDetail = new CTFBillSubDetailInfo();
                                 CTFTypeSubJionInfo listInfo = list[j] as CTFTypeSubJionInfo;
                                 #region 不是新单据的，给子控件中的值赋原来单据的值
-                                for (int k = 0; k < ilSJd.Count; k++)
+                                for (int k = 0; k < oldSJdetail.Count; k++)
                                 {
-                                    CTFBillSubDetailInfo subInfo = ilSJd[k] as CTFBillSubDetailInfo;
+                                    CTFBillSubDetailInfo subInfo = oldSJdetail[k] as CTFBillSubDetailInfo;
                                     if (listInfo.InfoID == subInfo.InfoID)
                                     {
                                         subInfoDetail.InfoData = subInfo.InfoData;
@@ -504,7 +504,7 @@ namespace LANVELIN.WinClient
                         // all rows are loaded.
                         if (i == 0)
                         {
-                            subIL = detail.SJdetail;
+                            firstSJdetail = detail.SJdetail;
                         }
 
                         this.bsCTFBillPicDetail.MoveFirst();
@@ -516,22 +516,22 @@ namespace LANVELIN.WinClient
 
                         if (this.bsCTFBillPicDetail.List.Count == 1)
                         {
-                            CTFBillPicDetailInfo temp = this.bsCTFBillPicDetail.List[0] as CTFBillPicDetailInfo;
-                            if (temp.IsNewPic == true)
+                            CTFBillPicDetailInfo pic = this.bsCTFBillPicDetail.List[0] as CTFBillPicDetailInfo;
+                            if (pic.IsNewPic == true)
                             {
                                 // loadedPicBytes is indexed by detail position, so its entries must be in the
                                 // same order as cinfo.Detail.
                                 Hashtable ht = loadedPicBytes[i] as Hashtable;
-                                byte[] b = (byte[])ht[temp.PicSequence];
-                                temp.Bt = b;
-                                if (temp.Bt != null)
+                                byte[] b = (byte[])ht[pic.PicSequence];
+                                pic.Bt = b;
+                                if (pic.Bt != null)
                                 {
-                                    Stream s = new System.IO.MemoryStream(temp.Bt);
-                                    Bitmap tempbit = new Bitmap(s);
-                                    Image im = new Bitmap(tempbit, 100, 60);
+                                    Stream stream = new System.IO.MemoryStream(pic.Bt);
+                                    Bitmap bitmap = new Bitmap(stream);
+                                    Image im = new Bitmap(bitmap, 100, 60);
                                     detail.Pic = im;
-                                    tempbit.Dispose();
-                                    s.Dispose();
+                                    bitmap.Dispose();
+                                    stream.Dispose();
                                 }
                             }
                         }
@@ -545,24 +545,24 @@ namespace LANVELIN.WinClient
                         // and PicRemark. Any decoded picture makes the picture list read-only.
                         for (int j = 0; j < this.bsCTFBillPicDetail.Count; j++)
                         {
-                            CTFBillPicDetailInfo temp = this.bsCTFBillPicDetail.List[j] as CTFBillPicDetailInfo;
+                            CTFBillPicDetailInfo pic = this.bsCTFBillPicDetail.List[j] as CTFBillPicDetailInfo;
 
-                            if (temp.IsNewPic == true)
+                            if (pic.IsNewPic == true)
                             {
                                 Hashtable ht = loadedPicBytes[i] as Hashtable;
-                                byte[] b = (byte[])ht[temp.PicSequence];
-                                temp.Bt = b;
-                                if (temp.Bt != null)
+                                byte[] b = (byte[])ht[pic.PicSequence];
+                                pic.Bt = b;
+                                if (pic.Bt != null)
                                 {
-                                    Stream s = new System.IO.MemoryStream(temp.Bt);
-                                    Bitmap tempbit = new Bitmap(s);
-                                    Image img = new Bitmap(tempbit, 170, 156);
-                                    temp.Pic = img;
-                                    tempbit.Dispose();
-                                    s.Dispose();
-                                    temp.IsNewPic = false;
-                                    PicPath.Add(temp.PicPath);
-                                    PicRemark.Add(temp.PicRemark);
+                                    Stream stream = new System.IO.MemoryStream(pic.Bt);
+                                    Bitmap bitmap = new Bitmap(stream);
+                                    Image img = new Bitmap(bitmap, 170, 156);
+                                    pic.Pic = img;
+                                    bitmap.Dispose();
+                                    stream.Dispose();
+                                    pic.IsNewPic = false;
+                                    PicPath.Add(pic.PicPath);
+                                    PicRemark.Add(pic.PicRemark);
                                     this.lvPic.OptionsBehavior.Editable = false;
 
                                 }
@@ -585,7 +585,7 @@ namespace LANVELIN.WinClient
                 this.bsCTFBillDetail.MoveFirst();
                 this.bsCTFBillDetail.ResetBindings(true);
                 this.bsCTFBillSubJionInfoDetail.MoveFirst();
-                this.bsCTFBillSubJionInfoDetail.DataSource = subIL;
+                this.bsCTFBillSubJionInfoDetail.DataSource = firstSJdetail;
             }
             catch (Exception ex)
             {
@@ -614,13 +614,13 @@ namespace LANVELIN.WinClient
                 }
                 employeeInfo.EmployeeName = Global.Supplier.SupplierCode;
                 employeeInfo.EmployeeCode = Global.Supplier.SupplierName;
-                ICTFBillLANVELINManager ICTFBillLANVELINManager = ObjectFactory.GetInstance<ICTFBillLANVELINManager>();
+                ICTFBillLANVELINManager manager = ObjectFactory.GetInstance<ICTFBillLANVELINManager>();
                 // The new bill is used only for its SupplierCode and BillNumber. Its BuildDate is
                 // stored in the form field date.
-                CTFBillInfo getincko = ICTFBillLANVELINManager.NewCTFBill(employeeInfo.EmployeeName, employeeInfo.EmployeeCode);
-                info.SupplierCode = getincko.SupplierCode;
-                info.BillNumber = getincko.BillNumber;
-                date = getincko.BuildDate;
+                CTFBillInfo newBill = manager.NewCTFBill(employeeInfo.EmployeeName, employeeInfo.EmployeeCode);
+                info.SupplierCode = newBill.SupplierCode;
+                info.BillNumber = newBill.BillNumber;
+                date = newBill.BuildDate;
                 // Init runs before the goods are copied, so the copied goods values remain on the
                 // row.
                 info.Init();
@@ -685,7 +685,7 @@ namespace LANVELIN.WinClient
         {
             try
             {
-                bool b = false;
+                bool isValid = false;
                 string infomessage = string.Empty;
                 if (string.IsNullOrEmpty(Detail.CTFTypeName))
                 {
@@ -694,16 +694,16 @@ namespace LANVELIN.WinClient
                 }
                 else
                 {
-                    b = true;
+                    isValid = true;
                 }
-                if (!b)
+                if (!isValid)
                 {
                     if (isShowHit)
                     {
                         XtraMessageBox.Show(infomessage);
                     }
                 }
-                return b;
+                return isValid;
             }
             catch (Exception ex)
             {
@@ -772,14 +772,14 @@ namespace LANVELIN.WinClient
                             }
                             employeeInfo.EmployeeName = Global.Supplier.SupplierCode;
                             employeeInfo.EmployeeCode = Global.Supplier.SupplierName;
-                            ICTFBillLANVELINManager ICTFBillLANVELINManager = ObjectFactory.GetInstance<ICTFBillLANVELINManager>();
-                            CTFBillInfo getincko = ICTFBillLANVELINManager.NewCTFBill(employeeInfo.EmployeeName, employeeInfo.EmployeeCode);
-                            info.SupplierCode = getincko.SupplierCode;
-                            info.BillNumber = getincko.BillNumber;
+                            ICTFBillLANVELINManager manager = ObjectFactory.GetInstance<ICTFBillLANVELINManager>();
+                            CTFBillInfo newBill = manager.NewCTFBill(employeeInfo.EmployeeName, employeeInfo.EmployeeCode);
+                            info.SupplierCode = newBill.SupplierCode;
+                            info.BillNumber = newBill.BillNumber;
                             // This placeholder fills the type name, so a new row passes
                             // IsValidCTFBillDetail even before a type is picked.
                             info.CTFTypeName = "请点击此处回车";
-                            date = getincko.BuildDate;
+                            date = newBill.BuildDate;
                             info.Init();
                             if (Detail != null)
                             {
