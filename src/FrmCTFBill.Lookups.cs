@@ -99,7 +99,7 @@ namespace LANVELIN.WinClient
                       {
                           // The review date can be edited only when the mapping says review is
                           // needed; without a mapping the column keeps its current state.
-                          if ((int)cTFTypeMapping.IsNeedAudit == 0)
+                          if (cTFTypeMapping.IsNeedAudit == 0)
                           {
                               colYAuditDate.OptionsColumn.ReadOnly = true;
                           }
@@ -354,7 +354,7 @@ namespace LANVELIN.WinClient
                 associateGoodsCode.BaseAssociate.Associated += new AssociateBase.AssociateEventHandler(AbstractassociatecateEventHandler);
 
                 associateGoodsName = new GridAssociate("QSM", "gdGoodsName", AssociateManager, AssociateModeEnum.简码配置索证物品选择名称, null);
-                ((RepositoryItemTextEdit)associateGoodsName).Mask.ShowPlaceHolders = false;
+                associateGoodsName.Mask.ShowPlaceHolders = false;
                 associateGoodsName.BaseAssociate.Associated += new AssociateBase.AssociateEventHandler(AbstractassociatecateEventHandler);
 
                 associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.关键字.ToString(), string.Empty);
@@ -416,15 +416,15 @@ namespace LANVELIN.WinClient
                 associateGoodsCode.BaseAssociate.Associated += new AssociateBase.AssociateEventHandler(AbstractassociateGoodsEventHandler);
 
                 associateGoodsName = new GridAssociate("QSM", "gdGoodsName", AssociateManager, AssociateModeEnum.简码配置物品名称选择, null);
-                ((RepositoryItemTextEdit)associateGoodsName).Mask.ShowPlaceHolders = false;
+                associateGoodsName.Mask.ShowPlaceHolders = false;
                 associateGoodsName.BaseAssociate.Associated += new AssociateBase.AssociateEventHandler(AbstractassociateGoodsEventHandler);
 
                 associateGoodsNo = new GridAssociate("QSM", "gdGoodsNo", AssociateManager, AssociateModeEnum.简码配置货号选择, null);
-                ((RepositoryItemTextEdit)associateGoodsNo).Mask.ShowPlaceHolders = false;
+                associateGoodsNo.Mask.ShowPlaceHolders = false;
                 associateGoodsNo.BaseAssociate.Associated += new AssociateBase.AssociateEventHandler(AbstractassociateGoodsEventHandler);
 
                 associateBaseBarCode = new GridAssociate("QSM", "gdBaseBarCode", AssociateManager, AssociateModeEnum.简码配置条码选择, null);
-                ((RepositoryItemTextEdit)associateBaseBarCode).Mask.ShowPlaceHolders = false;
+                associateBaseBarCode.Mask.ShowPlaceHolders = false;
                 associateBaseBarCode.BaseAssociate.Associated += new AssociateBase.AssociateEventHandler(AbstractassociateGoodsEventHandler);
 
                 associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.关键字.ToString(), string.Empty);

@@ -78,7 +78,7 @@ namespace LANVELIN.WinClient
                             if (frmType == "1")
                             {
                                 mappinfo = cTFBillManager.LoadCTFTypeMappingInfo(Detail.CTFTypeCode, 1, 1);
-                                if ((( object )mappinfo) != null)
+                                if (mappinfo != null)
                                 {
                                     Detail.Quality = mappinfo.Quality;
                                     Detail.IsNeedAudit = mappinfo.IsNeedAudit;
@@ -94,7 +94,7 @@ namespace LANVELIN.WinClient
                                     Type = 0;
                                 }
                                 mappinfo = cTFBillManager.LoadCTFTypeMappingInfo(Detail.CTFTypeCode, 0, Type);
-                                if ((( object )mappinfo) != null)
+                                if (mappinfo != null)
                                 {
                                     Detail.Quality = mappinfo.Quality;
                                     Detail.IsNeedAudit = mappinfo.IsNeedAudit;
@@ -102,7 +102,7 @@ namespace LANVELIN.WinClient
                             }
                             // The audit date column is one grid column shared by every row. Its
                             // read-only state follows the row whose type was picked last.
-                            if ((( object )mappinfo) != null)
+                            if (mappinfo != null)
                             {
                                 if (mappinfo.IsNeedAudit == 0)
                                 {
