@@ -563,7 +563,7 @@ namespace LANVELIN.WinClient
             if (ctfBillDetail.CTFTypeCode != "")
             {
                 int newly = 0;
-                if (ctfBillDetail.AuditeSign == 2)
+                if (ctfBillDetail.AuditeSign == (int)CTFAuditeSignEnum.ChangeP)
                 {
                     newly = 1;
                 }
