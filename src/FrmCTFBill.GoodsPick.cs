@@ -97,8 +97,7 @@ namespace LANVELIN.WinClient
                                 bool listed = false;
                                 for (int i = 0; i < cbAgentmadestring.Properties.Items.Count; i++)
                                 {
-                                    string a = cbAgentmadestring.Properties.Items[i].ToString();
-                                    if (a == cbAgentmadestring.Text)
+                                    if (cbAgentmadestring.Properties.Items[i].ToString() == cbAgentmadestring.Text)
                                     {
                                         listed = true;
                                     }
@@ -395,14 +394,12 @@ namespace LANVELIN.WinClient
                                                      CTFBillPicDetailInfo pic = ctfDetail.PicDetail[k] as CTFBillPicDetailInfo;
                                                      if (pic.IsNewPic)
                                                      {
-                                                         byte[] data = (byte[])pictureBytes[pic.PicSequence];
-                                                         pic.Bt = data;
+                                                         pic.Bt = (byte[])pictureBytes[pic.PicSequence];
                                                          if (pic.Bt != null)
                                                          {
                                                              System.IO.Stream stream = new System.IO.MemoryStream(pic.Bt);
                                                              Bitmap bitmap = new Bitmap(stream);
-                                                             System.Drawing.Image image = new Bitmap(bitmap, 170, 156);
-                                                             pic.Pic = image;
+                                                             pic.Pic = new Bitmap(bitmap, 170, 156);
                                                              bitmap.Dispose();
                                                              stream.Dispose();
                                                          }
@@ -416,24 +413,21 @@ namespace LANVELIN.WinClient
                                                  if (this.bsCTFBillPicDetail.List.Count == 1)
                                                  {
                                                      CTFBillPicDetailInfo pic = this.bsCTFBillPicDetail.List[0] as CTFBillPicDetailInfo;
-                                                     byte[] data = (byte[])pictureBytes[pic.PicSequence];
-                                                     pic.Bt = data;
+                                                     pic.Bt = (byte[])pictureBytes[pic.PicSequence];
                                                      // A missing byte entry leaves the row without a
                                                      // thumbnail instead of failing to build the bitmap.
                                                      if (pic.Bt != null)
                                                      {
                                                          System.IO.Stream stream = new System.IO.MemoryStream(pic.Bt);
                                                          Bitmap bitmap = new Bitmap(stream);
-                                                         System.Drawing.Image image = new Bitmap(bitmap, 100, 60);
-                                                         ctfDetail.Pic = image;
+                                                         ctfDetail.Pic = new Bitmap(bitmap, 100, 60);
                                                          bitmap.Dispose();
                                                          stream.Dispose();
                                                      }
                                                  }
                                                  else if (this.bsCTFBillPicDetail.List.Count > 1)
                                                  {
-                                                     System.Drawing.Image q = new Bitmap(this.peVisible.Image, 100, 60);
-                                                     ctfDetail.Pic = q;
+                                                     ctfDetail.Pic = new Bitmap(this.peVisible.Image, 100, 60);
                                                  }
                                                  this.bsCTFBillDetail.ResetBindings(true);
                                              }
@@ -596,13 +590,11 @@ namespace LANVELIN.WinClient
             if (ctfDetail.PicDetail.Count == 1)
             {
                 CTFBillPicDetailInfo pic = ctfDetail.PicDetail[0] as CTFBillPicDetailInfo;
-                System.Drawing.Image image = new Bitmap(pic.Pic, 100, 60);
-                ctfBillDetail.Pic = image;
+                ctfBillDetail.Pic = new Bitmap(pic.Pic, 100, 60);
             }
             else if (ctfDetail.PicDetail.Count > 1)
             {
-                System.Drawing.Image q = new Bitmap(this.peVisible.Image, 100, 60);
-                ctfBillDetail.Pic = q;
+                ctfBillDetail.Pic = new Bitmap(this.peVisible.Image, 100, 60);
             }
             else if (ctfDetail.PicDetail.Count == 0)
             {
@@ -697,8 +689,7 @@ namespace LANVELIN.WinClient
             if (ctfBillDetail.YAuditDate != "" && ctfBillDetail.CTFTypeName != "税务登记证")
             {
                 DateTime dt = DateTime.ParseExact(ctfBillDetail.YAuditDate, "yyyyMMdd", null);
-                DateTime dts = dt.AddYears(1);
-                ctfBillDetail.CTFEndDate = dts.ToString("yyyyMMdd");
+                ctfBillDetail.CTFEndDate = dt.AddYears(1).ToString("yyyyMMdd");
             }
             bsCTFBillDetail.ResetBindings(true); 
         }

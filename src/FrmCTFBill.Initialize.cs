@@ -343,16 +343,14 @@ namespace LANVELIN.WinClient
                                     CTFBillPicDetailInfo pic = cTFBillDetailInfo.PicDetail[k] as CTFBillPicDetailInfo;
                                     if (pic.IsNewPic)
                                     {
-                                        byte[] adjunct = (byte[])hashtable[pic.PicSequence];
-                                        pic.Bt = adjunct;
+                                        pic.Bt = (byte[])hashtable[pic.PicSequence];
                                         if (pic.Bt != null)
                                         {
                                             Stream stream = new MemoryStream(pic.Bt);
                                             Bitmap bitmap = new Bitmap(stream);
                                             // Each picture is scaled to 170×156 for the picture grid.
                                             // This size does not depend on the source image's size.
-                                            Image image3 = new Bitmap(bitmap, 170, 156);
-                                            pic.Pic = image3;
+                                            pic.Pic = new Bitmap(bitmap, 170, 156);
                                             bitmap.Dispose();
                                             stream.Dispose();
                                         }
@@ -364,24 +362,21 @@ namespace LANVELIN.WinClient
                                 if (bsCTFBillPicDetail.List.Count == 1)
                                 {
                                     CTFBillPicDetailInfo pic = bsCTFBillPicDetail.List[0] as CTFBillPicDetailInfo;
-                                    byte[] adjunct = (byte[])hashtable[pic.PicSequence];
-                                    pic.Bt = adjunct;
+                                    pic.Bt = (byte[])hashtable[pic.PicSequence];
                                     // A missing byte entry for the sequence leaves the row without
                                     // a thumbnail instead of building a stream from null.
                                     if (pic.Bt != null)
                                     {
                                         Stream stream = new MemoryStream(pic.Bt);
                                         Bitmap bitmap = new Bitmap(stream);
-                                        Image image3 = new Bitmap(bitmap, 100, 60);
-                                        cTFBillDetailInfo.Pic = image3;
+                                        cTFBillDetailInfo.Pic = new Bitmap(bitmap, 100, 60);
                                         bitmap.Dispose();
                                         stream.Dispose();
                                     }
                                 }
                                 else if (bsCTFBillPicDetail.List.Count > 1)
                                 {
-                                    Image image3 = new Bitmap(peVisible.Image, 100, 60);
-                                    cTFBillDetailInfo.Pic = image3;
+                                    cTFBillDetailInfo.Pic = new Bitmap(peVisible.Image, 100, 60);
                                 }
                                 bsCTFBillDetail.ResetBindings(true);
                             }

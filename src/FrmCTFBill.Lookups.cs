@@ -39,8 +39,7 @@ namespace LANVELIN.WinClient
                 CTFBillDetailInfo cBillDetailInfo = (CTFBillDetailInfo)bsCTFBillDetail.Current;
                 DataRow row = e.CurrentDataRow;
                 CTFBillInfo cBillInfo = (CTFBillInfo)bsCurrentCTFBill.Current;
-                RepositoryItemTextEdit item = new RepositoryItemTextEdit();
-                colOptType.ColumnEdit = item;
+                colOptType.ColumnEdit = new RepositoryItemTextEdit();
                 // Every type pick starts the row as a new entry; it is only marked as a change
                 // further down when a matching certificate is found.
                 cBillDetailInfo.OptType = 0;//每次联想设置为新增
@@ -129,11 +128,10 @@ namespace LANVELIN.WinClient
                           {
 
                               case CTFControlTypeEnum.文本:
-                                  RepositoryItemTextEdit item0 = new RepositoryItemTextEdit();
                                   // colInfoData has one ColumnEdit for the whole column, so each
                                   // field overwrites it and the last field's control type decides
                                   // the editor.
-                                  colInfoData.ColumnEdit = item0;
+                                  colInfoData.ColumnEdit = new RepositoryItemTextEdit();
                                   break;
                               case CTFControlTypeEnum.日期:
                                   RepositoryItemDateEdit dateEdit = new RepositoryItemDateEdit();
@@ -257,9 +255,8 @@ namespace LANVELIN.WinClient
                                             CTFBillPicDetailInfo billPic = cBillDetailInfo.PicDetail[z] as CTFBillPicDetailInfo;
                                             if (billPic.IsNewPic)
                                             {
-                                                byte[] b = (byte[])pictureBytes[billPic.PicSequence];
                                                 //整体数据
-                                                billPic.Bt = b;
+                                                billPic.Bt = (byte[])pictureBytes[billPic.PicSequence];
                                                 //整体图片
                                                 if (billPic.Bt != null)
                                                 {
@@ -268,8 +265,7 @@ namespace LANVELIN.WinClient
                                                     // Grid thumbnails are scaled to 170 by 156 whatever
                                                     // the source size; the flag is cleared so later
                                                     // passes do not rebuild them.
-                                                    Image image = new Bitmap(bitmap, 170, 156);
-                                                    billPic.Pic = image;
+                                                    billPic.Pic = new Bitmap(bitmap, 170, 156);
                                                     bitmap.Dispose();
                                                     stream.Dispose();
                                                 }
@@ -285,24 +281,21 @@ namespace LANVELIN.WinClient
                                         {
                                             //预览图
                                             CTFBillPicDetailInfo billPic = bsCTFBillPicDetail.List[0] as CTFBillPicDetailInfo;
-                                            byte[] by = (byte[])pictureBytes[billPic.PicSequence];
                                             //整体数据
-                                            billPic.Bt = by;
+                                            billPic.Bt = (byte[])pictureBytes[billPic.PicSequence];
                                             //整体图片
                                             if (billPic.Bt != null)
                                             {
                                                 Stream stream = new MemoryStream(billPic.Bt);
                                                 Bitmap bitmap = new Bitmap(stream);
-                                                Image image = new Bitmap(bitmap, 100, 60);
-                                                cBillDetailInfo.Pic = image;
+                                                cBillDetailInfo.Pic = new Bitmap(bitmap, 100, 60);
                                                 bitmap.Dispose();
                                                 stream.Dispose();
                                             }
                                         }
                                         else if (bsCTFBillPicDetail.List.Count > 1)
                                         {
-                                            Image image = new Bitmap(this.peVisible.Image, 100, 60);
-                                            cBillDetailInfo.Pic = image;
+                                            cBillDetailInfo.Pic = new Bitmap(this.peVisible.Image, 100, 60);
                                         }
                                     }
                                     // Refreshes the detail grid so the copied dates, code and

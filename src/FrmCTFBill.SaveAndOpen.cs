@@ -420,8 +420,7 @@ namespace LANVELIN.WinClient
                             // already stored are not sent again.
                             if (detailInfo.IsNewPic)
                             {
-                                byte[] filebint = FileToBinary(detailInfo.PicPath);
-                                ht[detailInfo.PicSequence] = filebint;
+                                ht[detailInfo.PicSequence] = FileToBinary(detailInfo.PicPath);
                             }
                             bsCTFBillPicDetail.ResetBindings(true);
                     }
@@ -699,16 +698,14 @@ namespace LANVELIN.WinClient
                             {
                                 Stream stream = new MemoryStream(pic.Bt);
                                 Bitmap bitmap = new Bitmap(stream);
-                                Image img = new Bitmap(bitmap, 100, 60);
-                                ctfdetailinfo.Pic = img;
+                                ctfdetailinfo.Pic = new Bitmap(bitmap, 100, 60);
                                 bitmap.Dispose();
                                 stream.Dispose();
                             }
                         }
                         else if (ctfdetailinfo.PicDetail.Count > 1)
                         {
-                            Image img = new Bitmap(this.peVisible.Image, 100, 60);
-                            ctfdetailinfo.Pic = img;
+                            ctfdetailinfo.Pic = new Bitmap(this.peVisible.Image, 100, 60);
                         }
 
                     }
@@ -719,8 +716,7 @@ namespace LANVELIN.WinClient
                     BreakBillToBillDetail(ctfinfo);
                     // Passes Int32.MinValue as the previous handle, the same marker that
                     // gvCTFSub_FocusedRowChanged treats as having no real prior row.
-                    FocusedRowChangedEventArgs ef = new FocusedRowChangedEventArgs(Int32.MinValue, 0);
-                    this.gvDetail_FocusedRowChanged(null, ef);
+                    this.gvDetail_FocusedRowChanged(null, new FocusedRowChangedEventArgs(Int32.MinValue, 0));
                     // Loading is not an edit, so both flags are reset after the bindings have
                     // fired.
                     gInsertSign = false;
@@ -750,8 +746,7 @@ namespace LANVELIN.WinClient
                         //控件类型Edit
                         if (subDetailInfo.ControlType == CTFControlTypeEnum.文本)
                         {
-                            RepositoryItemTextEdit riteEdit = new RepositoryItemTextEdit();
-                            colInfoData.ColumnEdit = riteEdit;
+                            colInfoData.ColumnEdit = new RepositoryItemTextEdit();
                         }
                         if (subDetailInfo.ControlType == CTFControlTypeEnum.日期)
                         {
@@ -768,11 +763,10 @@ namespace LANVELIN.WinClient
                             CTFTypeSubJionInfo fieldInfo = cTFBillManager.LoadCTFTypeInfo(currentDetail.CTFTypeCode, subDetailInfo.InfoID);
                             if (fieldInfo != null)
                             {
-                                string cont = fieldInfo.ControlDefaultData;
                                 // ControlDefaultData is a list of "code,text" pairs split by ';'.
                                 // For example, "1,合格;2,不合格;" gives the items 合格 and 不合格. An item
                                 // without a comma is its own text.
-                                string[] list = cont.Split(';');
+                                string[] list = fieldInfo.ControlDefaultData.Split(';');
                                 RepositoryItemComboBox objCombo = new RepositoryItemComboBox();
                                 // With the text editor disabled, only values from the list can be
                                 // chosen.
@@ -823,9 +817,8 @@ namespace LANVELIN.WinClient
         {
             try
             {
-                int handle = e.RowHandle;
                 // A handle of -1 or an empty list gets no styling.
-                if (handle == -1 || bsCTFBillDetail.List.Count == 0)
+                if (e.RowHandle == -1 || bsCTFBillDetail.List.Count == 0)
                 {
                     return;
                 }

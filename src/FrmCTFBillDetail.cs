@@ -153,8 +153,7 @@ namespace LANVELIN.WinClient
                                 if (subDetail.ControlType == CTFControlTypeEnum.文本)
                                 {
                                     colInfoData.FieldName = "InfoData";
-                                    RepositoryItemTextEdit ree = new RepositoryItemTextEdit();
-                                    colInfoData.ColumnEdit = ree;
+                                    colInfoData.ColumnEdit = new RepositoryItemTextEdit();
                                 }
                                 if (subDetail.ControlType == CTFControlTypeEnum.日期)
                                 {
@@ -276,15 +275,13 @@ namespace LANVELIN.WinClient
                                                 // not decoded again.
                                                 if (pic.IsNewPic == true)
                                                 {
-                                                    byte[] b1 = (byte[])pictureBytes[pic.PicSequence];
-                                                    pic.Bt = b1;
+                                                    pic.Bt = (byte[])pictureBytes[pic.PicSequence];
                                                     if (pic.Bt != null)
                                                     {
                                                         Stream stream = new System.IO.MemoryStream(pic.Bt);
                                                         Bitmap bitmap = new Bitmap(stream);
                                                         // Pictures in the picture list are shown at 170x156.
-                                                        Image img = new Bitmap(bitmap, 170, 156);
-                                                        pic.Pic = img;
+                                                        pic.Pic = new Bitmap(bitmap, 170, 156);
                                                         bitmap.Dispose();
                                                         stream.Dispose();
                                                     }
@@ -299,24 +296,21 @@ namespace LANVELIN.WinClient
                                             if (bsCTFBillPicDetail.List.Count == 1)
                                             {
                                                 CTFBillPicDetailInfo pic = bsCTFBillPicDetail.List[0] as CTFBillPicDetailInfo;
-                                                byte[] bytes = (byte[])pictureBytes[pic.PicSequence];
-                                                pic.Bt = bytes;
+                                                pic.Bt = (byte[])pictureBytes[pic.PicSequence];
                                                 // A sequence with no bytes in the hashtable leaves
                                                 // the row picture unchanged.
                                                 if (pic.Bt != null)
                                                 {
                                                     Stream stream = new System.IO.MemoryStream(pic.Bt);
                                                     Bitmap bitmap = new Bitmap(stream);
-                                                    Image im = new Bitmap(bitmap, 100, 60);
-                                                    Detail.Pic = im;
+                                                    Detail.Pic = new Bitmap(bitmap, 100, 60);
                                                     bitmap.Dispose();
                                                     stream.Dispose();
                                                 }
                                             }
                                             else if (bsCTFBillPicDetail.List.Count > 1)
                                             {
-                                                Image im = new Bitmap(this.peVisible.Image, 100, 60);
-                                                Detail.Pic = im;
+                                                Detail.Pic = new Bitmap(this.peVisible.Image, 100, 60);
 
                                             }
                                         }
@@ -389,8 +383,7 @@ namespace LANVELIN.WinClient
                 this.BreakBillToBillDetail(info);
                 // int.MinValue as the previous handle signals "no previous row" to the focus
                 // handler.
-                FocusedRowChangedEventArgs er = new FocusedRowChangedEventArgs(int.MinValue, 0);
-                gvDetail_FocusedRowChanged(this.gvDetail, er);
+                gvDetail_FocusedRowChanged(this.gvDetail, new FocusedRowChangedEventArgs(int.MinValue, 0));
                 this.gvDetail.OptionsBehavior.Editable = true;
                 lvPic.OptionsBehavior.Editable = true;
             }
@@ -522,14 +515,12 @@ namespace LANVELIN.WinClient
                                 // loadedPicBytes is indexed by detail position, so its entries must be in the
                                 // same order as cinfo.Detail.
                                 Hashtable ht = loadedPicBytes[i] as Hashtable;
-                                byte[] b = (byte[])ht[pic.PicSequence];
-                                pic.Bt = b;
+                                pic.Bt = (byte[])ht[pic.PicSequence];
                                 if (pic.Bt != null)
                                 {
                                     Stream stream = new System.IO.MemoryStream(pic.Bt);
                                     Bitmap bitmap = new Bitmap(stream);
-                                    Image im = new Bitmap(bitmap, 100, 60);
-                                    detail.Pic = im;
+                                    detail.Pic = new Bitmap(bitmap, 100, 60);
                                     bitmap.Dispose();
                                     stream.Dispose();
                                 }
@@ -537,8 +528,7 @@ namespace LANVELIN.WinClient
                         }
                         else if (this.bsCTFBillPicDetail.List.Count > 1)
                         {
-                            Image im = new Bitmap(this.peVisible.Image, 100, 60);
-                            detail.Pic = im;
+                            detail.Pic = new Bitmap(this.peVisible.Image, 100, 60);
 
                         }
                         // Every new picture is decoded to a 170x156 image and recorded in PicPath
@@ -550,14 +540,12 @@ namespace LANVELIN.WinClient
                             if (pic.IsNewPic == true)
                             {
                                 Hashtable ht = loadedPicBytes[i] as Hashtable;
-                                byte[] b = (byte[])ht[pic.PicSequence];
-                                pic.Bt = b;
+                                pic.Bt = (byte[])ht[pic.PicSequence];
                                 if (pic.Bt != null)
                                 {
                                     Stream stream = new System.IO.MemoryStream(pic.Bt);
                                     Bitmap bitmap = new Bitmap(stream);
-                                    Image img = new Bitmap(bitmap, 170, 156);
-                                    pic.Pic = img;
+                                    pic.Pic = new Bitmap(bitmap, 170, 156);
                                     bitmap.Dispose();
                                     stream.Dispose();
                                     pic.IsNewPic = false;
@@ -883,8 +871,7 @@ namespace LANVELIN.WinClient
                         this.gvDetail.FocusedRowChanged += new FocusedRowChangedEventHandler(this.gvDetail_FocusedRowChanged);
                         // After the handlers are attached again, the focus handler is called once
                         // for the row now focused.
-                        FocusedRowChangedEventArgs er = new FocusedRowChangedEventArgs(int.MinValue, this.gvDetail.FocusedRowHandle);
-                        gvDetail_FocusedRowChanged(null, er);
+                        gvDetail_FocusedRowChanged(null, new FocusedRowChangedEventArgs(int.MinValue, this.gvDetail.FocusedRowHandle));
                     }
                     else
                     {
