@@ -152,8 +152,8 @@ namespace LANVELIN.WinClient
 						    string today = string.Empty;
                             // The warning window is based on the server date for QSM, not the
                             // local clock.
-                            DateTime df = managerSys.GetCurrentDate("QSM");
-                            today = df.ToString("yyyyMMdd");
+                            DateTime now = managerSys.GetCurrentDate("QSM");
+                            today = now.ToString("yyyyMMdd");
                             string warningDays = WaringDay();
                             string sqlWhere = string.Empty;
                             int IsGoods;
@@ -166,12 +166,12 @@ namespace LANVELIN.WinClient
                             // The warning horizon is today plus the warning days. For example,
                             // with today 20240110 and 30 warning days, ends = 20240209 and
                             // yauditDate = 20230209.
-                            DateTime dfend = df.AddDays(string.IsNullOrEmpty(warningDays) ? 0 : Convert.ToDouble(warningDays));      //当前日期加上预警天数
+                            DateTime warningEnd = now.AddDays(string.IsNullOrEmpty(warningDays) ? 0 : Convert.ToDouble(warningDays));      //当前日期加上预警天数
                             // An annual audit counts as due when it was done on or before one year
                             // back from the horizon.
-                            DateTime dfendYear = dfend.AddYears(-1);               //当前日期加上预警天数减去一年
-                            string ends = dfend.ToString("yyyyMMdd");        
-                            string yauditDate = dfendYear.ToString("yyyyMMdd");   
+                            DateTime auditWarningEnd = warningEnd.AddYears(-1);               //当前日期加上预警天数减去一年
+                            string ends = warningEnd.ToString("yyyyMMdd");        
+                            string yauditDate = auditWarningEnd.ToString("yyyyMMdd");   
 						    // Certificates held by a supplier for goods are also filtered by
 						    // supplier. Category-level ones are matched only on the code.
 						    if (IsGoods == 1)
