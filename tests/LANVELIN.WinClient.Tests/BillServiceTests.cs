@@ -276,10 +276,10 @@ namespace LANVELIN.WinClient.Tests
             return new CTFBillPicDetailInfo { PicSequence = sequence, PicPath = path, PicRemark = "图" + sequence };
         }
 
-        /// <summary>Saves the bill with these cards as the form does: InsideID the position, the bytes of new pictures in hs.</summary>
+        /// <summary>Saves the bill with these cards as the form does: InsideID the position, the bytes of new pictures in newPicBytes.</summary>
         private static Hashtable Save(CTFBillInfo bill, params CTFBillDetailInfo[] cards)
         {
-            Hashtable hs = new Hashtable();
+            Hashtable newPicBytes = new Hashtable();
             bill.Detail.Clear();
             for (int i = 0; i < cards.Length; i++)
             {
@@ -290,11 +290,11 @@ namespace LANVELIN.WinClient.Tests
                 {
                     pictures[picture.PicSequence] = new byte[] { (byte)i, (byte)picture.PicSequence };
                 }
-                hs[i] = pictures;
+                newPicBytes[i] = pictures;
             }
-            Assert.Equal((int)ExecuteResult.Success, Bills.SaveCTFBill(bill, hs).ReturnCode);
+            Assert.Equal((int)ExecuteResult.Success, Bills.SaveCTFBill(bill, newPicBytes).ReturnCode);
             bill.IsNewBill = false;
-            return hs;
+            return newPicBytes;
         }
 
         /// <summary>The types 5001 returns for the supplier S001's certificates of the goods code, as FrmLoadCTFGoodsSet asks.</summary>
