@@ -28,14 +28,14 @@ namespace LANVELIN.WinClient
         #region"参数"
         IList PicPath = new ArrayList();
         IList PicRemark = new ArrayList();
-        IList deletes = new ArrayList();
-        IList dates = new ArrayList();//保存供应商类别对应的商品类别
+        IList requiredCTFTypes = new ArrayList();
+        IList moduleFlags = new ArrayList();//保存供应商类别对应的商品类别
         string frmType = string.Empty;
         string date = string.Empty;
         string SUPINPUTCTFRULE = string.Empty;//录入证件规则
-        Hashtable hs = new Hashtable();
-        int num = 2;
-        Hashtable hta = new Hashtable();//保存隐藏值
+        Hashtable newPicBytes = new Hashtable();
+        int askIfReviewed = 2;
+        Hashtable loadedPicBytes = new Hashtable();//保存隐藏值
         #endregion
 
         #region"service"
@@ -88,7 +88,7 @@ namespace LANVELIN.WinClient
                     bbiGoods.ButtonStyle = BarButtonStyle.Check;
                     bbiCategory.ButtonStyle = BarButtonStyle.Check;
                     //获取供应商对应的商品类别
-                    dates = Tabletime();
+                    moduleFlags = Tabletime();
                     //获取供应商信息
                     peSuppCode.Text = Global.Supplier.SupplierCode;
                     peSuppName.Text = Global.Supplier.SupplierName;
@@ -147,7 +147,7 @@ namespace LANVELIN.WinClient
             //初始化供应商证件类型关联
             SupplierCTFTypeAssociate();
             //初始化商品编码关联
-            GoodsAssociate(dates);
+            GoodsAssociate(moduleFlags);
             frmType = "1";
             //录入证件信息的规则是全部还是简略
             IList sysList = new ArrayList();
@@ -173,19 +173,19 @@ namespace LANVELIN.WinClient
             IList commCTFTypeMaps = new ArrayList();
             //加载供应商公有证件详细及明细子项
             commCTFTypeMaps = cTFBillManager.LoadCTFTypeMaps(1, 0, "", "", peSuppCode.Text, cbAgentmadestring.Text);
-            deletes = cTFBillManager.LoadCTFTypeMaps(1, 0, "", "", peSuppCode.Text, cbAgentmadestring.Text);
+            requiredCTFTypes = cTFBillManager.LoadCTFTypeMaps(1, 0, "", "", peSuppCode.Text, cbAgentmadestring.Text);
             string today = string.Empty;
             DateTime now = managerSys.GetCurrentDate("QSM");
             today = now.ToString("yyyyMMdd");
             string warningDays = WaringDay();
             string sql = string.Empty;
-            // Example: with 30 warning days, d3 is today plus 30 days and d2 is that day one year
+            // Example: with 30 warning days, warningEnd is today plus 30 days and auditWarningEnd is that day one year
             // earlier. A certificate matches if it has already ended, ends within 30 days, or its
-            // yearly audit date is on or before d2.
-            DateTime d3 = now.AddDays(string.IsNullOrEmpty(warningDays) ? 0 : Convert.ToDouble(warningDays));
-            DateTime d2 = d3.AddYears(-1);
-            string minvalisdate = d3.ToString("yyyyMMdd");
-            string maxconsignmentdate = d2.ToString("yyyyMMdd");
+            // yearly audit date is on or before auditWarningEnd.
+            DateTime warningEnd = now.AddDays(string.IsNullOrEmpty(warningDays) ? 0 : Convert.ToDouble(warningDays));
+            DateTime auditWarningEnd = warningEnd.AddYears(-1);
+            string minvalisdate = warningEnd.ToString("yyyyMMdd");
+            string maxauditdate = auditWarningEnd.ToString("yyyyMMdd");
             // Single quotes are doubled so the supplier code and agent text stay inside their SQL
             // string literals. GoodsCode='' limits the query to supplier-level certificates that
             // are not tied to any goods.
@@ -194,7 +194,7 @@ namespace LANVELIN.WinClient
             // way as the dates they encode.
             sql = sql + "(('" + today + "' > CTFEndDate )";
             sql = sql + "or('" + minvalisdate + "' >= CTFEndDate)";
-            sql = sql + "or(YAuditDate !='' and '" + maxconsignmentdate + "' >= YAuditDate))";
+            sql = sql + "or(YAuditDate !='' and '" + maxauditdate + "' >= YAuditDate))";
 
             try
             {
@@ -343,17 +343,15 @@ namespace LANVELIN.WinClient
                                     CTFBillPicDetailInfo pic = cTFBillDetailInfo.PicDetail[k] as CTFBillPicDetailInfo;
                                     if (pic.IsNewPic)
                                     {
-                                        byte[] adjunct = (byte[])hashtable[pic.PicSequence];
-                                        pic.Bt = adjunct;
+                                        pic.Bt = (byte[])hashtable[pic.PicSequence];
                                         if (pic.Bt != null)
                                         {
                                             Stream stream = new MemoryStream(pic.Bt);
-                                            Bitmap image2 = new Bitmap(stream);
+                                            Bitmap bitmap = new Bitmap(stream);
                                             // Each picture is scaled to 170×156 for the picture grid.
                                             // This size does not depend on the source image's size.
-                                            Image image3 = new Bitmap(image2, 170, 156);
-                                            pic.Pic = image3;
-                                            image2.Dispose();
+                                            pic.Pic = new Bitmap(bitmap, 170, 156);
+                                            bitmap.Dispose();
                                             stream.Dispose();
                                         }
                                         pic.IsNewPic = false;
@@ -363,25 +361,22 @@ namespace LANVELIN.WinClient
                                 //当图片的数目为一的时候将设为该图片作为主图片的形式展示
                                 if (bsCTFBillPicDetail.List.Count == 1)
                                 {
-                                    CTFBillPicDetailInfo info1 = bsCTFBillPicDetail.List[0] as CTFBillPicDetailInfo;
-                                    byte[] adjunct = (byte[])hashtable[info1.PicSequence];
-                                    info1.Bt = adjunct;
+                                    CTFBillPicDetailInfo pic = bsCTFBillPicDetail.List[0] as CTFBillPicDetailInfo;
+                                    pic.Bt = (byte[])hashtable[pic.PicSequence];
                                     // A missing byte entry for the sequence leaves the row without
                                     // a thumbnail instead of building a stream from null.
-                                    if (info1.Bt != null)
+                                    if (pic.Bt != null)
                                     {
-                                        Stream stream = new MemoryStream(info1.Bt);
-                                        Bitmap image2 = new Bitmap(stream);
-                                        Image image3 = new Bitmap(image2, 100, 60);
-                                        cTFBillDetailInfo.Pic = image3;
-                                        image2.Dispose();
+                                        Stream stream = new MemoryStream(pic.Bt);
+                                        Bitmap bitmap = new Bitmap(stream);
+                                        cTFBillDetailInfo.Pic = new Bitmap(bitmap, 100, 60);
+                                        bitmap.Dispose();
                                         stream.Dispose();
                                     }
                                 }
                                 else if (bsCTFBillPicDetail.List.Count > 1)
                                 {
-                                    Image image3 = new Bitmap(peVisible.Image, 100, 60);
-                                    cTFBillDetailInfo.Pic = image3;
+                                    cTFBillDetailInfo.Pic = new Bitmap(peVisible.Image, 100, 60);
                                 }
                                 bsCTFBillDetail.ResetBindings(true);
                             }
@@ -415,8 +410,8 @@ namespace LANVELIN.WinClient
         {
             try
             {
-                string Yujing = string.Empty;
-                string yujing = string.Empty;
+                string message = string.Empty;
+                string warningDays = string.Empty;
                 IList sysList = new ArrayList(1);
                 sysList.Add("CTFWARNINGDAY");
                 ISystemParametersLANVELINManager managerSys =
@@ -428,14 +423,14 @@ namespace LANVELIN.WinClient
 
                     // This cast assumes the parameter is present in the returned dictionary. When
                     // the call does not succeed, an empty string is returned without a message.
-                    yujing = (dic["CTFWARNINGDAY"] as SystemParameterInfo).SystemParameterValue;
-                    if (string.IsNullOrEmpty(yujing))
+                    warningDays = (dic["CTFWARNINGDAY"] as SystemParameterInfo).SystemParameterValue;
+                    if (string.IsNullOrEmpty(warningDays))
                     {
-                        Yujing = "预警天数未设置!";
-                        DevExpress.XtraEditors.XtraMessageBox.Show(Yujing);
+                        message = "预警天数未设置!";
+                        DevExpress.XtraEditors.XtraMessageBox.Show(message);
                     }
                 }
-                return yujing;
+                return warningDays;
             }
             catch (Exception ex)
             {

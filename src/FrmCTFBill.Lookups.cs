@@ -39,8 +39,7 @@ namespace LANVELIN.WinClient
                 CTFBillDetailInfo cBillDetailInfo = (CTFBillDetailInfo)bsCTFBillDetail.Current;
                 DataRow row = e.CurrentDataRow;
                 CTFBillInfo cBillInfo = (CTFBillInfo)bsCurrentCTFBill.Current;
-                RepositoryItemTextEdit item = new RepositoryItemTextEdit();
-                colOptType.ColumnEdit = item;
+                colOptType.ColumnEdit = new RepositoryItemTextEdit();
                 // Every type pick starts the row as a new entry; it is only marked as a change
                 // further down when a matching certificate is found.
                 cBillDetailInfo.OptType = 0;//每次联想设置为新增
@@ -99,7 +98,7 @@ namespace LANVELIN.WinClient
                       {
                           // The review date can be edited only when the mapping says review is
                           // needed; without a mapping the column keeps its current state.
-                          if ((int)cTFTypeMapping.IsNeedAudit == 0)
+                          if (cTFTypeMapping.IsNeedAudit == 0)
                           {
                               colYAuditDate.OptionsColumn.ReadOnly = true;
                           }
@@ -129,18 +128,17 @@ namespace LANVELIN.WinClient
                           {
 
                               case CTFControlTypeEnum.文本:
-                                  RepositoryItemTextEdit item0 = new RepositoryItemTextEdit();
                                   // colInfoData has one ColumnEdit for the whole column, so each
                                   // field overwrites it and the last field's control type decides
                                   // the editor.
-                                  colInfoData.ColumnEdit = item0;
+                                  colInfoData.ColumnEdit = new RepositoryItemTextEdit();
                                   break;
                               case CTFControlTypeEnum.日期:
-                                  RepositoryItemDateEdit item1 = new RepositoryItemDateEdit();
-                                  colInfoData.ColumnEdit = item1;
-                                  item1.DisplayFormat.FormatString = "yyyyMMdd";
-                                  item1.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-                                  item1.EditFormat.FormatString = "yyyyMMdd";
+                                  RepositoryItemDateEdit dateEdit = new RepositoryItemDateEdit();
+                                  colInfoData.ColumnEdit = dateEdit;
+                                  dateEdit.DisplayFormat.FormatString = "yyyyMMdd";
+                                  dateEdit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+                                  dateEdit.EditFormat.FormatString = "yyyyMMdd";
 
                                   // The default date comes from the QSM server clock, not the
                                   // local machine, and is stored as "yyyy-MM-dd" text even though
@@ -150,28 +148,28 @@ namespace LANVELIN.WinClient
 
                                   break;
                               case CTFControlTypeEnum.下拉列表:
-                                  CTFBillDetailInfo detailInfo2 = bsCTFBillDetail.Current as CTFBillDetailInfo;
+                                  CTFBillDetailInfo currentDetail = bsCTFBillDetail.Current as CTFBillDetailInfo;
                                   // The type definition is reloaded per field because the
                                   // dropdown's pair list lives in ControlDefaultData of that
                                   // definition.
-                                  CTFTypeSubJionInfo jionInfo2 = cTFBillManager.LoadCTFTypeInfo(detailInfo2.CTFTypeCode, detailInfo.InfoID);
+                                  CTFTypeSubJionInfo fieldInfo = cTFBillManager.LoadCTFTypeInfo(currentDetail.CTFTypeCode, detailInfo.InfoID);
 
                                   //源字符串
-                                  String str2 = jionInfo2.ControlDefaultData;
+                                  String source = fieldInfo.ControlDefaultData;
                                   // The default data is a ';'-separated list of "key,text" pairs,
                                   // for example "1,Yes;2,No"; the first pair's text becomes the
                                   // default, and every non-empty pair adds its text as a dropdown
                                   // item; a pair without a comma is its own text.
-                                  String[] split2 = str2.Split(";".ToCharArray());
+                                  String[] entries = source.Split(";".ToCharArray());
                                   string defaultStr = "";
-                                  string str = split2[0].ToString();
-                                  string[] split = str.Split(",".ToCharArray());
-                                  defaultStr = split[split.Length > 1 ? 1 : 0];
-                                  RepositoryItemComboBox item2 = new RepositoryItemComboBox();
-                                  item2.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
-                                  colInfoData.ColumnEdit = item2;
+                                  string firstEntry = entries[0].ToString();
+                                  string[] firstPair = firstEntry.Split(",".ToCharArray());
+                                  defaultStr = firstPair[firstPair.Length > 1 ? 1 : 0];
+                                  RepositoryItemComboBox comboBox = new RepositoryItemComboBox();
+                                  comboBox.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+                                  colInfoData.ColumnEdit = comboBox;
 
-                                  foreach (string strValue in split2)
+                                  foreach (string strValue in entries)
                                   {
                                       // Skips the empty entry left by a trailing ';', so
                                       // "1,Yes;2,No;" still gives two items.
@@ -180,7 +178,7 @@ namespace LANVELIN.WinClient
                                           // Only the text after the first comma is shown and
                                           // stored, so InfoData holds display text rather than the
                                           // key.
-                                          item2.Items.Add(ListItemText(strValue));
+                                          comboBox.Items.Add(ListItemText(strValue));
                                       }
                                   }
                                   detailInfo.InfoData = defaultStr;
@@ -193,14 +191,14 @@ namespace LANVELIN.WinClient
                       // which uses it together with the goods code, type and agent text.
                       cBillDetailInfo.SupplierCode = peSuppCode.Text; bsCTFBillSubJionInfoDetail.ResetBindings(true);
                      
-                        IList aa = cTFBillManager.LoadCTFInfos(cBillDetailInfo.SupplierCode, cBillDetailInfo.GoodsCode, cBillDetailInfo.CTFTypeCode, cbAgentmadestring.Text,cBillInfo.IsGood);
+                        IList ctfInfos = cTFBillManager.LoadCTFInfos(cBillDetailInfo.SupplierCode, cBillDetailInfo.GoodsCode, cBillDetailInfo.CTFTypeCode, cbAgentmadestring.Text,cBillInfo.IsGood);
                         // Every certificate found is applied in order, so when several come back
                         // the last one's dates, remark, code and values win.
-                        if (aa.Count != 0)
+                        if (ctfInfos.Count != 0)
                         {
-                            for (int i = 0; i < aa.Count; i++)
+                            for (int i = 0; i < ctfInfos.Count; i++)
                             {
-                                Galvilix.Model.QSM.CTFInfo cTF = aa[i] as Galvilix.Model.QSM.CTFInfo;
+                                Galvilix.Model.QSM.CTFInfo cTF = ctfInfos[i] as Galvilix.Model.QSM.CTFInfo;
                                 
                                 if (cTF != null)
                                 {
@@ -257,9 +255,8 @@ namespace LANVELIN.WinClient
                                             CTFBillPicDetailInfo billPic = cBillDetailInfo.PicDetail[z] as CTFBillPicDetailInfo;
                                             if (billPic.IsNewPic)
                                             {
-                                                byte[] b = (byte[])pictureBytes[billPic.PicSequence];
                                                 //整体数据
-                                                billPic.Bt = b;
+                                                billPic.Bt = (byte[])pictureBytes[billPic.PicSequence];
                                                 //整体图片
                                                 if (billPic.Bt != null)
                                                 {
@@ -268,8 +265,7 @@ namespace LANVELIN.WinClient
                                                     // Grid thumbnails are scaled to 170 by 156 whatever
                                                     // the source size; the flag is cleared so later
                                                     // passes do not rebuild them.
-                                                    Image image = new Bitmap(bitmap, 170, 156);
-                                                    billPic.Pic = image;
+                                                    billPic.Pic = new Bitmap(bitmap, 170, 156);
                                                     bitmap.Dispose();
                                                     stream.Dispose();
                                                 }
@@ -285,24 +281,21 @@ namespace LANVELIN.WinClient
                                         {
                                             //预览图
                                             CTFBillPicDetailInfo billPic = bsCTFBillPicDetail.List[0] as CTFBillPicDetailInfo;
-                                            byte[] by = (byte[])pictureBytes[billPic.PicSequence];
                                             //整体数据
-                                            billPic.Bt = by;
+                                            billPic.Bt = (byte[])pictureBytes[billPic.PicSequence];
                                             //整体图片
                                             if (billPic.Bt != null)
                                             {
                                                 Stream stream = new MemoryStream(billPic.Bt);
                                                 Bitmap bitmap = new Bitmap(stream);
-                                                Image image = new Bitmap(bitmap, 100, 60);
-                                                cBillDetailInfo.Pic = image;
+                                                cBillDetailInfo.Pic = new Bitmap(bitmap, 100, 60);
                                                 bitmap.Dispose();
                                                 stream.Dispose();
                                             }
                                         }
                                         else if (bsCTFBillPicDetail.List.Count > 1)
                                         {
-                                            Image image = new Bitmap(this.peVisible.Image, 100, 60);
-                                            cBillDetailInfo.Pic = image;
+                                            cBillDetailInfo.Pic = new Bitmap(this.peVisible.Image, 100, 60);
                                         }
                                     }
                                     // Refreshes the detail grid so the copied dates, code and
@@ -342,8 +335,8 @@ namespace LANVELIN.WinClient
         /// <summary>
         /// 定义商品联想条件集
         /// </summary>
-        /// <param name="dates">定义了数组长度为6</param>
-        private void GoodsAssociate(IList dates)
+        /// <param name="moduleFlags">定义了数组长度为6</param>
+        private void GoodsAssociate(IList moduleFlags)
         {
             // Any mode text other than "商品" uses the certificate item lookups, which have code and
             // name only and report to AbstractassociatecateEventHandler.
@@ -354,24 +347,24 @@ namespace LANVELIN.WinClient
                 associateGoodsCode.BaseAssociate.Associated += new AssociateBase.AssociateEventHandler(AbstractassociatecateEventHandler);
 
                 associateGoodsName = new GridAssociate("QSM", "gdGoodsName", AssociateManager, AssociateModeEnum.简码配置索证物品选择名称, null);
-                ((RepositoryItemTextEdit)associateGoodsName).Mask.ShowPlaceHolders = false;
+                associateGoodsName.Mask.ShowPlaceHolders = false;
                 associateGoodsName.BaseAssociate.Associated += new AssociateBase.AssociateEventHandler(AbstractassociatecateEventHandler);
 
                 associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.关键字.ToString(), string.Empty);
-                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), dates[0].ToString());
-                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), dates[1].ToString());
-                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), dates[2].ToString());
-                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), dates[3].ToString());
-                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), dates[4].ToString());
-                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), dates[5].ToString());
+                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), moduleFlags[0].ToString());
+                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), moduleFlags[1].ToString());
+                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), moduleFlags[2].ToString());
+                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), moduleFlags[3].ToString());
+                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), moduleFlags[4].ToString());
+                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), moduleFlags[5].ToString());
 
                 associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.关键字.ToString(), string.Empty);
-                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), dates[0].ToString());
-                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), dates[1].ToString());
-                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), dates[2].ToString());
-                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), dates[3].ToString());
-                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), dates[4].ToString());
-                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), dates[5].ToString());
+                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), moduleFlags[0].ToString());
+                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), moduleFlags[1].ToString());
+                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), moduleFlags[2].ToString());
+                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), moduleFlags[3].ToString());
+                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), moduleFlags[4].ToString());
+                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), moduleFlags[5].ToString());
 
                 // The same code and name editors are shared by both grids and the layout view, so
                 // all of them report to the same handlers.
@@ -386,12 +379,12 @@ namespace LANVELIN.WinClient
                 associateGoods = new EditAssociate("QSM", "peCategoryCode", AssociateManager, AssociateModeEnum.简码配置索证物品选择, this.peCategoryCode, null);
                 associateGoods.BaseAssociate.Associated += new AssociateBase.AssociateEventHandler(AbstractassociateGoods);
                 associateGoods.CurrentConditions.Add(AssociateConditionEnum.关键字.ToString(), string.Empty);
-                associateGoods.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), dates[0].ToString());
-                associateGoods.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), dates[1].ToString());
-                associateGoods.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), dates[2].ToString());
-                associateGoods.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), dates[3].ToString());
-                associateGoods.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), dates[4].ToString());
-                associateGoods.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), dates[5].ToString());
+                associateGoods.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), moduleFlags[0].ToString());
+                associateGoods.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), moduleFlags[1].ToString());
+                associateGoods.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), moduleFlags[2].ToString());
+                associateGoods.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), moduleFlags[3].ToString());
+                associateGoods.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), moduleFlags[4].ToString());
+                associateGoods.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), moduleFlags[5].ToString());
 
             }
             else
@@ -400,12 +393,12 @@ namespace LANVELIN.WinClient
                 associateGoods = new EditAssociate("QSM", "peCategoryCode", AssociateManager, AssociateModeEnum.简码配置物品选择, this.peCategoryCode, null);
                 associateGoods.BaseAssociate.Associated += new AssociateBase.AssociateEventHandler(AbstractassociateGoods);
                 associateGoods.CurrentConditions.Add(AssociateConditionEnum.关键字.ToString(), string.Empty);
-                associateGoods.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), dates[0].ToString());
-                associateGoods.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), dates[1].ToString());
-                associateGoods.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), dates[2].ToString());
-                associateGoods.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), dates[3].ToString());
-                associateGoods.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), dates[4].ToString());
-                associateGoods.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), dates[5].ToString());
+                associateGoods.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), moduleFlags[0].ToString());
+                associateGoods.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), moduleFlags[1].ToString());
+                associateGoods.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), moduleFlags[2].ToString());
+                associateGoods.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), moduleFlags[3].ToString());
+                associateGoods.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), moduleFlags[4].ToString());
+                associateGoods.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), moduleFlags[5].ToString());
 
 
 
@@ -416,44 +409,44 @@ namespace LANVELIN.WinClient
                 associateGoodsCode.BaseAssociate.Associated += new AssociateBase.AssociateEventHandler(AbstractassociateGoodsEventHandler);
 
                 associateGoodsName = new GridAssociate("QSM", "gdGoodsName", AssociateManager, AssociateModeEnum.简码配置物品名称选择, null);
-                ((RepositoryItemTextEdit)associateGoodsName).Mask.ShowPlaceHolders = false;
+                associateGoodsName.Mask.ShowPlaceHolders = false;
                 associateGoodsName.BaseAssociate.Associated += new AssociateBase.AssociateEventHandler(AbstractassociateGoodsEventHandler);
 
                 associateGoodsNo = new GridAssociate("QSM", "gdGoodsNo", AssociateManager, AssociateModeEnum.简码配置货号选择, null);
-                ((RepositoryItemTextEdit)associateGoodsNo).Mask.ShowPlaceHolders = false;
+                associateGoodsNo.Mask.ShowPlaceHolders = false;
                 associateGoodsNo.BaseAssociate.Associated += new AssociateBase.AssociateEventHandler(AbstractassociateGoodsEventHandler);
 
                 associateBaseBarCode = new GridAssociate("QSM", "gdBaseBarCode", AssociateManager, AssociateModeEnum.简码配置条码选择, null);
-                ((RepositoryItemTextEdit)associateBaseBarCode).Mask.ShowPlaceHolders = false;
+                associateBaseBarCode.Mask.ShowPlaceHolders = false;
                 associateBaseBarCode.BaseAssociate.Associated += new AssociateBase.AssociateEventHandler(AbstractassociateGoodsEventHandler);
 
                 associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.关键字.ToString(), string.Empty);
-                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), dates[0].ToString());
-                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), dates[1].ToString());
-                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), dates[2].ToString());
-                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), dates[3].ToString());
-                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), dates[4].ToString());
-                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), dates[5].ToString());
+                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), moduleFlags[0].ToString());
+                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), moduleFlags[1].ToString());
+                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), moduleFlags[2].ToString());
+                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), moduleFlags[3].ToString());
+                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), moduleFlags[4].ToString());
+                associateGoodsCode.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), moduleFlags[5].ToString());
 
                 associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.关键字.ToString(), string.Empty);
-                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), dates[0].ToString());
-                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), dates[1].ToString());
-                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), dates[2].ToString());
-                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), dates[3].ToString());
-                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), dates[4].ToString());
-                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), dates[5].ToString());
+                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), moduleFlags[0].ToString());
+                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), moduleFlags[1].ToString());
+                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), moduleFlags[2].ToString());
+                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), moduleFlags[3].ToString());
+                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), moduleFlags[4].ToString());
+                associateGoodsName.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), moduleFlags[5].ToString());
 
                 // The goods-number lookup gets only the keyword condition, unlike the other
                 // lookups, which also get the six module conditions.
                 associateGoodsNo.CurrentConditions.Add(AssociateConditionEnum.关键字.ToString(), string.Empty);
 
                 associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.关键字.ToString(), string.Empty);
-                associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), dates[0].ToString());
-                associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), dates[1].ToString());
-                associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), dates[2].ToString());
-                associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), dates[3].ToString());
-                associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), dates[4].ToString());
-                associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), dates[5].ToString());
+                associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.供应链.ToString(), moduleFlags[0].ToString());
+                associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.零售.ToString(), moduleFlags[1].ToString());
+                associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.会员.ToString(), moduleFlags[2].ToString());
+                associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.积分.ToString(), moduleFlags[3].ToString());
+                associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.酒店.ToString(), moduleFlags[4].ToString());
+                associateBaseBarCode.CurrentConditions.Add(AssociateConditionEnum.餐饮.ToString(), moduleFlags[5].ToString());
 
                 colGoodsCode.ColumnEdit = associateGoodsCode;
                 colGoodsName.ColumnEdit = associateGoodsName;
@@ -593,7 +586,7 @@ namespace LANVELIN.WinClient
         {
             // Changing the goods mode resets the deletion list, so deletions queued under the old
             // mode are dropped.
-            deletes = new ArrayList();
+            requiredCTFTypes = new ArrayList();
             // Labels and the barcode column change only when frmType is "0"; with "1" the mode
             // text has no effect here.
             if (frmType == "0")

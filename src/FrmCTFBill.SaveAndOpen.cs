@@ -79,81 +79,81 @@ namespace LANVELIN.WinClient
                     IList lisctf = ctfTypeLanvelinManager.LoadAllCTFs();
                     // Required types are those with Type not 0 and Quality 0. Each supplier on the
                     // bill must have a detail for such a type.
-                    IList respositions = new ArrayList();
+                    IList requiredTypes = new ArrayList();
                     for (int i = 0; i < lisctf.Count; i++)
                     {
                          CTFTypeInfo ctftype = lisctf[i] as CTFTypeInfo;
                          if (ctftype.Type != 0 && ctftype.Quality == 0)
                          {
-                             respositions.Add(ctftype);
+                             requiredTypes.Add(ctftype);
                          }
                     }
                     // Only supplier-mode bills are checked for required types. Category and goods
                     // bills pass straight through.
-                    bool bok = true;
+                    bool allRequiredDone = true;
                     if (frmType == "1")
                     {
                         //判断是否未做必备资质 
-                        for (int i = 0; i < respositions.Count; i++)
+                        for (int i = 0; i < requiredTypes.Count; i++)
                         {
-                            CTFTypeInfo ctftype = respositions[i] as CTFTypeInfo;
+                            CTFTypeInfo ctftype = requiredTypes[i] as CTFTypeInfo;
                             // Keys have the form "supplierCode,typeCode". For example, supplier S1
                             // with type T2 gives the key "S1,T2".
-                            IDictionary mhs = new Hashtable();//key为供应商编码,证照编码，value为证照编码，
-                            IDictionary mhs1 = new Hashtable();//key为供应商编码,证照编码，value为证照编码，
-                            IList lis = new ArrayList();
-                            IList lis2 = new ArrayList();
+                            IDictionary billPairs = new Hashtable();//key为供应商编码,证照编码，value为证照编码，
+                            IDictionary requiredPairs = new Hashtable();//key为供应商编码,证照编码，value为证照编码，
+                            IList supplierCodes = new ArrayList();
+                            IList typeCodes = new ArrayList();
                             IList list = new ArrayList();
-                            lis2.Add(ctftype.CTFTypeCode);
+                            typeCodes.Add(ctftype.CTFTypeCode);
                             for (int j = 0; j < ctfinfo.Detail.Count; j++)
                             {
                                 CTFBillDetailInfo ctfdetail = ctfinfo.Detail[j] as CTFBillDetailInfo;
-                                lis.Add(ctfdetail.SupplierCode);
+                                supplierCodes.Add(ctfdetail.SupplierCode);
                                 // Hashtable.Add throws on a duplicate key, so one bill must never
                                 // hold the same supplier and type pair twice.
-                                mhs.Add(ctfdetail.SupplierCode + "," + ctfdetail.CTFTypeCode, ctfdetail.CTFTypeCode);
+                                billPairs.Add(ctfdetail.SupplierCode + "," + ctfdetail.CTFTypeCode, ctfdetail.CTFTypeCode);
                             }
                             // Removes duplicate supplier codes while keeping the first-seen order.
-                            for (int k=0;k< lis.Count; k++)
+                            for (int k=0;k< supplierCodes.Count; k++)
                             {
-                                if (!list.Contains(lis[k]))
+                                if (!list.Contains(supplierCodes[k]))
                                 {
-                                    list.Add(lis[k]);
+                                    list.Add(supplierCodes[k]);
                                 }
                             }
 
-                            for (int j = 0; j < lis2.Count; j++)
+                            for (int j = 0; j < typeCodes.Count; j++)
                             {
                                 for (int k = 0; k < list.Count; k++)
                                 {
                                     // Builds the expected pair for every distinct supplier and the
                                     // current required type.
-                                    mhs1.Add(list[k] + "," + lis2[j], lis2[j]);
+                                    requiredPairs.Add(list[k] + "," + typeCodes[j], typeCodes[j]);
                                 }
                             }
                             
 
                             // If any expected pair has no matching detail, the required
                             // certificate is missing.
-                            foreach (DictionaryEntry dice in mhs1)
+                            foreach (DictionaryEntry entry in requiredPairs)
                             {
-                                if (!mhs.Contains(dice.Key))
+                                if (!billPairs.Contains(entry.Key))
                                 {
-                                    bok = false;
+                                    allRequiredDone = false;
                                     break;
                                 }
                             }
                         }
                     }
 
-                    if (!bok)
+                    if (!allRequiredDone)
                     {
                         XtraMessageBox.Show("有必备未做！", "SRP提示");
                         // Returns null instead of a result. bbiSave_ItemClick checks for null, so
                         // no success or failure message follows this one.
                         return null;
                     }
-                    OperateReturnInfo optInfo = cTFBillManager.SaveCTFBill(ctfinfo, hs);
+                    OperateReturnInfo optInfo = cTFBillManager.SaveCTFBill(ctfinfo, newPicBytes);
                     if (optInfo.ReturnCode == (int)ExecuteResult.Success)
                     {
                         this.cbAgentmadestring.Text = "";
@@ -189,7 +189,7 @@ namespace LANVELIN.WinClient
                     // Moves focus to the supplier code box before reading the current bill.
                     peSuppCode.Select();
                     CTFBillInfo target = bsCurrentCTFBill.Current as CTFBillInfo;
-                    // Rebuilds target.Detail and the image table hs from the grid before any check
+                    // Rebuilds target.Detail and the image table newPicBytes from the grid before any check
                     // is run.
                     bool suc = CopyRealBillDetailToBill(target);
                     if (suc)
@@ -294,9 +294,9 @@ namespace LANVELIN.WinClient
                                     using (DevExpress.Utils.WaitDialogForm waitingDialog
                                      = new DevExpress.Utils.WaitDialogForm("正在保存，请稍候..."))
                                     {
-                                        // hs was filled by CopyRealBillDetailToBill in the same
+                                        // newPicBytes was filled by CopyRealBillDetailToBill in the same
                                         // click, so the images match the current rows.
-                                        optInfo = SaveCTFBill(target, this.hs);
+                                        optInfo = SaveCTFBill(target, this.newPicBytes);
                                         // A null result means the required type check failed and
                                         // has already been reported.
                                         if (optInfo != null)
@@ -402,15 +402,15 @@ namespace LANVELIN.WinClient
                     }
                     target.Detail.Add(bsCTFBillDetail.List[i]);
                 }
-                // hs maps InsideID to a table of PicSequence and file bytes. For example, row 2
-                // with a new picture at sequence 1 gives hs[2][1] = bytes.
-                hs = new Hashtable();
+                // newPicBytes maps InsideID to a table of PicSequence and file bytes. For example, row 2
+                // with a new picture at sequence 1 gives newPicBytes[2][1] = bytes.
+                newPicBytes = new Hashtable();
 
                 for (int i = 0; i < bsCTFBillDetail.Count; i++)
                 {
                     CTFBillDetailInfo ctfinfo = bsCTFBillDetail.List[i] as CTFBillDetailInfo;
                     // InsideID is the row's index in the grid, counting any row skipped above.
-                    // That keeps the keys in hs aligned with the grid positions.
+                    // That keeps the keys in newPicBytes aligned with the grid positions.
                     ctfinfo.InsideID = i;
                     Hashtable ht = new Hashtable();
                     for (int j = 0; j < ctfinfo.PicDetail.Count; j++)
@@ -420,12 +420,11 @@ namespace LANVELIN.WinClient
                             // already stored are not sent again.
                             if (detailInfo.IsNewPic)
                             {
-                                byte[] filebint = FileToBinary(detailInfo.PicPath);
-                                ht[detailInfo.PicSequence] = filebint;
+                                ht[detailInfo.PicSequence] = FileToBinary(detailInfo.PicPath);
                             }
                             bsCTFBillPicDetail.ResetBindings(true);
                     }
-                    hs[ctfinfo.InsideID] = ht;
+                    newPicBytes[ctfinfo.InsideID] = ht;
                 }
                 return true;
             }
@@ -470,8 +469,8 @@ namespace LANVELIN.WinClient
             IList list = cTFBillManager.LoadCTFCount(Global.Supplier.SupplierCode);
             if (list != null)
             {
-                bool Cpl = false;
-                bool Gds = false;
+                bool hasCategory = false;
+                bool hasGoods = false;
                 for (int i = 0; i < list.Count; i++)
                 {
                     CTFBillInfo ctf = list[i] as CTFBillInfo;
@@ -479,20 +478,20 @@ namespace LANVELIN.WinClient
                     // Matching is by substring of CtfName, so any name containing "品类" or "商品"
                     // counts.
                     if (ctf.CtfName.Contains("品类"))
-                        Cpl = true;
+                        hasCategory = true;
                     if (ctf.CtfName.Contains("商品"))
-                        Gds = true;
+                        hasGoods = true;
                 }
                 // Zero-count rows are added so that both categories always show, but only when the
                 // service returned a list.
-                if (!Cpl)
+                if (!hasCategory)
                 {
                     CTFBillInfo ctf = new CTFBillInfo();
                     ctf.CtfName = "品类";
                     ctf.CtfCount = 0;
                     bsctf.Add(ctf);
                 }
-                if (!Gds)
+                if (!hasGoods)
                 {
                     CTFBillInfo ctf = new CTFBillInfo();
                     ctf.CtfName = "商品";
@@ -507,28 +506,28 @@ namespace LANVELIN.WinClient
             try
             {
                 //以录入模式查询数据库
-                int dy = (int)LANVELIN.IService.CTFBillViewModeEnum.WritMode;
+                int viewMode = (int)LANVELIN.IService.CTFBillViewModeEnum.WritMode;
                 //过滤类型
-                int gl = (int)LANVELIN.IService.CTFFilterEnum.FilterAllCTF;
+                int filter = (int)LANVELIN.IService.CTFFilterEnum.FilterAllCTF;
                 bsCTFBill.Clear();
                 DateTime currentDate = managerSys.GetCurrentDate("QSM");
                 // The query date is passed in yyyyMMdd form, for example 20130321.
                 string date = currentDate.ToString("yyyyMMdd");
                 string supplierCode = Global.CurrentNode.Code;
-                IList list = cTFBillManager.LoadBills(date, dy, gl, supplierCode);
-                IList list3 = new ArrayList();
+                IList list = cTFBillManager.LoadBills(date, viewMode, filter, supplierCode);
+                IList supplierBills = new ArrayList();
                 for (int i = 0; i < list.Count; i++)
                 {
                     CTFBillInfo ctfsum = list[i] as CTFBillInfo;
                     // Only bills whose SupplierCode equals the text in peSuppCode are shown.
                     if (ctfsum.SupplierCode == peSuppCode.Text)
                     {
-                        list3.Add(ctfsum);
+                        supplierBills.Add(ctfsum);
                     }
                 }
-                for (int i = 0; i < list3.Count; i++)
+                for (int i = 0; i < supplierBills.Count; i++)
                 {
-                    CTFBillInfo ctfsum = list3[i] as CTFBillInfo;
+                    CTFBillInfo ctfsum = supplierBills[i] as CTFBillInfo;
                     // Bills loaded from storage are marked as not new, so saving them counts as an
                     // update.
                     ctfsum.IsNewBill = false;
@@ -547,18 +546,18 @@ namespace LANVELIN.WinClient
             try
             {
                 ctfinfo = cTFBillManager.LoadBill(ctfinfo);
-                hta = new Hashtable();
-                // hta is keyed by detail index, the same scheme as InsideID in
+                loadedPicBytes = new Hashtable();
+                // loadedPicBytes is keyed by detail index, the same scheme as InsideID in
                 // CopyRealBillDetailToBill. Each entry is a table of PicSequence and bytes.
-                hta = cTFBillManager.PicMintable(ctfinfo);
+                loadedPicBytes = cTFBillManager.PicMintable(ctfinfo);
                 if (ctfinfo != null)
                 {
                     if (ctfinfo.Detail.Count != 0)
                     {
-                        CTFBillDetailInfo cfb = ctfinfo.Detail[0] as CTFBillDetailInfo;
+                        CTFBillDetailInfo firstDetail = ctfinfo.Detail[0] as CTFBillDetailInfo;
                         // The mode is decided from the first detail only. An empty GoodsCode means
                         // a supplier bill; otherwise IsGood picks goods or category.
-                        if (cfb.GoodsCode == "")
+                        if (firstDetail.GoodsCode == "")
                         {
                             frmType = "1";
                             bbisupp.Down = true;
@@ -586,10 +585,10 @@ namespace LANVELIN.WinClient
                                 lisMatch.Add("");
                                 for (int i = 0; i < list.Count; i++)
                                 {
-                                    CTFInfo ctfpose = list[i] as CTFInfo;
-                                    if (!lisMatch.Contains(ctfpose.Agentmade))
+                                    CTFInfo ctf = list[i] as CTFInfo;
+                                    if (!lisMatch.Contains(ctf.Agentmade))
                                     {
-                                        lisMatch.Add(ctfpose.Agentmade);
+                                        lisMatch.Add(ctf.Agentmade);
                                     }
                                 }
                                 this.cbAgentmadestring.Properties.Items.Clear();
@@ -601,7 +600,7 @@ namespace LANVELIN.WinClient
                                 this.cbAgentmadestring.SelectedIndex = 0;
                             }
                         }
-                        else if (cfb.GoodsCode != "" && ctfinfo.IsGood == true)
+                        else if (firstDetail.GoodsCode != "" && ctfinfo.IsGood == true)
                         {
                             this.labelControl7.Visible = true;
                             this.peCategoryCode.Visible = true;
@@ -621,13 +620,13 @@ namespace LANVELIN.WinClient
                             this.cesc.Checked = false;
                             this.cedl.Checked = true;
                         }
-                        else if (cfb.GoodsCode != "" && ctfinfo.IsGood == false)
+                        else if (firstDetail.GoodsCode != "" && ctfinfo.IsGood == false)
                         {
                             for (int j = 0; j < ctfinfo.Detail.Count; j++)
                             {
-                                CTFBillDetailInfo cfbc = ctfinfo.Detail[j] as CTFBillDetailInfo;
+                                CTFBillDetailInfo detail = ctfinfo.Detail[j] as CTFBillDetailInfo;
                                 // Category bills show the category name in the GoodsName column.
-                                cfbc.GoodsName = cfbc.CategoryName;
+                                detail.GoodsName = detail.CategoryName;
                             }
                             this.labelControl7.Visible = true;
                             this.peCategoryCode.Visible = true;
@@ -690,25 +689,23 @@ namespace LANVELIN.WinClient
                         if (ctfdetailinfo.PicDetail.Count == 1)
                         {
                             CTFBillPicDetailInfo pic = ctfdetailinfo.PicDetail[0] as CTFBillPicDetailInfo;
-                            // hta[k] relies on the details being in the same order as when the
+                            // loadedPicBytes[k] relies on the details being in the same order as when the
                             // bill was saved.
-                            Hashtable pics = hta[k] as Hashtable;
+                            Hashtable pics = loadedPicBytes[k] as Hashtable;
                             byte[] concent = (byte[])pics[pic.PicSequence];
                             pic.Bt = concent;
                             if (concent != null)
                             {
                                 Stream stream = new MemoryStream(pic.Bt);
                                 Bitmap bitmap = new Bitmap(stream);
-                                Image img = new Bitmap(bitmap, 100, 60);
-                                ctfdetailinfo.Pic = img;
+                                ctfdetailinfo.Pic = new Bitmap(bitmap, 100, 60);
                                 bitmap.Dispose();
                                 stream.Dispose();
                             }
                         }
                         else if (ctfdetailinfo.PicDetail.Count > 1)
                         {
-                            Image img = new Bitmap(this.peVisible.Image, 100, 60);
-                            ctfdetailinfo.Pic = img;
+                            ctfdetailinfo.Pic = new Bitmap(this.peVisible.Image, 100, 60);
                         }
 
                     }
@@ -719,8 +716,7 @@ namespace LANVELIN.WinClient
                     BreakBillToBillDetail(ctfinfo);
                     // Passes Int32.MinValue as the previous handle, the same marker that
                     // gvCTFSub_FocusedRowChanged treats as having no real prior row.
-                    FocusedRowChangedEventArgs ef = new FocusedRowChangedEventArgs(Int32.MinValue, 0);
-                    this.gvDetail_FocusedRowChanged(null, ef);
+                    this.gvDetail_FocusedRowChanged(null, new FocusedRowChangedEventArgs(Int32.MinValue, 0));
                     // Loading is not an edit, so both flags are reset after the bindings have
                     // fired.
                     gInsertSign = false;
@@ -750,8 +746,7 @@ namespace LANVELIN.WinClient
                         //控件类型Edit
                         if (subDetailInfo.ControlType == CTFControlTypeEnum.文本)
                         {
-                            RepositoryItemTextEdit riteEdit = new RepositoryItemTextEdit();
-                            colInfoData.ColumnEdit = riteEdit;
+                            colInfoData.ColumnEdit = new RepositoryItemTextEdit();
                         }
                         if (subDetailInfo.ControlType == CTFControlTypeEnum.日期)
                         {
@@ -764,15 +759,14 @@ namespace LANVELIN.WinClient
                         }
                         if (subDetailInfo.ControlType == CTFControlTypeEnum.下拉列表)
                         {
-                            CTFBillDetailInfo cks = bsCTFBillDetail.Current as CTFBillDetailInfo;
-                            CTFTypeSubJionInfo ctfs = cTFBillManager.LoadCTFTypeInfo(cks.CTFTypeCode, subDetailInfo.InfoID);
-                            if (ctfs != null)
+                            CTFBillDetailInfo currentDetail = bsCTFBillDetail.Current as CTFBillDetailInfo;
+                            CTFTypeSubJionInfo fieldInfo = cTFBillManager.LoadCTFTypeInfo(currentDetail.CTFTypeCode, subDetailInfo.InfoID);
+                            if (fieldInfo != null)
                             {
-                                string cont = ctfs.ControlDefaultData;
                                 // ControlDefaultData is a list of "code,text" pairs split by ';'.
                                 // For example, "1,合格;2,不合格;" gives the items 合格 and 不合格. An item
                                 // without a comma is its own text.
-                                string[] list = cont.Split(';');
+                                string[] list = fieldInfo.ControlDefaultData.Split(';');
                                 RepositoryItemComboBox objCombo = new RepositoryItemComboBox();
                                 // With the text editor disabled, only values from the list can be
                                 // chosen.
@@ -804,8 +798,8 @@ namespace LANVELIN.WinClient
                 CTFBillPicDetailInfo detailInfo = bsCTFBillPicDetail.Current as CTFBillPicDetailInfo;
                 if (detailInfo != null)
                 {
-                    DialogResult r = DevExpress.XtraEditors.XtraMessageBox.Show("是否要删除该图片", "SRP提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
-                    if (r == DialogResult.OK)
+                    DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show("是否要删除该图片", "SRP提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                    if (result == DialogResult.OK)
                     {
                         // The picture is only removed from the binding source; it is dropped from
                         // storage only when the bill is saved.
@@ -823,9 +817,8 @@ namespace LANVELIN.WinClient
         {
             try
             {
-                int handle = e.RowHandle;
                 // A handle of -1 or an empty list gets no styling.
-                if (handle == -1 || bsCTFBillDetail.List.Count == 0)
+                if (e.RowHandle == -1 || bsCTFBillDetail.List.Count == 0)
                 {
                     return;
                 }
