@@ -549,7 +549,7 @@ namespace LANVELIN.WinClient
         }
 
         /// <summary>
-        /// Opens the shared picture form for the row. Rows with AuditeSign 2 open it with b = 1.
+        /// Opens the shared picture form for the row. Passed rows (CTFAuditeSignEnum.ChangeP) open it with b = 1.
         /// </summary>
         private void repositoryItemHyperLinkEdit1_Click(object sender, EventArgs e)
         {

@@ -29,7 +29,7 @@ namespace LANVELIN.WinClient
         IList PicPath = new ArrayList();
         IList PicRemark = new ArrayList();
         IList requiredCTFTypes = new ArrayList();
-        IList moduleFlags = new ArrayList();//保存供应商类别对应的商品类别
+        IList moduleFlags = new ArrayList();//商品联想按业务模块过滤的标志
         string frmType = string.Empty;
         string date = string.Empty;
         string SUPINPUTCTFRULE = string.Empty;//录入证件规则
@@ -87,7 +87,7 @@ namespace LANVELIN.WinClient
                     bbisupp.ButtonStyle = BarButtonStyle.Check;
                     bbiGoods.ButtonStyle = BarButtonStyle.Check;
                     bbiCategory.ButtonStyle = BarButtonStyle.Check;
-                    //获取供应商对应的商品类别
+                    //获取商品联想的业务模块标志
                     moduleFlags = Tabletime();
                     //获取供应商信息
                     peSuppCode.Text = Global.Supplier.SupplierCode;

@@ -584,8 +584,8 @@ namespace LANVELIN.WinClient
 
         private void meGoods_TextChanged(object sender, EventArgs e)
         {
-            // Changing the goods mode resets the deletion list, so deletions queued under the old
-            // mode are dropped.
+            // Changing the goods mode empties the list of required types, so no card is kept from
+            // deletion by a type required under the old mode.
             requiredCTFTypes = new ArrayList();
             // Labels and the barcode column change only when frmType is "0"; with "1" the mode
             // text has no effect here.
